@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Xml;
+
+/// <summary>
+/// Client whose request body holds only a requestType element and whose reply is read as a list of
+/// entries.
+/// </summary>
+internal sealed class EntryReader : WebServiceClient
+{
+  /// <summary>
+  /// Vrací položky načtené z odpovědi webové služby.
+  /// </summary>
+  /// <returns>Seznam načtených položek.</returns>
+  public List<KeyValueItem> ReadEntries()
+  {
+    List<KeyValueItem> list = new List<KeyValueItem>();
+    // Yields nothing when the reply has no such nodes; GetResponseDocument is null until Send has
+    // parsed an envelope.
+    foreach (XmlNode entryNode in this.GetResponseDocument().SelectNodes("/S:Envelope/S:Body/QueryResponse/MessagesDetails/MessageDetail", this.GetNamespaceManager()))
+    {
+      XmlNode node = entryNode;
+      XmlNode idNode = node.SelectSingleNode("dmID", this.GetNamespaceManager());
+      XmlNode deliveryNode = node.SelectSingleNode("deliveryTime", this.GetNamespaceManager());
+      XmlNode acceptanceNode = node.SelectSingleNode("acceptanceTime", this.GetNamespaceManager());
+      XmlNode creationNode = node.SelectSingleNode("creationTime", this.GetNamespaceManager());
+      // dmID and deliveryTime are required: if either is absent its node is null and this line
+      // throws. Acceptance and creation times default to an empty string.
+      string idText = idNode.InnerText;
+      string deliveryText = deliveryNode.InnerText;
+      string acceptanceText = acceptanceNode == null ? string.Empty : acceptanceNode.InnerText;
+      string creationText = creationNode == null ? string.Empty : creationNode.InnerText;
+      list.Add(new KeyValueItem(idText, deliveryText, acceptanceText, creationText));
+    }
+    return list;
+  }
+
+  public override void AppendHeaderElement(XmlElement xmlele_root)
+  {
+    // The v2 prefix matches the namespace CreateEnvelope declares on the envelope root.
+    xmlele_root.AppendChild(xmlele_root.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
+  }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Xml;
+
+/// <summary>
+/// Client whose request header carries a name and a nested pair of counts.
+/// </summary>
+internal sealed class ItemWithCounts : WebServiceClient
+{
+	String _name;
+	Int32 _count;
+	Int32 _total;
+
+	public String GetName()
+	{
+		return _name;
+	}
+
+	public void SetName(String value)
+	{
+		_name = value;
+	}
+
+	public Int32 GetCount()
+	{
+		return _count;
+	}
+
+	public void SetCount(Int32 value)
+	{
+		_count = value;
+	}
+
+	public Int32 GetTotal()
+	{
+		return _total;
+	}
+
+	public void SetTotal(Int32 value)
+	{
+		_total = value;
+	}
+
+	/// <summary>
+	/// Layout: wrapper, then a name entry, then a counts entry holding count before total. Both
+	/// numbers are written with the current culture's ToString.
+	/// </summary>
+	public override void AppendHeaderElement(XmlElement tmplts)
+	{
+		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
+		tmplts.AppendChild(templates);
+
+		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+		templateEntry.InnerText = _name;
+		templates.AppendChild(templateEntry);
+
+		// The count and total elements are children of this entry, not of the wrapper.
+		XmlElement countsEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625520), Localizer.vx(-826633659));
+		templates.AppendChild(countsEntry);
+
+		XmlElement countElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+		countElem.InnerText = _count.ToString();
+		countsEntry.AppendChild(countElem);
+
+		XmlElement totalElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+		totalElem.InnerText = _total.ToString();
+		countsEntry.AppendChild(totalElem);
+	}
+}

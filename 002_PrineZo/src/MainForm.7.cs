@@ -1,0 +1,977 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using PrineZo.CuzkVyhledat;
+
+public sealed partial class MainForm : Form
+{
+	/// <summary>
+	/// Resolves the service's parcel id. A nonzero timestamp is returned as the id straight away.
+	/// Otherwise the service is searched by cadastral area code and stem number, plus the
+	/// subdivision when there is one, and the first entry whose fields all match is used. The
+	/// method returns 0 when nothing matches. Timeout, fault and communication errors abort the
+	/// client and are rethrown.
+	/// </summary>
+	private long FindParcelId(ResultState parcel)
+	{
+		NajdiParceluRequestType najdiParceluRequestType;
+		// A nonzero timestamp is taken as an id found earlier, so the network call is skipped.
+		if (parcel.GetTimestamp() != 0L)
+		{
+			return parcel.GetTimestamp();
+		}
+		NajdiParceluResponseType najdiParceluResponseType;
+		using (vyhledatClient vyhledatClient = new vyhledatClient())
+		{
+			ResultStatus resultStatus;
+			try
+			{
+				vyhledatClient.ClientCredentials.UserName.UserName = GetUserName();
+				vyhledatClient.ClientCredentials.UserName.Password = GetPassword();
+				vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetDefaultExtension()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
+				vyhledatClient.Endpoint.Binding = ApplyProxy(vyhledatClient.Endpoint.Binding);
+				najdiParceluRequestType = new NajdiParceluRequestType();
+				najdiParceluResponseType = null;
+				// An offset of 0 means the parcel has no subdivision, so that criterion is left
+				// out. ItemsElementName and Items are parallel arrays: each name labels the value
+				// at the same index, so both must keep the same length and order.
+				if (parcel.GetOffset() == 0)
+				{
+					najdiParceluRequestType.ItemsElementName = new ItemsChoiceType[]
+					{
+						ItemsChoiceType.katuzeKod,
+						ItemsChoiceType.kmenoveCislo
+					};
+					najdiParceluRequestType.Items = new string[]
+					{
+						parcel.GetRank().ToString(),
+						parcel.GetNumber().ToString()
+					};
+				}
+				else
+				{
+					najdiParceluRequestType.ItemsElementName = new ItemsChoiceType[]
+					{
+						ItemsChoiceType.katuzeKod,
+						ItemsChoiceType.kmenoveCislo,
+						ItemsChoiceType.poddeleni
+					};
+					najdiParceluRequestType.Items = new string[]
+					{
+						parcel.GetRank().ToString(),
+						parcel.GetNumber().ToString(),
+						parcel.GetOffset().ToString()
+					};
+				}
+				najdiParceluResponseType = vyhledatClient.najdiParcelu(najdiParceluRequestType);
+				resultStatus = this.GetOverallStatus(najdiParceluResponseType.vysledek);
+				if (resultStatus != ResultStatus.Success)
+				{
+					throw new FailedStatusSource(ErrorCode.eErrorResultSearching, string.Format(Messages.ResourceString16(), parcel.BuildDescription(), resultStatus.ToString()));
+				}
+				ParcelaType[] parcelaList = najdiParceluResponseType.ParcelaList;
+				for (int i = 0; i < parcelaList.Length; i++)
+				{
+					ParcelaType parcelaType = parcelaList[i];
+					// The match rule turns sentinels back into the service's form. Offset or
+					// repeat 0 means a null field, and pending id or index -1 means a null field.
+					// Mode 2 stands for Item2 numbering and any other mode for 1. These are the
+					// same mappings TryLoadParcel applies, so a parcel loaded there matches its
+					// own entry here.
+					if (((parcelaType.parcelaType == ParcelaTypeType.PKN) ? Localizer.vx(-826634612) : Localizer.vx(-826634548)) == parcel.GetLabel() && ((parcelaType.druhCislovaniPar == DruhCislovaniParType.Item2) ? 2 : 1) == parcel.GetMode() && parcelaType.kmenoveCislo == parcel.GetNumber().ToString() && parcelaType.poddeleniCisla == ((parcel.GetOffset() == 0) ? null : parcel.GetOffset().ToString()) && parcelaType.dil == ((parcel.GetRepeat() == 0) ? null : parcel.GetRepeat().ToString()) && parcelaType.typZE == ((parcel.GetPendingId() == -1) ? null : parcel.GetPendingId().ToString()) && parcelaType.katuzeKod == parcel.GetRank().ToString() && parcelaType.katuzePuv == ((parcel.GetIndex() == -1) ? null : parcel.GetIndex().ToString()))
+					{
+						return Convert.ToInt64(parcelaType.idParcely);
+					}
+				}
+			}
+			catch (TimeoutException ex)
+			{
+				// Abort rather than Close, because after a timeout or fault the channel may be
+				// faulted and Close could throw.
+				vyhledatClient.Abort();
+				throw ex;
+			}
+			catch (System.ServiceModel.FaultException ex2)
+			{
+				vyhledatClient.Abort();
+				throw ex2;
+			}
+			catch (System.ServiceModel.CommunicationException ex3)
+			{
+				vyhledatClient.Abort();
+				throw ex3;
+			}
+			finally
+			{
+				// Close runs only on an opened channel. After Abort the state is no longer Opened,
+				// so this step is skipped.
+				if (vyhledatClient.State == System.ServiceModel.CommunicationState.Opened)
+				{
+					vyhledatClient.Close();
+				}
+			}
+			// Reached when the list holds no entry matching every field.
+			return 0L;
+		}
+	}
+
+	/// <summary>
+	/// Fills parcel from the first entry returned for the given parcel id and returns true. It
+	/// returns false when the list is empty. parcel is never null on return, even on false.
+	/// </summary>
+	private bool TryLoadParcel(long num, out ResultState parcel)
+	{
+		parcel = new ResultState();
+		vyhledatClient vyhledatClient = new vyhledatClient();
+		bool result;
+		try
+		{
+			vyhledatClient.ClientCredentials.UserName.UserName = GetUserName();
+			vyhledatClient.ClientCredentials.UserName.Password = GetPassword();
+			vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetDefaultExtension()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
+			vyhledatClient.Endpoint.Binding = ApplyProxy(vyhledatClient.Endpoint.Binding);
+			NajdiParceluRequestType najdiParceluRequestType = new NajdiParceluRequestType();
+			NajdiParceluResponseType najdiParceluResponseType = null;
+			najdiParceluRequestType.ItemsElementName = new ItemsChoiceType[]
+			{
+				ItemsChoiceType.parcelaId
+			};
+			najdiParceluRequestType.Items = new string[]
+			{
+				num.ToString()
+			};
+			najdiParceluResponseType = vyhledatClient.najdiParcelu(najdiParceluRequestType);
+			ResultStatus resultStatus = this.GetOverallStatus(najdiParceluResponseType.vysledek);
+			if (resultStatus != ResultStatus.Success)
+			{
+				throw new FailedStatusSource(ErrorCode.eErrorResultSearching, string.Format(Messages.ResourceString17(), num, resultStatus.ToString()));
+			}
+			ParcelaType[] parcelaList = najdiParceluResponseType.ParcelaList;
+			for (int i = 0; i < parcelaList.Length; i++)
+			{
+				ParcelaType parcelaType = parcelaList[i];
+				// Null or empty optional strings become sentinels: 0 for offset and repeat, -1 for
+				// pending id and index. FindParcelId compares against the same sentinels.
+				parcel.SetLabel(((parcelaType.parcelaType == ParcelaTypeType.PKN) ? Localizer.vx(-826634612) : Localizer.vx(-826634548)));
+				parcel.SetMode(((parcelaType.druhCislovaniPar == DruhCislovaniParType.Item2) ? 2 : 1));
+				parcel.SetNumber(Convert.ToInt32(parcelaType.kmenoveCislo));
+				parcel.SetOffset(((parcelaType.poddeleniCisla == null || parcelaType.poddeleniCisla.Length == 0) ? 0 : Convert.ToInt32(parcelaType.poddeleniCisla)));
+				parcel.SetRepeat(((parcelaType.dil == null || parcelaType.dil.Length == 0) ? 0 : Convert.ToInt32(parcelaType.dil)));
+				parcel.SetPendingId(((parcelaType.typZE == null || parcelaType.typZE.Length == 0) ? -1 : Convert.ToInt32(parcelaType.typZE)));
+				parcel.SetRank(Convert.ToInt32(parcelaType.katuzeKod));
+				parcel.SetIndex(((parcelaType.katuzePuv == null || parcelaType.katuzePuv.Length == 0) ? -1 : Convert.ToInt32(parcelaType.katuzePuv)));
+				// Only the first entry is read, and the loop returns on its first pass.
+				result = true;
+				return result;
+			}
+		}
+		catch (TimeoutException ex)
+		{
+			vyhledatClient.Abort();
+			throw ex;
+		}
+		catch (System.ServiceModel.FaultException ex2)
+		{
+			vyhledatClient.Abort();
+			throw ex2;
+		}
+		catch (System.ServiceModel.CommunicationException ex3)
+		{
+			vyhledatClient.Abort();
+			throw ex3;
+		}
+		finally
+		{
+			if (vyhledatClient.State == System.ServiceModel.CommunicationState.Opened)
+			{
+				vyhledatClient.Close();
+			}
+			if (vyhledatClient != null)
+			{
+				((IDisposable)vyhledatClient).Dispose();
+			}
+		}
+		result = false;
+		return result;
+	}
+
+	/// <summary>
+	/// Resets the wizard to the action list and reloads every setting. The tab control is taken out
+	/// of the panel first, so the panel only ever hosts the controls of the current page.
+	/// </summary>
+	private void ClearForm()
+	{
+		panel04.Controls.Remove(tabControl01);
+		// With -1 nothing is moved back into a tab page. Only page 0's controls are moved into the
+		// panel.
+		this.SwitchTabPage(-1, 0);
+		// Page 0, the action list, is always the bottom of the navigation stack.
+		this.forwardStack.Push(0);
+		this.FillActionList();
+		string text = SettingsStore.GetSecondaryValue();
+		textBox23.Text = (primaryInputBox.Text = text);
+		passwordBox.Text = (textBox22.Text = SettingsStore.GetSecondaryDecoded());
+		defaultSourceBox.Text = SettingsStore.GetTertiaryValue();
+		defaultTargetNameBox.Text = SettingsStore.GetTertiaryDecoded();
+		checkBox11.Checked = SettingsStore.GetTertiaryFlag();
+		this.PopulatePrimaryOptions();
+		this.PopulateSecondaryOptions();
+		this.PopulateTitleOptions(comboBox15);
+		this.PopulateTitleOptions(comboBox18);
+		this.PopulateTitleOptions(comboBox20);
+		this.PopulateTitleOptions(comboBox22);
+		this.PopulateContactOptions(comboBox16);
+		this.PopulateContactOptions(comboBox17);
+		this.PopulateContactOptions(comboBox19);
+		this.PopulateContactOptions(comboBox21);
+		this.PopulateRegionOptions(comboBox23);
+		this.PopulateCategoryOptions();
+		this.FillFormFromRecord(SettingsStore.LoadBundle());
+	}
+
+	private void FillActionList()
+	{
+		// Remembers the last selected index so the selection survives the rebuild below.
+		int num = -1;
+		IEnumerator enumerator = this.listView03.SelectedIndices.GetEnumerator();
+		try
+		{
+			while (enumerator.MoveNext())
+			{
+				int num2 = (int)enumerator.Current;
+				num = num2;
+			}
+		}
+		finally
+		{
+			IDisposable disposable = enumerator as IDisposable;
+			if (disposable != null)
+			{
+				disposable.Dispose();
+			}
+		}
+		this.rowItemsOther.Clear();
+		// Each page array has 15 entries, one for each page index 0 to 14. -1 means the action
+		// skips that page, and any other value is the page number itself. Every action starts at
+		// page 0 and ends at page 14.
+		this.rowItemsOther.Add(new MainForm.ActionStep(1, Localizer.vx(-826644029), false, new int[]
+		{
+			0,
+			1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			14
+		}, Colors.nq));
+		this.rowItemsOther.Add(new MainForm.ActionStep(2, Localizer.vx(-826644110), false, new int[]
+		{
+			0,
+			-1,
+			2,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			14
+		}, Colors.nq));
+		this.rowItemsOther.Add(new MainForm.ActionStep(4, Localizer.vx(-826644335), false, new int[]
+		{
+			0,
+			-1,
+			-1,
+			3,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			14
+		}, Colors.ns));
+		this.rowItemsOther.Add(new MainForm.ActionStep(5, Localizer.vx(-826644225), false, new int[]
+		{
+			0,
+			-1,
+			-1,
+			-1,
+			-1,
+			5,
+			6,
+			7,
+			8,
+			9,
+			-1,
+			11,
+			-1,
+			-1,
+			14
+		}, Colors.ns));
+		this.rowItemsOther.Add(new MainForm.ActionStep(6, Localizer.vx(-826644378), false, new int[]
+		{
+			0,
+			-1,
+			-1,
+			-1,
+			4,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			14
+		}, Colors.ns));
+		this.rowItemsOther.Add(new MainForm.ActionStep(7, Localizer.vx(-826643541), false, new int[]
+		{
+			0,
+			-1,
+			-1,
+			-1,
+			4,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			-1,
+			14
+		}, Colors.ns));
+		this.listView03.Items.Clear();
+		for (int i = 0; i < this.rowItemsOther.Count; i++)
+		{
+			ListViewItem listViewItem = new ListViewItem(this.rowItemsOther[i].GetTitle());
+			listViewItem.ForeColor = this.rowItemsOther[i].GetColor();
+			this.listView03.Items.Add(listViewItem);
+		}
+		this.listView03.HideSelection = false;
+		// Every rebuild adds the same six rows, so an index taken from the previous list stays in
+		// range.
+		if (num >= 0)
+		{
+			this.listView03.Items[num].Selected = true;
+		}
+	}
+
+	/// <summary>
+	/// Throws unless exactly one action is selected. Callers past page 0 rely on this.
+	/// </summary>
+	private MainForm.ActionStep GetSelectedStep2()
+	{
+		if (this.listView03.SelectedItems.Count != 1)
+		{
+			throw new FailedStatusSource(ErrorCode.eErrorBadFormatData, string.Format(Messages.ResourceString19(), new object[0]));
+		}
+		return this.rowItemsOther[this.listView03.SelectedIndices[0]];
+	}
+
+	private void ReturnToStart(int num)
+	{
+		this.SwitchTabPage(num, 0);
+		this.forwardStack.Clear();
+		this.forwardStack.Push(0);
+		this.button07.Text = Localizer.vx(-826616268);
+		this.button07.Visible = false;
+		this.button06.Enabled = true;
+	}
+
+	/// <summary>
+	/// Moves the controls of page num from the panel back into that tab page, then moves page
+	/// num2's controls into the panel. Both loops run backwards, because removing a control shifts
+	/// the indices of the ones after it.
+	/// </summary>
+	private void SwitchTabPage(int num, int num2)
+	{
+		if (num > -1)
+		{
+			for (int i = this.panel04.Controls.Count - 1; i >= 0; i--)
+			{
+				Control control = this.panel04.Controls[i];
+				this.panel04.Controls.Remove(control);
+				this.tabControl01.TabPages[num].Controls.Add(control);
+			}
+		}
+		int count = this.tabControl01.TabPages[num2].Controls.Count;
+		if (this.tabControl01.TabPages[num2].Tag != null)
+		{
+			// A page's Tag, when set, is shown as its caption.
+			this.textBox19.Text = this.tabControl01.TabPages[num2].Tag.ToString();
+		}
+		this.button06.Text = this.GetStepHint(num2);
+		for (int j = count - 1; j >= 0; j--)
+		{
+			Control control2 = this.tabControl01.TabPages[num2].Controls[j];
+			this.tabControl01.TabPages[num2].Controls.Remove(control2);
+			this.panel04.Controls.Add(control2);
+		}
+		// Runs last so it can override the button text set from GetStepHint.
+		this.ApplyStepUi(num2);
+	}
+
+	// Next click.
+	private void OnNextClick(object sender, EventArgs e)
+	{
+		try
+		{
+			string text = string.Empty;
+			// False with an empty text blocks the move silently. False with a message shows that
+			// message.
+			if (this.TryCommitStep(out text))
+			{
+				int num = this.ComputeNextStep();
+				if (num < this.tabControl01.TabCount)
+				{
+					int num2 = this.forwardStack.Peek();
+					this.SwitchTabPage(num2, num);
+					this.forwardStack.Push(num);
+					this.button08.Enabled = true;
+					MainForm.ActionStep step = this.GetSelectedStep2();
+					// On the final page, or when the action has no later pages, navigation is
+					// disabled and hidden, and the cancel button takes the finish text.
+					if (num == this.tabControl01.TabCount - 1 || step.CountFilled(num) == 0)
+					{
+						this.button06.Enabled = false;
+						this.button08.Enabled = false;
+						this.button07.Text = Messages.ResourceString1();
+						this.button08.Visible = this.button08.Enabled;
+						this.button06.Visible = this.button06.Enabled;
+					}
+					else if (num > 0)
+					{
+						this.button07.Visible = true;
+					}
+					this.OnStepChanged2(num);
+					return;
+				}
+			}
+			else if (text.Length > 0)
+			{
+				MessageBox.Show(text, Localizer.vx(-826627781), MessageBoxButtons.OK);
+			}
+		}
+		catch (AppException appException)
+		{
+			errorHandler.jx(appException, true);
+		}
+		catch (Exception ex)
+		{
+			errorHandler.jz(ex, true);
+		}
+	}
+
+	// Previous click.
+	private void OnBackClick(object sender, EventArgs e)
+	{
+		try
+		{
+			if (this.HasPreviousStep())
+			{
+				// Pops the current page. The new top of the stack is the page to go back to.
+				int num = this.forwardStack.Pop();
+				if (this.forwardStack.Count > 0)
+				{
+					int num2 = this.forwardStack.Peek();
+					this.SwitchTabPage(num, num2);
+					this.button06.Enabled = true;
+					if (num2 == 0)
+					{
+						this.button08.Enabled = false;
+					}
+				}
+			}
+		}
+		catch (AppException appException)
+		{
+			errorHandler.jx(appException, true);
+		}
+		catch (Exception ex)
+		{
+			errorHandler.jz(ex, true);
+		}
+	}
+
+	private void OnCancelClick(object sender, EventArgs e)
+	{
+		try
+		{
+			// Asks for confirmation only while the cancel button does not show one of the finish
+			// texts.
+			if (this.button07.Text != Messages.ResourceString1() && this.button07.Text != Messages.ResourceString33() && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+			{
+				return;
+			}
+			// The current page's controls are returned to it before the wizard goes back to page
+			// 0.
+			this.ReturnToStart(this.forwardStack.Peek());
+		}
+		catch (AppException appException)
+		{
+			errorHandler.jx(appException, true);
+		}
+		catch (Exception ex)
+		{
+			errorHandler.jz(ex, true);
+		}
+	}
+
+	private bool HasPreviousStep()
+	{
+		this.forwardStack.Peek();
+		return true;
+	}
+
+	/// <summary>
+	/// Validates or carries out the work of the current page. Returning false keeps the wizard on
+	/// that page. Cases that catch their own errors report them and still return true, so the
+	/// wizard advances after a failed action.
+	/// </summary>
+	private bool TryCommitStep(out string text)
+	{
+		text = string.Empty;
+		if (this.forwardStack.Count == 0)
+		{
+			return false;
+		}
+		int num = this.forwardStack.Peek();
+		switch (num)
+		{
+		case 0:
+		{
+			if (this.listView03.SelectedItems.Count != 1)
+			{
+				text = string.Format(Messages.ResourceString19(), new object[0]);
+				return false;
+			}
+			if (this.listView03.SelectedItems[0].ForeColor == Colors.nr)
+			{
+				text = string.Format(Messages.ResourceString6(), new object[0]);
+				return false;
+			}
+			this.button07.Visible = true;
+			this.button08.Enabled = true;
+			MainForm.ActionStep step = this.GetSelectedStep2();
+			if (step.GetMode() != 3)
+			{
+				break;
+			}
+			// Mode 3 changes the password to a fixed value and then back. If both calls succeed,
+			// the stored password is unchanged.
+			this.ChangePassword(this.GetPassword(), Localizer.vx(-826643576), false);
+			this.ChangePassword(Localizer.vx(-826643576), this.GetPassword(), true);
+			break;
+		}
+		case 1:
+			SettingsStore.SetSecondaryValue(this.primaryInputBox.Text);
+			SettingsStore.SetSecondaryDecoded(this.passwordBox.Text);
+			SettingsStore.SaveConfig();
+			this.RefreshTitle();
+			this.RebuildReport();
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826643488), new object[0]));
+			break;
+		case 2:
+			try
+			{
+				if (this.textBox23.Text.Length == 0)
+				{
+					text = Localizer.vx(-826643653);
+					return false;
+				}
+				if (this.textBox22.Text.Length == 0)
+				{
+					text = Localizer.vx(-826643638);
+					return false;
+				}
+				if (this.textBox25.Text.Length == 0)
+				{
+					text = Localizer.vx(-826643823);
+					return false;
+				}
+				if (this.textBox25.Text != this.textBox24.Text)
+				{
+					text = Localizer.vx(-826643758);
+					return false;
+				}
+				// The new password must be non-empty and typed identically in both boxes before
+				// the service is called.
+				this.ChangePassword(this.GetPassword(), this.textBox25.Text, true);
+			}
+			catch (AppException appException)
+			{
+				errorHandler.jx(appException, true);
+			}
+			catch (Exception ex)
+			{
+				errorHandler.jz(ex, true);
+			}
+			break;
+		case 3:
+			if (string.IsNullOrEmpty(this.defaultSourceBox.Text))
+			{
+				text = Localizer.vx(-826643909);
+				return false;
+			}
+			SettingsStore.SetTertiaryValue(this.defaultSourceBox.Text);
+			// The target name is stored only when the check box is on. Otherwise it is cleared.
+			SettingsStore.SetTertiaryDecoded(this.checkBox11.Checked ? this.defaultTargetNameBox.Text : string.Empty);
+			SettingsStore.SetTertiaryFlag(this.checkBox11.Checked);
+			SettingsStore.SaveConfig();
+			this.RebuildReport();
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826645078), new object[0]));
+			break;
+		case 6:
+		{
+			bool flag2 = false;
+			try
+			{
+				if (!File.Exists(this.textBox88.Text))
+				{
+					text = Localizer.vx(-826644993);
+					return false;
+				}
+				// The file is parsed before anything is saved, so a parse failure leaves the
+				// stored settings untouched. The current form is then saved, and the form is
+				// replaced with the file's contents.
+				ConfigBundle bundle = ConfigBundle.ParseFile(this.textBox88.Text);
+				SettingsStore.SaveBundle(this.BuildRecordFromForm());
+				SettingsStore.SaveConfig();
+				this.FillFormFromRecord(bundle);
+				flag2 = true;
+				this.RebuildReport();
+			}
+			catch (AppException appException)
+			{
+				errorHandler.jx(appException, true);
+			}
+			catch (Exception ex2)
+			{
+				errorHandler.jz(ex2, true);
+			}
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, flag2 ? string.Format(Localizer.vx(-826645167), new object[0]) : string.Format(Localizer.vx(-826645232), new object[0]));
+			break;
+		}
+		case 8:
+			if (string.IsNullOrEmpty(this.textBox41.Text))
+			{
+				text = Localizer.vx(-826645354);
+				return false;
+			}
+			if (string.IsNullOrEmpty(this.textBox40.Text))
+			{
+				text = Localizer.vx(-826645261);
+				return false;
+			}
+			// Optional fields are checked only when filled. An empty field passes.
+			if (!string.IsNullOrEmpty(this.textBox47.Text) && !this.IsValidNumber(this.textBox47.Text))
+			{
+				text = Localizer.vx(-826645460);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox45.Text) && !this.IsValidIdentificationNumber(this.textBox45.Text))
+			{
+				text = Localizer.vx(-826645487);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox48.Text) && !this.IsValidPostalCode(this.textBox48.Text))
+			{
+				text = Localizer.vx(-826645422);
+				return false;
+			}
+			break;
+		case 9:
+			if (string.IsNullOrEmpty(this.textBox55.Text))
+			{
+				text = Localizer.vx(-826644605);
+				return false;
+			}
+			if (string.IsNullOrEmpty(this.textBox54.Text))
+			{
+				text = Localizer.vx(-826644512);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox101.Text) && !this.IsValidNumber(this.textBox101.Text))
+			{
+				text = Localizer.vx(-826645460);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox56.Text) && !this.IsValidPostalCode(this.textBox56.Text))
+			{
+				text = Localizer.vx(-826645422);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox54.Text) && !this.IsValidNumericUpTo8(this.textBox54.Text))
+			{
+				text = Localizer.vx(-826644529);
+				return false;
+			}
+			break;
+		case 11:
+			if (string.IsNullOrEmpty(this.textBox71.Text))
+			{
+				text = Localizer.vx(-826645354);
+				return false;
+			}
+			if (string.IsNullOrEmpty(this.textBox70.Text))
+			{
+				text = Localizer.vx(-826645261);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox67.Text) && !this.IsValidNumber(this.textBox67.Text))
+			{
+				text = Localizer.vx(-826645460);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox68.Text) && !this.IsValidIdentificationNumber(this.textBox68.Text))
+			{
+				text = Localizer.vx(-826645487);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox61.Text) && !this.IsValidPostalCode(this.textBox61.Text))
+			{
+				text = Localizer.vx(-826645422);
+				return false;
+			}
+			SettingsStore.SaveBundle(this.BuildRecordFromForm());
+			SettingsStore.SaveConfig();
+			this.RebuildReport();
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826644736), new object[0]));
+			break;
+		case 12:
+			if (string.IsNullOrEmpty(this.textBox75.Text))
+			{
+				text = Localizer.vx(-826644605);
+				return false;
+			}
+			if (string.IsNullOrEmpty(this.textBox74.Text))
+			{
+				text = Localizer.vx(-826644512);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox103.Text) && !this.IsValidNumber(this.textBox103.Text))
+			{
+				text = Localizer.vx(-826645460);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox76.Text) && !this.IsValidPostalCode(this.textBox76.Text))
+			{
+				text = Localizer.vx(-826645422);
+				return false;
+			}
+			if (!string.IsNullOrEmpty(this.textBox74.Text) && !this.IsValidNumericUpTo8(this.textBox74.Text))
+			{
+				text = Localizer.vx(-826644529);
+				return false;
+			}
+			SettingsStore.SaveBundle(this.BuildRecordFromForm());
+			SettingsStore.SaveConfig();
+			this.RebuildReport();
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826644736), new object[0]));
+			break;
+		case 4:
+		{
+			bool flag3 = false;
+			try
+			{
+				if (string.IsNullOrEmpty(this.textBox89.Text))
+				{
+					text = Localizer.vx(-826644651);
+					return false;
+				}
+				MainForm.ActionStep step = this.GetSelectedStep2();
+				ConfigBundle record = this.BuildRecordFromForm();
+				XmlDocument xmlDocument = new XmlDocument();
+				// With no resolver, loading does not fetch external entities or DTDs.
+				xmlDocument.XmlResolver = null;
+				xmlDocument.LoadXml((step.GetMode() == 6) ? record.BuildSummary() : record.GetSecondaryXml());
+				XmlDeclaration xmlDeclaration = null;
+				if (xmlDocument.HasChildNodes)
+				{
+					xmlDeclaration = xmlDocument.FirstChild as XmlDeclaration;
+				}
+				// The file uses the encoding named in the document's XML declaration, or the
+				// default name when there is no declaration.
+				XmlTextWriter xmlTextWriter = new XmlTextWriter(this.textBox89.Text, Encoding.GetEncoding((xmlDeclaration == null) ? Localizer.vx(-826632991) : xmlDeclaration.Encoding));
+				if (xmlTextWriter != null)
+				{
+					xmlTextWriter.Formatting = Formatting.None;
+					// WriteContentTo writes every child node, including the declaration. No
+					// indentation is added, so the output keeps the source document's whitespace.
+					xmlDocument.WriteContentTo(xmlTextWriter);
+					xmlTextWriter.Close();
+					flag3 = true;
+				}
+			}
+			catch (AppException appException)
+			{
+				errorHandler.jx(appException, true);
+			}
+			catch (Exception ex3)
+			{
+				errorHandler.jz(ex3, true);
+			}
+			this.listBox03.Items.Clear();
+			this.AddListItem(this.listBox03, flag3 ? string.Format(Localizer.vx(-826644748), new object[0]) : string.Format(Localizer.vx(-826644857), new object[0]));
+			break;
+		}
+		case 5:
+		case 7:
+		case 10:
+		case 13:
+			break;
+		}
+		return true;
+	}
+
+	// This method determines the sequence in which the individual pages will take place.
+	private int ComputeNextStep()
+	{
+		// The next page is the first nonnegative entry after the current one in the action's page
+		// array. Mode 5 then skips pages depending on the chosen options.
+		int num = this.forwardStack.Peek();
+		MainForm.ActionStep step = this.GetSelectedStep2();
+		int num2 = step.FindNextFilled(num);
+
+		if (step.GetMode() == 5)
+		{
+			// Pages 8 and 9 are alternatives chosen by the key of the selected item in comboBox13.
+			// The page that does not apply is skipped.
+			if (num2 == 8 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826620713))
+			{
+				num2 = step.FindNextFilled(num2);
+			}
+			else if (num2 == 9 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
+			{
+				num2 = step.FindNextFilled(num2);
+			}
+			else if (num2 == 6 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 1)
+			{
+				num2 = step.FindNextFilled(num2);
+			}
+			else if (num2 == 7 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 2)
+			{
+				// With language id 2, page 7 and everything up to the final page 14 are skipped.
+				num2 = 14;
+			}
+		}
+		return num2;
+	}
+
+	private string GetStepHint(int num)
+	{
+		return Localizer.vx(-826610605);
+	}
+
+	private void ApplyStepUi(int num)
+	{
+		// Page 0 restores the start layout. Other pages change only page-specific texts.
+		if (num != 0)
+		{
+			switch (num)
+			{
+			case 2:
+				this.button06.Text = Messages.ResourceString4();
+				// The new-password boxes are cleared every time page 2 is entered.
+				this.textBox25.Text = string.Empty;
+				this.textBox24.Text = string.Empty;
+				break;
+			case 4:
+			{
+				MainForm.ActionStep step = this.GetSelectedStep2();
+				this.textBox19.Text = ((step.GetMode() == 6) ? Localizer.vx(-826609557) : Localizer.vx(-826644955));
+				this.button06.Text = Messages.ResourceString24();
+				break;
+			}
+			case 1:
+			case 3:
+			case 5:
+			case 6:
+			case 7:
+			case 8:
+			case 9:
+			case 10:
+			case 11:
+			case 12:
+			case 13:
+			case 14:
+				break;
+			}
+			return;
+		}
+		this.button07.Visible = false;
+		this.button08.Visible = true;
+		this.button06.Visible = true;
+		this.button08.Enabled = false;
+	}
+
+	private void OnStepChanged2(int num)
+	{
+		switch (num)
+		{
+		case 0:
+			break;
+		}
+	}
+
+	private void AddListItem(ListBox listBox, string text)
+	{
+		listBox.Items.Add(text);
+	}
+
+	/// <summary>
+	/// Returns the worst severity among the messages. CHYBA always gives Error, and a later
+	/// VAROVANI never lowers an Error to Warning. A null or empty array gives Success.
+	/// </summary>
+	private ResultStatus GetWorstSeverity(PrineZo.CuzkUcet.ZpravaServeruType[] messages)
+	{
+		if (messages == null || messages.Length == 0)
+		{
+			return ResultStatus.Success;
+		}
+		ResultStatus result = ResultStatus.Success;
+		for (int i = 0; i < messages.Length; i++)
+		{
+			PrineZo.CuzkUcet.ZpravaServeruType zpravaServeruType = messages[i];
+			if (zpravaServeruType.uroven == PrineZo.CuzkUcet.ZpravaServeruTypeType.VAROVANI && result != ResultStatus.Error)
+			{
+				result = ResultStatus.Warning;
+			}
+			else if (zpravaServeruType.uroven == PrineZo.CuzkUcet.ZpravaServeruTypeType.CHYBA)
+			{
+				result = ResultStatus.Error;
+			}
+		}
+		return result;
+	}
+}

@@ -1,0 +1,568 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using System.IO.Compression;
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Pkcs;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+
+internal sealed class ManifestWriter : WebServiceClient
+{
+    private string title;
+    private int version;
+    private string description;
+    private ConfigBundle summary;
+    private string primaryFile;
+    private string secondaryFile;
+    private int revision;
+    private string comment;
+    private string tertiaryFile;
+    private string certificatePath;
+    private string certificatePassword;
+    private int primaryFileType = 1;
+    private int secondaryFileType = 2;
+    private int tertiaryFileType = 3;
+    private List<Handle> blocks = new List<Handle>();
+    private List<NumberedEntry> references = new List<NumberedEntry>();
+    private List<ResultState> attachments = new List<ResultState>();
+
+    public string GetCertificatePath()
+    {
+        return certificatePath;
+    }
+
+    public void SetCertificatePath(string value)
+    {
+        certificatePath = value;
+    }
+
+    public string GetCertificatePassword()
+    {
+        return certificatePassword;
+    }
+
+    public void SetCertificatePassword(string value)
+    {
+        certificatePassword = value;
+    }
+
+    private string GetCompressionName()
+    {
+        return Localizer.vx(-826623429);
+    }
+
+    public string GetTitle()
+    {
+        return title;
+    }
+
+    public void SetTitle(string value)
+    {
+        title = value;
+    }
+
+    public int GetVersion()
+    {
+        return version;
+    }
+
+    public void SetVersion(int value)
+    {
+        version = value;
+    }
+
+    public string GetDescription()
+    {
+        return description;
+    }
+
+    public void SetDescription(string value)
+    {
+        description = value;
+    }
+
+    public ConfigBundle GetSummary()
+    {
+        return summary;
+    }
+
+    public void SetSummary(ConfigBundle value)
+    {
+        summary = value;
+    }
+
+    public string GetPrimaryFile()
+    {
+        return primaryFile;
+    }
+
+    public void SetPrimaryFile(string value)
+    {
+        primaryFile = value;
+    }
+
+    public string GetSecondaryFile()
+    {
+        return secondaryFile;
+    }
+
+    public void SetSecondaryFile(string value)
+    {
+        secondaryFile = value;
+    }
+
+    public string GetTertiaryFile()
+    {
+        return tertiaryFile;
+    }
+
+    public void SetTertiaryFile(string value)
+    {
+        tertiaryFile = value;
+    }
+
+    public int GetRevision()
+    {
+        return revision;
+    }
+
+    public void SetRevision(int value)
+    {
+        revision = value;
+    }
+
+    public string GetComment()
+    {
+        return comment;
+    }
+
+    public void SetComment(string value)
+    {
+        comment = value;
+    }
+
+    /// <summary>
+    /// Each Read*Value method returns null when there is no response or when the node is missing,
+    /// so ShowSummary can print empty values without failing.
+    /// </summary>
+    public string ReadFirstValue()
+    {
+        if (GetResponseDocument() == null)
+        {
+            return null;
+        }
+
+        XmlNode xmlNode = GetResponseDocument().SelectSingleNode(Localizer.vx(-826623482), GetNamespaceManager());
+        if (xmlNode == null)
+        {
+            return null;
+        }
+
+        return xmlNode.InnerText;
+    }
+
+    public string ReadSecondValue()
+    {
+        if (GetResponseDocument() == null)
+        {
+            return null;
+        }
+
+        XmlNode xmlNode = GetResponseDocument().SelectSingleNode(Localizer.vx(-826623407), GetNamespaceManager());
+        if (xmlNode == null)
+        {
+            return null;
+        }
+
+        return xmlNode.InnerText;
+    }
+
+    public string ReadThirdValue()
+    {
+        if (GetResponseDocument() == null)
+        {
+            return null;
+        }
+
+        XmlNode xmlNode = GetResponseDocument().SelectSingleNode(Localizer.vx(-826624609), GetNamespaceManager());
+        if (xmlNode == null)
+        {
+            return null;
+        }
+
+        return xmlNode.InnerText;
+    }
+
+    /// <summary>
+    /// Yields each reference's GetId value, in the order the references were added.
+    /// </summary>
+    public IEnumerable<long> EnumerateReferenceSizes()
+    {
+        foreach (NumberedEntry reference in this.references)
+        {
+            yield return reference.GetId();
+        }
+        yield break;
+    }
+
+    public IEnumerable<long> EnumerateAttachmentSizes()
+    {
+        foreach (ResultState attachment in this.attachments)
+        {
+            yield return attachment.GetTimestamp();
+        }
+        yield break;
+    }
+
+    public IEnumerable<int> EnumerateBlockValues()
+    {
+        foreach (Handle block in this.blocks)
+        {
+            yield return block.GetId();
+        }
+        yield break;
+    }
+
+    public void AddReference(NumberedEntry value)
+    {
+        references.Add(value);
+    }
+
+    public void AddAttachment(ResultState value)
+    {
+        attachments.Add(value);
+    }
+
+    public void AddBlock(Handle value)
+    {
+        blocks.Add(value);
+    }
+
+    /// <summary>
+    /// Blocks are not cleared here and remain from earlier submissions.
+    /// </summary>
+    public void ClearReferencesAndAttachments()
+    {
+        references.Clear();
+        attachments.Clear();
+    }
+
+    public void ShowSummary(ValidationResult result, RichTextBox output)
+    {
+        output.Clear();
+        AppendLog(output, Localizer.vx(-826624724), Localizer.vx(-826624651), Localizer.vx(-826624890));
+        // The detail lines are written only when the status is not Error; the header line is
+        // always written.
+        if (result.po() != ResultStatus.Error)
+        {
+            output.AppendText(string.Format(Localizer.vx(-826623203), Environment.NewLine));
+            output.AppendText(string.Format(Localizer.vx(-826626982), Environment.NewLine));
+            output.AppendText(string.Format(Localizer.vx(-826624817), this.ReadFirstValue(), Environment.NewLine));
+            output.AppendText(string.Format(Localizer.vx(-826625022), this.ReadSecondValue(), Environment.NewLine));
+            output.AppendText(string.Format(Localizer.vx(-826624907), this.ReadThirdValue(), Environment.NewLine));
+        }
+    }
+
+    public override void AppendHeaderElement(XmlElement a)
+    {
+        XmlElement xmlElement = a.OwnerDocument.CreateElement(Localizer.vx(-826624088), Localizer.vx(-826633659));
+        a.AppendChild(xmlElement);
+
+
+        // The manifest is built as text and parsed again, so any value from title, description,
+        // comment or a reference label that is not escaped can make LoadXml throw.
+        string OuterXml = this.BuildManifestXml();
+
+        // signature fonction de BuildManifestXml pour avoir un document XML
+        XmlDocument docxml = new XmlDocument();
+        docxml.LoadXml(OuterXml);
+
+        var uneSignature = this.CreateSignature(docxml);
+
+        // The signature is appended inside the root after signing; the enveloped-signature
+        // transform excludes it from the digest, so the signed content stays the same. Any change
+        // to the document after this line invalidates the signature.
+        docxml.DocumentElement.AppendChild(docxml.ImportNode(uneSignature, true));
+
+        // From here on the signed text is used for both the base64 payload and the hash, so both
+        // describe exactly the same bytes the signature covers.
+        OuterXml = docxml.OuterXml;
+
+        XmlElement xmlElement2 = a.OwnerDocument.CreateElement(Localizer.vx(-826624122), Localizer.vx(-826633659));
+        xmlElement2.InnerText = Convert.ToBase64String(Encoding.UTF8.GetBytes(OuterXml));
+        xmlElement.AppendChild(xmlElement2);
+
+        XmlElement xmlElement7 = a.OwnerDocument.CreateElement(Localizer.vx(-826624103), Localizer.vx(-826633659));
+        // The hash is taken over the UTF-8 bytes of the signed XML string, not over the base64
+        // text, matching the bytes encoded just above.
+        xmlElement7.InnerText = this.ComputeSha256Hex(OuterXml);
+        xmlElement.AppendChild(xmlElement7);
+
+        XmlElement xmlElement3 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        // The type numbers in these attributes must match the ones written into the manifest by
+        // the Build*FileXml methods, because both come from the same three fields.
+        xmlElement3.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.primaryFileType));
+        xmlElement3.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
+        XmlElement xmlElement4 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        xmlElement4.InnerText = this.ReadFileCompressedBase64(this.primaryFile);
+        xmlElement3.AppendChild(xmlElement4);
+        xmlElement.AppendChild(xmlElement3);
+        XmlElement xmlElement5 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        xmlElement5.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.secondaryFileType));
+        XmlElement xmlElement6 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        // The secondary file is the only one sent uncompressed, and its element carries no
+        // compression attribute.
+        xmlElement6.InnerText = this.ReadFileBase64(this.secondaryFile);
+        xmlElement5.AppendChild(xmlElement6);
+        xmlElement.AppendChild(xmlElement5);
+        XmlElement xmlElement8 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        xmlElement8.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.tertiaryFileType));
+        xmlElement8.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
+        XmlElement xmlElement9 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        xmlElement9.InnerText = this.ReadFileCompressedBase64(this.tertiaryFile);
+        xmlElement8.AppendChild(xmlElement9);
+        xmlElement.AppendChild(xmlElement8);
+    }
+
+    private string BuildManifestXml()
+    {
+        // Sections are appended in a fixed order: header values, attachments, references, blocks,
+        // summary footer, then the three file descriptions. Changing the order changes the signed
+        // document.
+        StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826624215));
+        stringBuilder.Append(Localizer.vx(-826624251));
+        stringBuilder.Append(Localizer.vx(-826624472));
+        stringBuilder.Append(string.Format(Localizer.vx(-826624490), this.title));
+        stringBuilder.Append(string.Format(Localizer.vx(-826624445), this.version));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625615), this.description));
+        stringBuilder.Append(Localizer.vx(-826625563));
+        foreach (ResultState attachment in this.attachments)
+        {
+            stringBuilder.Append(string.Format(Localizer.vx(-826625547), attachment.GetTimestamp()));
+        }
+        stringBuilder.Append(Localizer.vx(-826625572));
+        stringBuilder.Append(this.BuildReferencesXml());
+        stringBuilder.Append(this.BuildBlocksXml());
+        // summary must be set before the package is built; a null value throws here.
+        stringBuilder.Append(this.summary.BuildFooter());
+        stringBuilder.Append(Localizer.vx(-826625747));
+        stringBuilder.Append(this.BuildPrimaryFileXml());
+        stringBuilder.Append(this.BuildSecondaryFileXml());
+        stringBuilder.Append(this.BuildTertiaryFileXml());
+        stringBuilder.Append(Localizer.vx(-826625731));
+        stringBuilder.Append(Localizer.vx(-826625778));
+        return stringBuilder.ToString();
+    }
+
+    private string BuildReferencesXml()
+    {
+        StringBuilder stringBuilder = new StringBuilder();
+        foreach (NumberedEntry reference in this.references)
+        {
+            stringBuilder.Append(string.Format(Localizer.vx(-826625765), reference.GetLabel()));
+        }
+        return stringBuilder.ToString();
+    }
+
+    private string BuildBlocksXml()
+    {
+        StringBuilder stringBuilder = new StringBuilder();
+        foreach (Handle block in this.blocks)
+        {
+            stringBuilder.Append(string.Format(Localizer.vx(-826625666), block.GetId()));
+        }
+        return stringBuilder.ToString();
+    }
+
+    private string BuildPrimaryFileXml()
+    {
+        StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625873), new object[0]));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.primaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.primaryFileType, Path.GetFileName(this.primaryFile)));
+        stringBuilder.Append(Localizer.vx(-826626005));
+        return stringBuilder.ToString();
+    }
+
+    private string BuildSecondaryFileXml()
+    {
+        StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625988), new object[0]));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.secondaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.secondaryFileType, Path.GetFileName(this.secondaryFile)));
+        stringBuilder.Append(Localizer.vx(-826626025));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625934), this.revision));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625965), this.comment));
+        stringBuilder.Append(Localizer.vx(-826625100));
+        stringBuilder.Append(Localizer.vx(-826626005));
+        return stringBuilder.ToString();
+    }
+
+    private string BuildTertiaryFileXml()
+    {
+        StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625136), new object[0]));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.tertiaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.tertiaryFileType, Path.GetFileName(this.tertiaryFile)));
+        stringBuilder.Append(Localizer.vx(-826626005));
+        return stringBuilder.ToString();
+    }
+
+
+    private string ComputeSha256Hex(string CertifInBase64)
+    {
+        byte[] inputBytes;
+        // Null or empty input yields an empty string instead of the hash of zero bytes.
+        if (string.IsNullOrEmpty(CertifInBase64))
+        {
+            return string.Empty;
+        }
+        byte[] bytes;
+        using (SHA256Managed sha256Managed = new SHA256Managed())
+        {
+            inputBytes = Encoding.UTF8.GetBytes(CertifInBase64);
+            bytes = sha256Managed.ComputeHash(inputBytes);
+        }
+        // BitConverter gives pairs separated by a character that is removed here, so 32 hash bytes
+        // become 64 uppercase hex characters.
+        return BitConverter.ToString(bytes).Replace(Localizer.vx(-826625045), string.Empty);
+    }
+
+    private byte[] CompressFile(string FromFilePath)
+    {
+        // The whole file is read into memory, so size is limited by available memory; a missing
+        // file throws here while the package is being built.
+        return this.Compress(File.ReadAllBytes(FromFilePath));
+    }
+
+    private byte[] Compress(byte[] FromJustBytes)
+    {
+        byte[] result;
+        using (MemoryStream memoryStream = new MemoryStream())
+        {
+            using (GZipStream gzipstream = new GZipStream(memoryStream, CompressionMode.Compress))
+            {
+                using (MemoryStream memoryStream2 = new MemoryStream(FromJustBytes))
+                {
+                    memoryStream2.CopyTo(gzipstream);
+                }
+            }
+            // The array is read only after the GZipStream is disposed, because disposal writes the
+            // final compressed block and trailer; reading earlier gives a truncated stream.
+            result = memoryStream.ToArray();
+        }
+        return result;
+    }
+
+    private string DecompressToString(byte[] c)
+    {
+        Encoding encoding = Encoding.GetEncoding(Localizer.vx(-826632991));
+        return encoding.GetString(this.Decompress(c));
+    }
+
+    private byte[] Decompress(byte[] j)
+    {
+        using (MemoryStream memoryStream = new MemoryStream(j))
+        {
+            using (GZipStream gzipstream = new GZipStream(memoryStream, CompressionMode.Decompress))
+            {
+                using (MemoryStream memoryStream2 = new MemoryStream())
+                {
+                    gzipstream.CopyTo(memoryStream2);
+                    return memoryStream2.ToArray();
+                }
+            }
+        }
+    }
+
+    private string ReadFileCompressedBase64(string filePath)
+    {
+        byte[] array = this.CompressFile(filePath);
+        string text = Convert.ToBase64String(array);
+        return text;
+    }
+
+    private string ReadFileBase64(string filePath)
+    {
+        string text = Convert.ToBase64String(File.ReadAllBytes(filePath));
+        return text;
+    }
+
+    private string GetCreationTimeText(string a)
+    {
+        // Uses the creation time in local time, so the same file can give a different text on
+        // machines in different time zones.
+        return File.GetCreationTime(a).ToString(Localizer.vx(-826625037));
+    }
+
+    private XmlElement CreateSignature(XmlDocument d)
+    {
+        X509Certificate2 x509Certificate;
+        try
+        {
+            X509Certificate2Collection collection = new X509Certificate2Collection();
+            // Only the first certificate in the file is used. With a multi-certificate file, the
+            // order inside the file decides which one signs.
+            collection.Import(certificatePath, certificatePassword, X509KeyStorageFlags.Exportable);
+            if (collection.Count == 0)
+            {
+                // The message receives the password length, not the password itself.
+                throw new FailedStatusSource(ErrorCode.CertificateNotFound, string.Format(Messages.ResourceString12(), certificatePath, certificatePassword.Length));
+            }
+            X509Certificate2 x509Certificate2 = collection[0];
+            x509Certificate = x509Certificate2;
+            if (x509Certificate == null)
+            {
+                throw new FailedStatusSource(ErrorCode.CertificateMissing, string.Format(Messages.ResourceString12(), certificatePath, certificatePassword.Length));
+            }
+            if (!x509Certificate.HasPrivateKey && x509Certificate.PrivateKey == null)
+            {
+                throw new FailedStatusSource(ErrorCode.NoPrivateKey, string.Format(Messages.ResourceString14(), new object[0]));
+            }
+            if (x509Certificate.PrivateKey == null)
+            {
+                throw new FailedStatusSource(ErrorCode.PrivateKeyUnavailable, string.Format(Messages.ResourceString13(), certificatePath, certificatePassword.Length, x509Certificate.HasPrivateKey));
+            }
+            // The private key is exported with its secret parts and re-imported into a new
+            // provider of type 24 so that signing runs through a provider that supports SHA-256
+            // signatures. The Exportable flag on import is what lets this export succeed; without
+            // it ExportCspBlob throws a CryptographicException, which the catch below turns into a
+            // FailedStatusSource.
+            byte[] array = ((RSACryptoServiceProvider)x509Certificate.PrivateKey).ExportCspBlob(true);
+            byte[] array2 = array;
+            if (array2 == null)
+            {
+                throw new FailedStatusSource(ErrorCode.PrivateKeyExportFailed, string.Format(Messages.ResourceString13(), certificatePath, certificatePassword.Length, x509Certificate.HasPrivateKey));
+            }
+            CspParameters parameters = new CspParameters(24);
+            RSACryptoServiceProvider rsacryptoServiceProvider = new RSACryptoServiceProvider(parameters);
+            rsacryptoServiceProvider.ImportCspBlob(array2);
+            // An empty URI references the whole document, so the signature covers every element
+            // built by BuildManifestXml.
+            Reference reference = new Reference(string.Empty);
+            reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+            reference.DigestMethod = Localizer.vx(-826625084);
+            SignedXml signedXml = new SignedXml(d);
+            signedXml.SignedInfo.CanonicalizationMethod = Localizer.vx(-826625230);
+            signedXml.SignedInfo.SignatureMethod = Localizer.vx(-826625184);
+            signedXml.SigningKey = rsacryptoServiceProvider;
+            signedXml.AddReference(reference);
+            signedXml.KeyInfo = new KeyInfo();
+            // WholeChain puts the signing certificate and whatever chain Windows can build for it
+            // into KeyInfo, so the receiving side can check the signer without a separate copy of
+            // the certificate.
+            signedXml.KeyInfo.AddClause(new KeyInfoX509Data(x509Certificate, X509IncludeOption.WholeChain));
+            signedXml.ComputeSignature();
+            return signedXml.GetXml();
+        }
+        catch (CryptographicException innerException)
+        {
+            throw new FailedStatusSource(ErrorCode.CryptographicFailure, string.Format(Messages.ResourceString11(), new object[0]), innerException);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace PrineZo.CuzkUcet
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://katastr.cuzk.cz/baseTypes/v2.9")]
+    public enum ZpravaServeruTypeType {
+        
+        INFORMACE,
+        
+        VAROVANI,
+        
+        CHYBA,
+    }
+}

@@ -1,0 +1,94 @@
+using System.Xml;
+
+/// <summary>
+/// Repräsentiert eine benannte Einstellung mit zugehörigen Maßangaben.
+/// </summary>
+internal sealed class ProfileSetting : WebServiceClient
+{
+    private string name;
+    /// <summary>
+    /// This field must be set before AppendHeaderElement is called, because that method reads it
+    /// without a null check.
+    /// </summary>
+    private Measure stats;
+
+    /// <summary>
+    /// Gibt den Namen zurück.
+    /// </summary>
+    /// <returns>Der Name.</returns>
+    public string GetName()
+    {
+        return name;
+    }
+
+    /// <summary>
+    /// Legt den Namen fest.
+    /// </summary>
+    /// <param name="value">Der Name.</param>
+    public void SetName(string value)
+    {
+        name = value;
+    }
+
+    /// <summary>
+    /// Gibt die Maßangaben zurück.
+    /// </summary>
+    /// <returns>Die Maßangaben.</returns>
+    public Measure GetStats()
+    {
+        return stats;
+    }
+
+    /// <summary>
+    /// Legt die Maßangaben fest.
+    /// </summary>
+    /// <param name="value">Die Maßangaben.</param>
+    public void SetStats(Measure value)
+    {
+        stats = value;
+    }
+
+    /// <summary>
+    /// Schreibt die Einstellung in ein <see cref="XmlElement"/>.
+    /// </summary>
+    /// <param name="parent"><see cref="XmlElement"/>, in das geschrieben werden soll.</param>
+    public override void AppendHeaderElement(XmlElement parent)
+    {
+        // All elements are created in one shared namespace. The outer element is attached before
+        // its children are filled.
+        XmlElement serverConnectionNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
+        parent.AppendChild(serverConnectionNode);
+
+        // The name is written as the first child, ahead of the nested block of values.
+        XmlElement nameNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+        nameNode.InnerText = name;
+        serverConnectionNode.AppendChild(nameNode);
+
+        XmlElement territoryNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625283), Localizer.vx(-826633659));
+        serverConnectionNode.AppendChild(territoryNode);
+
+        // The five values are appended in fixed order: whole, part, form, count, surplus. A reader
+        // that depends on position sees them in that sequence.
+        XmlElement x_pixelNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+        // ToString uses the current culture. For integral values this only matters for negative
+        // signs.
+        x_pixelNode.InnerText = stats.GetWhole().ToString();
+        territoryNode.AppendChild(x_pixelNode);
+
+        XmlElement y_pixelNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+        y_pixelNode.InnerText = stats.GetPart().ToString();
+        territoryNode.AppendChild(y_pixelNode);
+
+        XmlElement widthNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
+        widthNode.InnerText = stats.GetForm().ToString();
+        territoryNode.AppendChild(widthNode);
+
+        XmlElement heightNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
+        heightNode.InnerText = stats.GetCount().ToString();
+        territoryNode.AppendChild(heightNode);
+
+        XmlElement nameNode_2 = parent.OwnerDocument.CreateElement(Localizer.vx(-826625322), Localizer.vx(-826633659));
+        nameNode_2.InnerText = stats.GetSurplus().ToString();
+        territoryNode.AppendChild(nameNode_2);
+    }
+}
