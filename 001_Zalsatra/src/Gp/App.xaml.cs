@@ -521,11 +521,11 @@ namespace Zalsatra.Gp {
         }
         private void Menu_GpSaveToDb(Object sender, RoutedEventArgs e) {
             StopPatchRecording();
-            InvokeCommand(IDM_GP_TODB_NEWSTATE);
+            InvokeCommand(IDM_GP_TODB);
         }
         private void Menu_GpSaveToDbSimulate(Object sender, RoutedEventArgs e) {
             StopPatchRecording();
-            InvokeCommand(IDM_GP_TODB_NEWSTATE_SIMULATE);
+            InvokeCommand(IDM_GP_TODB_SIMULATE);
         }
         private void Menu_GpSaveToDbNewState(Object sender, RoutedEventArgs e) {
             StopPatchRecording();
@@ -809,6 +809,15 @@ namespace Zalsatra.Gp {
             AddCmdBinding(wnd, CustomCommands.CmdExportOpenXmlSheet, this.Menu_ExportOpenXmlSheet, this.Cmd_AllowedInResAndNonDemoOnly, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
             AddCmdBinding(wnd, CustomCommands.CmdExportOpenXmlBook, this.Menu_ExportOpenXmlBook, this.Cmd_InNonDemoAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
             AddCmdBinding(wnd, CustomCommands.CmdExportDxf, this.Menu_ExportDxf, this.Cmd_InNonDemoAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, CustomCommands.CmdExit, this.Menu_FileExit, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, System.Windows.Input.ApplicationCommands.Cut, this.Menu_EditCut, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.X, System.Windows.Input.ModifierKeys.Control);
+            AddCmdBinding(wnd, System.Windows.Input.ApplicationCommands.Copy, this.Menu_EditCopy, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.C, System.Windows.Input.ModifierKeys.Control);
+            AddCmdBinding(wnd, System.Windows.Input.ApplicationCommands.Paste, this.Menu_EditPaste, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.V, System.Windows.Input.ModifierKeys.Control);
+            AddCmdBinding(wnd, CustomCommands.CmdDeleteContents, this.Menu_EditDeleteContents, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, CustomCommands.CmdReadDpeStateFromDb, this.Menu_GpReadDpeStateFromDb, this.Cmd_AllowedIfDbConnected, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, CustomCommands.CmdCompleteDpeStateFromDb, this.Menu_GpUpdateDpeStateFromDb, this.Cmd_AllowedIfDbConnected, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, System.Windows.Input.ApplicationCommands.Help, this.Menu_HelpContents, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
+            AddCmdBinding(wnd, CustomCommands.CmdHelpAbout, this.Menu_HelpAbout, this.Cmd_AlwaysAllowed, System.Windows.Input.Key.None, System.Windows.Input.ModifierKeys.None);
         }
     }
 }

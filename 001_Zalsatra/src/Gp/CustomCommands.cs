@@ -12,6 +12,7 @@ namespace Zalsatra.Gp {
         /// bound.
         /// </summary>
         public static RoutedUICommand CmdHelpIndex = new RoutedUICommand();
+        public static RoutedUICommand CmdHelpAbout = new RoutedUICommand();
 
         public static RoutedUICommand CmdExport = new RoutedUICommand();
         public static RoutedUICommand CmdLoadSettings = new RoutedUICommand();
@@ -86,6 +87,8 @@ namespace Zalsatra.Gp {
         public static RoutedUICommand CmdCompleteOldStateFromDb = new RoutedUICommand();
         public static RoutedUICommand CmdReadNewStateFromDb = new RoutedUICommand();
         public static RoutedUICommand CmdCompleteNewStateFromDb = new RoutedUICommand();
+        public static RoutedUICommand CmdReadDpeStateFromDb = new RoutedUICommand();
+        public static RoutedUICommand CmdCompleteDpeStateFromDb = new RoutedUICommand();
         /// <summary>
         /// Cell spanning and the export variants for a single sheet or a whole book through Excel
         /// or Open XML.

@@ -1,5 +1,5 @@
 namespace Zalsatra.Gp {
-    using Microsoft.Windows.Controls.Ribbon;
+    using System.Windows.Controls.Ribbon;
     using System;
     using System.Windows;
     using System.Windows.Controls;
@@ -95,6 +95,15 @@ namespace Zalsatra.Gp {
             } else
             if (AppGlobalInfo.IsSheetFocused(app.KnPartsStat)) {
                 app.ActivateSheet(app.KnPartsStat);
+            } else
+            if (AppGlobalInfo.IsSheetFocused(app.KnOldStateStat)) {
+                app.ActivateSheet(app.KnOldStateStat);
+            } else
+            if (AppGlobalInfo.IsSheetFocused(app.KnNewStateBpej)) {
+                app.ActivateSheet(app.KnNewStateBpej);
+            } else
+            if (AppGlobalInfo.IsSheetFocused(app.KnNewStateStat)) {
+                app.ActivateSheet(app.KnNewStateStat);
             } else {
                 app.ActivateSheet(app.KnOldState);
             }
@@ -109,11 +118,17 @@ namespace Zalsatra.Gp {
         }
 
         /// <summary>
-        /// When the DPE parts sheet does not have focus, the DPE old-state sheet becomes active.
+        /// When no other DPE sheet has focus, the DPE old-state sheet becomes active.
         /// </summary>
         private void DpeStateTab_GotFocus(object sender, RoutedEventArgs e) {
             if (AppGlobalInfo.IsSheetFocused(app.DpeParts)) {
                 app.ActivateSheet(app.DpeParts);
+            } else if (AppGlobalInfo.IsSheetFocused(app.DpeOldStateStat)) {
+                app.ActivateSheet(app.DpeOldStateStat);
+            } else if (AppGlobalInfo.IsSheetFocused(app.DpePartsBpej)) {
+                app.ActivateSheet(app.DpePartsBpej);
+            } else if (AppGlobalInfo.IsSheetFocused(app.DpePartsStat)) {
+                app.ActivateSheet(app.DpePartsStat);
             } else {
                 app.ActivateSheet(app.DpeOldState);
             }

@@ -139,7 +139,7 @@ namespace Zalsatra.Gp
 				int i2 = text.IndexOf("</u>");
 				this.activeCell.RichText.Substring(i1 + 3, i2 - i1 - 3).SetUnderline();
 				// Get rid of those <u> and </u> entries
-				this.activeCell.RichText.ForEach(richString => richString.Text=richString.Text.Replace("<u>", "").Replace("</u>", ""));
+				foreach (IXLRichString richString in this.activeCell.RichText) richString.Text=richString.Text.Replace("<u>", "").Replace("</u>", "");
 
 				// Wrapping has to be on for the inserted line break to show as two lines.
 				this.activeCell.Style.Alignment.WrapText = true;

@@ -51,7 +51,7 @@ namespace Zalsatra.Gp
         public override void AddSheet(string sheetName)
         {
             //Add a new worksheet to workbook with the Worksheet that was just added.
-            activeSheet = (Excel.Worksheet)excelBook.Sheets.Add(excelBook.Sheets[1], Type.Missing, Type.Missing, Type.Missing);
+            activeSheet = (Excel.Worksheet)excelBook.Sheets.Add(activeSheet == null ? excelBook.Sheets[1] : Type.Missing, activeSheet == null ? Type.Missing : activeSheet, Type.Missing, Type.Missing);
 
             //Change Property
             excelApp.ActiveWindow.DisplayGridlines = false;
@@ -95,9 +95,8 @@ namespace Zalsatra.Gp
                 string strResult;
                 strResult = " " + text.Substring(0, nSlash) + " \n" + text.Substring(nSlash+1);
                 activeCell.Value = strResult;
-                // The underline is applied through an offset of activeCell rather than to a
-                // character range of the text.
-                activeCell[0, nSlash + 2].Font.Underline = Excel.XlUnderlineStyle.xlUnderlineStyleSingle;
+                // The underline covers the characters of the first part with its two spaces.
+                activeCell.Characters[1, nSlash + 2].Font.Underline = Excel.XlUnderlineStyle.xlUnderlineStyleSingle;
             }
             else
                 activeCell.Value = "'" + text;
