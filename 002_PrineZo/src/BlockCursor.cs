@@ -234,8 +234,8 @@ public sealed class BlockCursor
         // saved before its lists.
         store.SaveRecord(blockId, block);
 
-        store.InsertLongItems(blockId, block.GetTitle(), primaryIds);
-        store.InsertLongIds(blockId, block.GetTitle(), secondaryIds);
+        store.InsertLongIds(blockId, block.GetTitle(), primaryIds);
+        store.InsertLongItems(blockId, block.GetTitle(), secondaryIds);
         store.InsertIntIds(blockId, block.GetTitle(), flags);
     }
 

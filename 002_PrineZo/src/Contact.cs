@@ -26,6 +26,10 @@ public sealed class Contact
 
 	private int score;
 
+	public Contact()
+	{
+	}
+
 	public Contact(string code, string name, int order, string owner, string region, string city, string street, string zip, string phone, string email, int year, int score)
 	{
 		this.code = code;

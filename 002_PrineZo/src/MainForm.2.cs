@@ -119,11 +119,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -152,11 +152,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -178,11 +178,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -212,7 +212,7 @@ public sealed partial class MainForm : Form
                     return false;
                 }
                 // Rows drawn in this colour cannot be used as an action.
-                if (listView14.SelectedItems[0].ForeColor == Colors.nr)
+                if (listView14.SelectedItems[0].ForeColor == Colors.Unavailable)
                 {
                     message = string.Format(Messages.ResourceString6(), new object[0]);
                     return false;
@@ -249,11 +249,11 @@ public sealed partial class MainForm : Form
                     {
                         SetBusyState(true);
                         SetStatus(Localizer.vx(-826617522));
-                        errorHandler.kd(string.Empty);
-                        errorHandler.kd(string.Format(Localizer.vx(-826617679), new object[0]));
-                        errorHandler.kd(string.Format(Localizer.vx(-826628901), new object[0]));
+                        errorHandler.LogWarning(string.Empty);
+                        errorHandler.LogWarning(string.Format(Localizer.vx(-826617679), new object[0]));
+                        errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
                         int verified = VerifyFiles();
-                        errorHandler.kd(string.Empty);
+                        errorHandler.LogWarning(string.Empty);
                         if (verified != fileList.Items.Count)
                         {
                             // The message reports the count that failed and the total; with 5
@@ -264,11 +264,11 @@ public sealed partial class MainForm : Form
                     }
                     catch (AppException ex)
                     {
-                        errorHandler.jx(ex, true);
+                        errorHandler.HandleAppException(ex, true);
                     }
                     catch (Exception ex)
                     {
-                        errorHandler.jz(ex, true);
+                        errorHandler.HandleException(ex, true);
                     }
                 }
                 finally
@@ -392,7 +392,7 @@ public sealed partial class MainForm : Form
                         progressBar.Value = 1;
                         // Warning and information results still list the entries; only an error
                         // result writes the log and shows a message.
-                        if (result.po() == ResultStatus.OK || result.po() == ResultStatus.Warning || result.po() == ResultStatus.Informace)
+                        if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
                         {
                             List<KeyValueItem> entries = reader.ReadEntries();
                             // With no loaded document the key is an empty string, so only an entry
@@ -424,7 +424,7 @@ public sealed partial class MainForm : Form
                                 listView18.Items.Add(item);
                             }
                         }
-                        else if (result.po() == ResultStatus.Error)
+                        else if (result.GetStatus() == ResultStatus.Error)
                         {
                             reader.WriteLog(errorHandler, Localizer.vx(-826609761));
                             MessageBox.Show(Localizer.vx(-826609676), Localizer.vx(-826627781));
@@ -432,11 +432,11 @@ public sealed partial class MainForm : Form
                     }
                     catch (AppException ex)
                     {
-                        errorHandler.jx(ex, true);
+                        errorHandler.HandleAppException(ex, true);
                     }
                     catch (Exception ex)
                     {
-                        errorHandler.jz(ex, true);
+                        errorHandler.HandleException(ex, true);
                     }
                 }
                 finally
@@ -533,7 +533,7 @@ public sealed partial class MainForm : Form
             // Zero after the lookup means no parcel was found; the row is logged and shown in red.
             if (record.GetTimestamp() == 0L)
             {
-                errorHandler.kd(string.Format(Localizer.vx(-826610015), record.BuildDescription(), record.GetRank()));
+                errorHandler.LogWarning(string.Format(Localizer.vx(-826610015), record.BuildDescription(), record.GetRank()));
                 item.ForeColor = Color.Red;
             }
             else
@@ -599,11 +599,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -615,11 +615,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -646,11 +646,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -680,11 +680,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -705,11 +705,11 @@ public sealed partial class MainForm : Form
             }
             catch (AppException ex)
             {
-                errorHandler.jx(ex, true);
+                errorHandler.HandleAppException(ex, true);
             }
             catch (Exception ex)
             {
-                errorHandler.jz(ex, true);
+                errorHandler.HandleException(ex, true);
             }
         }
         finally
@@ -769,11 +769,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -791,11 +791,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -813,11 +813,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
     #endregion
@@ -830,11 +830,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ex)
         {
-            errorHandler.jx(ex, true);
+            errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            errorHandler.jz(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 }

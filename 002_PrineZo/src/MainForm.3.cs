@@ -44,11 +44,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException appEx)
         {
-            errorHandler.HandleAppError(appEx, true);
+            errorHandler.HandleAppException(appEx, true);
         }
         catch (Exception ex)
         {
-            errorHandler.HandleError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -88,11 +88,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException appEx)
         {
-            errorHandler.HandleAppError(appEx, true);
+            errorHandler.HandleAppException(appEx, true);
         }
         catch (Exception ex)
         {
-            errorHandler.HandleError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 

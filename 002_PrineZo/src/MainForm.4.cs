@@ -45,7 +45,7 @@ public sealed partial class MainForm : Form
 
             // Warning and Informace are treated as success, so details are shown for them too. Any
             // other status that is not Error shows nothing further.
-            if (wSGPResult.po() == ResultStatus.Ok || wSGPResult.po() == ResultStatus.Warning || wSGPResult.po() == ResultStatus.Informace)
+            if (wSGPResult.GetStatus() == ResultStatus.Success || wSGPResult.GetStatus() == ResultStatus.Warning || wSGPResult.GetStatus() == ResultStatus.Informace)
             {
                 transfer = wSGPAdmClient.LoadFromXml();
 
@@ -94,10 +94,10 @@ public sealed partial class MainForm : Form
 
                 for (i = 0; i < transfer.GetRanges().Count; i++)
                 {
-                    var resource = cache.FindItemById(transfer.GetRanges()[i].bwq());
+                    var resource = cache.FindItemById(transfer.GetRanges()[i].GetStart());
 
                     this.detailRichTextBox.AppendText(string.Format("{0}     [{1}]{2}",
-                        TextHelpers.PadWithChar(transfer.GetRanges()[i].bws().ToString(), 5, ' '),
+                        TextHelpers.PadWithChar(transfer.GetRanges()[i].GetEnd().ToString(), 5, ' '),
                         resource == null ? string.Empty : resource.GetTag(),
                         Environment.NewLine));
                 }
@@ -108,11 +108,11 @@ public sealed partial class MainForm : Form
 
                 for (i = 0; i < transfer.GetLinks().Count; i++)
                 {
-                    var resource = cache.FindItemById(transfer.GetLinks()[i].ym());
+                    var resource = cache.FindItemById(transfer.GetLinks()[i].GetWhole());
 
-                    this.detailRichTextBox.AppendText(string.Format("{0}     [{1}]     |  {2}{3}", TextHelpers.PadWithChar(transfer.GetLinks()[i].yx(), 10, ' '), 
+                    this.detailRichTextBox.AppendText(string.Format("{0}     [{1}]     |  {2}{3}", TextHelpers.PadWithChar(transfer.GetLinks()[i].BuildLabel(), 10, ' '), 
                         resource == null ? string.Empty : resource.GetTag(),
-                        transfer.GetLinks()[i].yo(),
+                        transfer.GetLinks()[i].GetPart(),
                         Environment.NewLine));
                 }
 
@@ -122,9 +122,9 @@ public sealed partial class MainForm : Form
 
                 for (i = 0; i < transfer.GetTags().Count; i++)
                 {
-                    var resource = cache.FindItemById(transfer.GetTags()[i].bib());
+                    var resource = cache.FindItemById(transfer.GetTags()[i].GetFirst());
 
-                    this.detailRichTextBox.AppendText(string.Format("{0}     [{1}]{2}", TextHelpers.PadWithChar(transfer.GetTags()[i].bid().ToString(), 5, ' '), 
+                    this.detailRichTextBox.AppendText(string.Format("{0}     [{1}]{2}", TextHelpers.PadWithChar(transfer.GetTags()[i].GetSecond().ToString(), 5, ' '), 
                         resource == null ? string.Empty : resource.GetTag(),
                         Environment.NewLine));
                 }
@@ -134,7 +134,7 @@ public sealed partial class MainForm : Form
             }
             else
             {
-                if (wSGPResult.po() == ResultStatus.Error)
+                if (wSGPResult.GetStatus() == ResultStatus.Error)
                 {
                     wSGPAdmClient.Display(this.detailRichTextBox);
                     MessageBox.Show("Volání služby nebylo úspěšné.", "Informace");
@@ -146,11 +146,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException appException)
         {
-            this.errorHandler.jx( appException, true );
+            this.errorHandler.HandleAppException( appException, true );
         }
         catch (Exception exception)
         {
-            this.errorHandler.jz( exception, true );
+            this.errorHandler.HandleException( exception, true );
         }
         finally
         {
@@ -222,7 +222,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private bool CanAdvance()
     {
-        WsgpTransferType n = GetSelectedRecord().GetMode();
+        WsgpTransferType n = (WsgpTransferType)GetSelectedRecord().GetMode();
         if (n == WsgpTransferType.Disconnect)
         {
             if (this.activeDocument.GetLabel() != null)
@@ -286,11 +286,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException appException)
         {
-            this.errorHandler.jx( appException, true );
+            this.errorHandler.HandleAppException( appException, true );
         }
         catch (Exception exception)
         {
-            this.errorHandler.jz( exception, true );
+            this.errorHandler.HandleException( exception, true );
         }
     }
 
@@ -319,11 +319,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException  appException)
         {
-            this.errorHandler.jx( appException, true );
+            this.errorHandler.HandleAppException( appException, true );
         }
         catch (Exception exception)
         {
-            this.errorHandler.jz( exception, true );
+            this.errorHandler.HandleException( exception, true );
         }
     }
 
@@ -342,11 +342,11 @@ public sealed partial class MainForm : Form
         }
         catch ( AppException appException )
         {
-            this.errorHandler.jx( appException, true );
+            this.errorHandler.HandleAppException( appException, true );
         }
         catch (Exception exception)
         {
-            this.errorHandler.jz( exception, true );
+            this.errorHandler.HandleException( exception, true );
         }
     }
 
@@ -491,7 +491,7 @@ public sealed partial class MainForm : Form
                     message = string.Format(Messages.ResourceString19(), new object[0]);
                     return false;
                 }
-                if (this.listView04.SelectedItems[0].ForeColor == Colors.nr)
+                if (this.listView04.SelectedItems[0].ForeColor == Colors.Unavailable)
                 {
                     message = string.Format(Messages.ResourceString6(), new object[0]);
                     return false;
@@ -504,7 +504,7 @@ public sealed partial class MainForm : Form
                 ActionStep connectStep = this.GetSelectedRecord();
                 // In Connect mode the user must confirm before the active document's local data is
                 // cleared and reset.
-                if (connectStep.GetMode() == WsgpTransferType.Connect)
+                if ((WsgpTransferType)connectStep.GetMode() == WsgpTransferType.Connect)
                 {
                     TextTriple token = this.activeDocument.GetToken();
                     if (MessageBox.Show(string.Format(Messages.ResourceString32(), token.GetSecond()), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
@@ -554,7 +554,7 @@ public sealed partial class MainForm : Form
                     this.ShowResultStatus(this.statusLabel, reportResult);
                     // Warning and Informace count as success, the same as in ShowReport; only then
                     // is the local state replaced by the service result.
-                    if (reportResult.po() == ResultStatus.Ok || reportResult.po() == ResultStatus.Warning || reportResult.po() == ResultStatus.Informace)
+                    if (reportResult.GetStatus() == ResultStatus.Success || reportResult.GetStatus() == ResultStatus.Warning || reportResult.GetStatus() == ResultStatus.Informace)
                     {
                         this.dataService.ExecuteSetupScripts(reportBuilder.qp());
                         this.dataService.ExecuteScripts(this.session.GetOffset());
@@ -571,11 +571,11 @@ public sealed partial class MainForm : Form
                 }
                 catch (AppException appException)
                 {
-                    this.errorHandler.jx(appException, true);
+                    this.errorHandler.HandleAppException(appException, true);
                 }
                 catch (Exception exception)
                 {
-                    this.errorHandler.jz(exception, true);
+                    this.errorHandler.HandleException(exception, true);
                 }
                 finally
                 {
@@ -585,7 +585,7 @@ public sealed partial class MainForm : Form
 
             case 2:
                 ActionStep selectStep = this.GetSelectedRecord();
-                if (selectStep.GetMode() == WsgpTransferType.Bind)
+                if ((WsgpTransferType)selectStep.GetMode() == WsgpTransferType.Bind)
                 {
                     if (this.listView05.SelectedItems.Count == 0)
                     {
@@ -602,7 +602,7 @@ public sealed partial class MainForm : Form
                     this.RunSubmission(this.listView05.SelectedItems[0].SubItems[0].Text);
                     break;
                 }
-                if (selectStep.GetMode() == WsgpTransferType.ListRequest)
+                if ((WsgpTransferType)selectStep.GetMode() == WsgpTransferType.ListRequest)
                 {
                     if (this.listView05.SelectedItems.Count == 0)
                     {
@@ -612,7 +612,7 @@ public sealed partial class MainForm : Form
                     this.ShowReport(this.listView05.SelectedItems[0].SubItems[0].Text);
                     break;
                 }
-                if (selectStep.GetMode() != WsgpTransferType.Unbind)
+                if ((WsgpTransferType)selectStep.GetMode() != WsgpTransferType.Unbind)
                 {
                     break;
                 }
@@ -679,11 +679,11 @@ public sealed partial class MainForm : Form
                 {
                     this.SetBusy(true);
                     this.SetStatus("Výsledek lokální předkontroly:");
-                    this.errorHandler.kd(string.Format(string.Empty, new object[0]));
-                    this.errorHandler.kd(string.Format(Localizer.vx(-826617679), new object[0]));
-                    this.errorHandler.kd(string.Format(Localizer.vx(-826628901), new object[0]));
+                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Format(Localizer.vx(-826617679), new object[0]));
+                    this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
                     int validCount = this.ValidateRecords();
-                    this.errorHandler.kd(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
                     // Every listed file has to pass the .gml check. The message reports the number
                     // that failed against the total.
                     if (validCount != this.actionList.Items.Count)
@@ -693,14 +693,14 @@ public sealed partial class MainForm : Form
                     }
 
                     ActionStep checkStep = this.GetSelectedRecord();
-                    if (checkStep.GetMode() == WsgpTransferType.ServerAnnouncement)
+                    if ((WsgpTransferType)checkStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     {
-                        this.errorHandler.kd(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
                         this.SetStatus("Výsledek lokální předkontroly - formát metadat:");
-                        this.errorHandler.kd(string.Format(string.Empty, new object[0]));
-                        this.errorHandler.kd(string.Format(Localizer.vx(-826647882), new object[0]));
-                        this.errorHandler.kd(string.Format(Localizer.vx(-826628901), new object[0]));
-                        this.errorHandler.kd(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Format(Localizer.vx(-826647882), new object[0]));
+                        this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
+                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
                         int failedCount = this.CheckExistingRecords();
                         if (failedCount > 0)
                         {
@@ -711,11 +711,11 @@ public sealed partial class MainForm : Form
                 }
                 catch (AppException appException)
                 {
-                    this.errorHandler.jx(appException, true);
+                    this.errorHandler.HandleAppException(appException, true);
                 }
                 catch (Exception exception)
                 {
-                    this.errorHandler.jz(exception, true);
+                    this.errorHandler.HandleException(exception, true);
                 }
                 finally
                 {
@@ -752,17 +752,17 @@ public sealed partial class MainForm : Form
 
             case 12:
                 ActionStep sendStep = this.GetSelectedRecord();
-                if (sendStep.GetMode() == WsgpTransferType.DataProvision)
+                if ((WsgpTransferType)sendStep.GetMode() == WsgpTransferType.DataProvision)
                 {
                     this.SendEntries();
                     break;
                 }
-                if (sendStep.GetMode() == WsgpTransferType.Results)
+                if ((WsgpTransferType)sendStep.GetMode() == WsgpTransferType.Results)
                 {
                     this.SaveReport();
                     break;
                 }
-                if (sendStep.GetMode() == WsgpTransferType.ServerAnnouncement)
+                if ((WsgpTransferType)sendStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                 {
                     this.UploadAttachments();
                 }
@@ -772,7 +772,7 @@ public sealed partial class MainForm : Form
                 ActionStep finalStep = this.GetSelectedRecord();
                 // The label is opened as a URL only when the document has a title that is not null
                 // or empty.
-                if (finalStep.GetMode() == WsgpTransferType.Disconnect && this.activeDocument.GetTitle() != null && this.activeDocument.GetTitle().Length > 0 && this.activeDocument.GetLabel() != null)
+                if ((WsgpTransferType)finalStep.GetMode() == WsgpTransferType.Disconnect && this.activeDocument.GetTitle() != null && this.activeDocument.GetTitle().Length > 0 && this.activeDocument.GetLabel() != null)
                 {
                     this.OpenUrl( this.activeDocument.GetLabel());
                 }
@@ -822,7 +822,7 @@ public sealed partial class MainForm : Form
                 buttonText = "Pokračovat...";
                 return buttonText;
             case 2:
-                var transferType = GetSelectedRecord().GetMode();
+                var transferType = (WsgpTransferType)GetSelectedRecord().GetMode();
                 if (transferType != WsgpTransferType.Bind)
                     return buttonText;
                 buttonText = "Start...";
@@ -847,7 +847,7 @@ public sealed partial class MainForm : Form
             case 8:
                 return buttonText;
             case 12:
-                WsgpTransferType transType3 = this.GetSelectedRecord().GetMode();
+                WsgpTransferType transType3 = (WsgpTransferType)this.GetSelectedRecord().GetMode();
                 buttonText = "Pokračovat...";
                 if (transType3 == WsgpTransferType.Results)
                 {
@@ -861,7 +861,7 @@ public sealed partial class MainForm : Form
 
     private bool IsDetailPage()
     {
-        WsgpTransferType transferType = this.GetSelectedRecord().GetMode();
+        WsgpTransferType transferType = (WsgpTransferType)this.GetSelectedRecord().GetMode();
         if (WsgpTransferType.Bind == transferType)
         {
             return true;

@@ -23,7 +23,7 @@ public sealed partial class MainForm : Form
                 break;
             case 1: /* document details */
                 if (activeDocument == null)
-                    throw new FailedStatusSource(ErrorCode.DocumentNotLoaded, string.Format(Messages.ResourceString15));
+                    throw new FailedStatusSource(ErrorCode.DocumentNotLoaded, string.Format(Messages.ResourceString15()));
                 primaryTextBox.Text = activeDocument.GetToken().GetFirst();
                 secondaryTextBox.Text = activeDocument.GetToken().GetSecond();
                 break;
@@ -50,7 +50,7 @@ public sealed partial class MainForm : Form
 
                     // Warning and Informace count as success here, the same as Ok. Only Error
                     // takes the failure branch; any other status does nothing.
-                    if (result.GetStatus() == ResultStatus.Ok || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
+                    if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
                     {
                         List<LabelTriple> rows = request.GetRows();
                         // With no loaded document the token is empty, so no row is highlighted
@@ -95,11 +95,11 @@ public sealed partial class MainForm : Form
                 }
                 catch (AppException ax)
                 {
-                    errorHandler.ReportAppError(ax, true);
+                    errorHandler.HandleAppException(ax, true);
                 }
                 catch (Exception ex)
                 {
-                    errorHandler.ReportError(ex, true);
+                    errorHandler.HandleException(ex, true);
                 }
                 finally
                 {
@@ -298,11 +298,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
         finally
         {
@@ -320,11 +320,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -339,11 +339,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -582,11 +582,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -598,11 +598,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -614,11 +614,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
     }
 
@@ -644,7 +644,7 @@ public sealed partial class MainForm : Form
             ShowResultStatus(statusLabel, result);
             progressBar.Value = 1;
 
-            if (result.GetStatus() == ResultStatus.Ok || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
+            if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
             {
                 // The local record is written only after the service has accepted the entry. The
                 // document is then reloaded so its ranges match the database.
@@ -665,11 +665,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
         finally
         {
@@ -702,7 +702,7 @@ public sealed partial class MainForm : Form
                 ShowResultStatus(statusLabel, result);
                 progressBar.Value += 1;
 
-                if (result.GetStatus() == ResultStatus.Ok || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
+                if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
                 {
                     // The local range is deleted only after the service confirms the removal. This
                     // keeps the database in step with the service.
@@ -723,11 +723,11 @@ public sealed partial class MainForm : Form
         }
         catch (AppException ax)
         {
-            errorHandler.ReportAppError(ax, true);
+            errorHandler.HandleAppException(ax, true);
         }
         catch (Exception ex)
         {
-            errorHandler.ReportError(ex, true);
+            errorHandler.HandleException(ex, true);
         }
         finally
         {

@@ -42,7 +42,7 @@ public sealed partial class MainForm : Form
 				{
 					najdiParceluRequestType.ItemsElementName = new ItemsChoiceType[]
 					{
-						ItemsChoiceType.katuzeKod,
+						ItemsChoiceType.katastrUzemiKod,
 						ItemsChoiceType.kmenoveCislo
 					};
 					najdiParceluRequestType.Items = new string[]
@@ -55,7 +55,7 @@ public sealed partial class MainForm : Form
 				{
 					najdiParceluRequestType.ItemsElementName = new ItemsChoiceType[]
 					{
-						ItemsChoiceType.katuzeKod,
+						ItemsChoiceType.katastrUzemiKod,
 						ItemsChoiceType.kmenoveCislo,
 						ItemsChoiceType.poddeleni
 					};
@@ -274,7 +274,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.nq));
+		}, Colors.Available));
 		this.rowItemsOther.Add(new MainForm.ActionStep(2, Localizer.vx(-826644110), false, new int[]
 		{
 			0,
@@ -292,7 +292,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.nq));
+		}, Colors.Available));
 		this.rowItemsOther.Add(new MainForm.ActionStep(4, Localizer.vx(-826644335), false, new int[]
 		{
 			0,
@@ -479,11 +479,11 @@ public sealed partial class MainForm : Form
 		}
 		catch (AppException appException)
 		{
-			errorHandler.jx(appException, true);
+			errorHandler.HandleAppException(appException, true);
 		}
 		catch (Exception ex)
 		{
-			errorHandler.jz(ex, true);
+			errorHandler.HandleException(ex, true);
 		}
 	}
 
@@ -510,11 +510,11 @@ public sealed partial class MainForm : Form
 		}
 		catch (AppException appException)
 		{
-			errorHandler.jx(appException, true);
+			errorHandler.HandleAppException(appException, true);
 		}
 		catch (Exception ex)
 		{
-			errorHandler.jz(ex, true);
+			errorHandler.HandleException(ex, true);
 		}
 	}
 
@@ -534,11 +534,11 @@ public sealed partial class MainForm : Form
 		}
 		catch (AppException appException)
 		{
-			errorHandler.jx(appException, true);
+			errorHandler.HandleAppException(appException, true);
 		}
 		catch (Exception ex)
 		{
-			errorHandler.jz(ex, true);
+			errorHandler.HandleException(ex, true);
 		}
 	}
 
@@ -570,7 +570,7 @@ public sealed partial class MainForm : Form
 				text = string.Format(Messages.ResourceString19(), new object[0]);
 				return false;
 			}
-			if (this.listView03.SelectedItems[0].ForeColor == Colors.nr)
+			if (this.listView03.SelectedItems[0].ForeColor == Colors.Unavailable)
 			{
 				text = string.Format(Messages.ResourceString6(), new object[0]);
 				return false;
@@ -626,11 +626,11 @@ public sealed partial class MainForm : Form
 			}
 			catch (AppException appException)
 			{
-				errorHandler.jx(appException, true);
+				errorHandler.HandleAppException(appException, true);
 			}
 			catch (Exception ex)
 			{
-				errorHandler.jz(ex, true);
+				errorHandler.HandleException(ex, true);
 			}
 			break;
 		case 3:
@@ -670,11 +670,11 @@ public sealed partial class MainForm : Form
 			}
 			catch (AppException appException)
 			{
-				errorHandler.jx(appException, true);
+				errorHandler.HandleAppException(appException, true);
 			}
 			catch (Exception ex2)
 			{
-				errorHandler.jz(ex2, true);
+				errorHandler.HandleException(ex2, true);
 			}
 			this.listBox03.Items.Clear();
 			this.AddListItem(this.listBox03, flag2 ? string.Format(Localizer.vx(-826645167), new object[0]) : string.Format(Localizer.vx(-826645232), new object[0]));
@@ -835,11 +835,11 @@ public sealed partial class MainForm : Form
 			}
 			catch (AppException appException)
 			{
-				errorHandler.jx(appException, true);
+				errorHandler.HandleAppException(appException, true);
 			}
 			catch (Exception ex3)
 			{
-				errorHandler.jz(ex3, true);
+				errorHandler.HandleException(ex3, true);
 			}
 			this.listBox03.Items.Clear();
 			this.AddListItem(this.listBox03, flag3 ? string.Format(Localizer.vx(-826644748), new object[0]) : string.Format(Localizer.vx(-826644857), new object[0]));

@@ -466,11 +466,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             // Application errors and unexpected errors go to separate handlers. The order of the
             // catch clauses matters, because the general Exception clause would otherwise swallow
             // AppException.
-            this.errorHandler.jx(ex, true);
+            this.errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            this.errorHandler.jz(ex, true);
+            this.errorHandler.HandleException(ex, true);
         }
     }
 
@@ -492,11 +492,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException ex)
         {
-            this.errorHandler.jx(ex, true);
+            this.errorHandler.HandleAppException(ex, true);
         }
         catch (Exception ex)
         {
-            this.errorHandler.jz(ex, true);
+            this.errorHandler.HandleException(ex, true);
         }
     }
 
@@ -641,7 +641,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string Title;
         private bool Enabled;
         private int[] Slots;
-        private System.Drawing.Color Color = Colors.nq;
+        private System.Drawing.Color Color = Colors.Available;
 
         public ActionStep(int A_1, string A_2, bool A_3, int[] A_4, System.Drawing.Color A_5)
         {

@@ -218,11 +218,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
         finally
         {
@@ -374,7 +374,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
             // Warning and Informace results count as accepted, so the case is stored locally for
             // them as well as for Ok.
-            if (result.po() == ResultStatus.Ok || result.po() == ResultStatus.Warning || result.po() == ResultStatus.Informace)
+            if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
             {
                 Contact contact;
                 // The comment text is converted with Convert.ToInt32, so a non-numeric purpose box
@@ -409,11 +409,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
         finally
         {
@@ -446,11 +446,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
         finally
         {
@@ -497,11 +497,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
         finally
         {
@@ -548,7 +548,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // Any status other than Ok, including warnings, is treated as no result.
                 status = GetOverallStatus(response.vysledek);
 
-                if (status != ResultStatus.Ok)
+                if (status != ResultStatus.Success)
                 {
                     return null;
                 }
@@ -686,11 +686,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
 
 
@@ -797,11 +797,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
     }
 
@@ -819,11 +819,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         catch (AppException appException)
         {
-            errorHandler.jx(appException, true);
+            errorHandler.HandleAppException(appException, true);
         }
         catch (System.Exception exception)
         {
-            errorHandler.jz(exception, true);
+            errorHandler.HandleException(exception, true);
         }
 
     }

@@ -258,7 +258,7 @@ internal sealed class ManifestWriter : WebServiceClient
         AppendLog(output, Localizer.vx(-826624724), Localizer.vx(-826624651), Localizer.vx(-826624890));
         // The detail lines are written only when the status is not Error; the header line is
         // always written.
-        if (result.po() != ResultStatus.Error)
+        if (result.GetStatus() != ResultStatus.Error)
         {
             output.AppendText(string.Format(Localizer.vx(-826623203), Environment.NewLine));
             output.AppendText(string.Format(Localizer.vx(-826626982), Environment.NewLine));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
+using System.Text.RegularExpressions;
 
 public abstract class OdbcDatabase : IDisposable {
     private OdbcTransaction m_jTransaction;
@@ -945,6 +946,32 @@ public abstract class OdbcDatabase : IDisposable {
                 }
             }
 
+            /// <summary>
+            /// Removes the range stored by InsertIntPair for the given code: the row of the same
+            /// table whose code, start and end match.
+            /// </summary>
+            public void DeleteIntPair(String p_sMatricola, IndexRange p_jRange)
+            {
+                OdbcCommand jOdbcCommand = new OdbcCommand();
+                try
+                {
+                    jOdbcCommand.Connection = connection;
+                    jOdbcCommand.CommandText = BuildDeleteFromInsert(Localizer.GetString(-826630630), 1, 2, 3);
+                    jOdbcCommand.Parameters.AddWithValue("@matricola", p_sMatricola);
+                    jOdbcCommand.Parameters.AddWithValue("@start", p_jRange.GetStart());
+                    jOdbcCommand.Parameters.AddWithValue("@end", p_jRange.GetEnd());
+                    jOdbcCommand.ExecuteNonQuery();
+                }
+                catch (OdbcException je)
+                {
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                }
+                finally
+                {
+                    jOdbcCommand.Dispose();
+                }
+            }
+
             public void InsertSegment(long p_iCodice, String p_sMatricola, Measure p_jMeasure)
             {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
@@ -1003,6 +1030,57 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     jOdbcCommand.Dispose();
                 }
+            }
+
+            /// <summary>
+            /// Removes the pair stored by InsertPoint for the given code: the row of the same table
+            /// whose code, first and second value match.
+            /// </summary>
+            public void SavePair(String p_sMatricola, IntPair p_jPair)
+            {
+                OdbcCommand jOdbcCommand = new OdbcCommand();
+                try
+                {
+                    jOdbcCommand.Connection = connection;
+                    jOdbcCommand.CommandText = BuildDeleteFromInsert(Localizer.GetString(-826631262), 1, 2, 3);
+                    jOdbcCommand.Parameters.AddWithValue("@matricola", p_sMatricola);
+                    jOdbcCommand.Parameters.AddWithValue("@first", p_jPair.GetFirst());
+                    jOdbcCommand.Parameters.AddWithValue("@second", p_jPair.GetSecond());
+                    jOdbcCommand.ExecuteNonQuery();
+                }
+                catch (OdbcException je)
+                {
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                }
+                finally
+                {
+                    jOdbcCommand.Dispose();
+                }
+            }
+
+            /// <summary>
+            /// Builds "DELETE FROM table WHERE column = ? AND ..." for the table of an INSERT
+            /// statement, one condition (an ODBC parameter) for each given format argument, on the
+            /// column whose VALUES entry holds that argument ({n}). A statement of another shape
+            /// fails here.
+            /// </summary>
+            private static String BuildDeleteFromInsert(String p_sInsert, params int[] p_aiArgomenti)
+            {
+                Match jMatch = Regex.Match(p_sInsert, @"INSERT\s+INTO\s+(\S+)\s*\(([^)]*)\)\s*VALUES\s*\((.*)\)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (!jMatch.Success)
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), p_sInsert));
+                String[] asColonne = jMatch.Groups[2].Value.Split(',');
+                String[] asValori = jMatch.Groups[3].Value.Split(',');
+                List<String> listaCondizioni = new List<String>();
+                foreach (int iArgomento in p_aiArgomenti)
+                {
+                    String sSegnaposto = "{" + iArgomento + "}";
+                    int iIndice = Array.FindIndex(asValori, sValore => sValore.Contains(sSegnaposto));
+                    if (iIndice < 0 || iIndice >= asColonne.Length)
+                        throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), p_sInsert));
+                    listaCondizioni.Add(asColonne[iIndice].Trim() + " = ?");
+                }
+                return String.Format("DELETE FROM {0} WHERE {1}", jMatch.Groups[1].Value, String.Join(" AND ", listaCondizioni));
             }
 
             public void InsertIntPairs(long p_iCodice, String p_sMatricola, List<IndexRange> p_listaDati)

@@ -16,6 +16,11 @@ internal sealed class PersonName : RecordBase
 
 	private string prefix;
 
+	public PersonName()
+		: base(null, null, null, null, null, null, null, null, null, null)
+	{
+	}
+
 	public PersonName(string alias, string firstName, string lastName, string nickname, string suffix, string prefix, string base1, string base2, string base3, string base4, string base5, string base6, string base7, string base8, string base9, string base10)
 		: base(base1, base2, base3, base4, base5, base6, base7, base8, base9, base10)
 	{

@@ -138,7 +138,7 @@ internal sealed class ScanReport : WebServiceClient
 		output.Clear();
 		AppendLog(output, Localizer.vx(-826623936), Localizer.vx(-826623097), Localizer.vx(-826623018));
 
-		if (result.po() != ResultStatus.Error)
+		if (result.GetStatus() != ResultStatus.Error)
 		{
 			output.AppendText(string.Format(Localizer.vx(-826623203), Environment.NewLine));
 			output.AppendText(string.Format(Localizer.vx(-826626982), Environment.NewLine));

@@ -6,6 +6,11 @@ using System.Text;
 /// </summary>
 internal sealed class SummaryExporter : ConfigurationPart
 {
+	public SummaryExporter(RecordBase record)
+		: base(record)
+	{
+	}
+
 	public override String GetCaption()
 	{
 		return Localizer.vx(-826620301);

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace PrineZo
-{
     public sealed partial class MainForm : Form
     {
         // // // // // // // // // // // // // // // // // // // // // // 
@@ -189,7 +187,7 @@ namespace PrineZo
 
                 // Ok, Informace and Warning are all accepted; any other status (Error, for
                 // example) skips loading and saving and shows a message box instead.
-                if ((result.GetStatus() == ResultStatus.Ok) || (result.GetStatus() == ResultStatus.Informace) || (result.GetStatus() == ResultStatus.Warning))
+                if ((result.GetStatus() == ResultStatus.Success) || (result.GetStatus() == ResultStatus.Informace) || (result.GetStatus() == ResultStatus.Warning))
                 {
                     PageCursor cursor = request.LoadFromXml();
 
@@ -281,7 +279,7 @@ namespace PrineZo
                 // success it shows only the later message.
                 this.ShowResultStatus(this.statusLabel, reportResult);
 
-                if ((reportResult.GetStatus() == ResultStatus.Ok) || (reportResult.GetStatus() == ResultStatus.Informace) || (reportResult.GetStatus() == ResultStatus.Warning))
+                if ((reportResult.GetStatus() == ResultStatus.Success) || (reportResult.GetStatus() == ResultStatus.Informace) || (reportResult.GetStatus() == ResultStatus.Warning))
                 {
                     this.SetStatus(Localizer.GetString(-826653553));
 
@@ -298,7 +296,7 @@ namespace PrineZo
                     ValidationResult requestResult = request.Send();
                     this.ShowResultStatus(this.statusLabel, requestResult);
 
-                    if ((requestResult.GetStatus() == ResultStatus.Ok) || (requestResult.GetStatus() == ResultStatus.Informace) || (requestResult.GetStatus() == ResultStatus.Warning))
+                    if ((requestResult.GetStatus() == ResultStatus.Success) || (requestResult.GetStatus() == ResultStatus.Informace) || (requestResult.GetStatus() == ResultStatus.Warning))
                     {
                         PageCursor cursor = request.LoadFromXml();
 
@@ -372,7 +370,7 @@ namespace PrineZo
                 // was rejected.
                 group.ShowIds(this.detailRichTextBox);
 
-                if ((result.GetStatus() != ResultStatus.Ok) && (result.GetStatus() != ResultStatus.Informace) && (result.GetStatus() != ResultStatus.Warning))
+                if ((result.GetStatus() != ResultStatus.Success) && (result.GetStatus() != ResultStatus.Informace) && (result.GetStatus() != ResultStatus.Warning))
                 {
                     MessageBox.Show(Localizer.GetString(-826654273), Localizer.GetString(-826627781));
                 }
@@ -455,7 +453,7 @@ namespace PrineZo
                 ValidationResult result = project.Send();
                 this.ShowResultStatus(this.statusLabel, result);
 
-                if ((result.GetStatus() == ResultStatus.Ok) || (result.GetStatus() == ResultStatus.Informace) || (result.GetStatus() == ResultStatus.Warning))
+                if ((result.GetStatus() == ResultStatus.Success) || (result.GetStatus() == ResultStatus.Informace) || (result.GetStatus() == ResultStatus.Warning))
                 {
                     // The scripts are run locally with the text the service returned, and the same
                     // text becomes the active document's title, so the local copy follows the
@@ -625,4 +623,3 @@ namespace PrineZo
             }
         }
     }
-}

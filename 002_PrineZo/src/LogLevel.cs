@@ -1,0 +1,9 @@
+/// <summary>
+/// Stupeň závažnosti chyby nebo záznamu v protokolu.
+/// </summary>
+public enum LogLevel
+{
+  Info,
+  Warning,
+  Error
+}

@@ -1,0 +1,68 @@
+using System.Windows.Forms;
+using System.Xml;
+
+/// <summary>
+/// Client that starts a new document: the request carries its text and a comment, written with
+/// the element names of <see cref="ItemWithFlag"/>; the reply's document code is read at the path
+/// ItemWithFlag reads the token from.
+/// </summary>
+internal sealed class ReportBuilder : WebServiceClient
+{
+  private string text;
+  private string comment;
+
+  /// <summary>
+  /// Nastavuje text dokumentu.
+  /// </summary>
+  public void qq(string value)
+  {
+    text = value;
+  }
+
+  /// <summary>
+  /// Nastavuje komentář.
+  /// </summary>
+  public void qs(string value)
+  {
+    comment = value;
+  }
+
+  /// <summary>
+  /// Vrací kód nového dokumentu z odpovědi, nebo null, není-li odpověď nebo uzel chybí.
+  /// </summary>
+  public string qp()
+  {
+    if (GetResponseDocument() == null)
+      return null;
+    XmlNode node = GetResponseDocument().SelectSingleNode(Localizer.vx(-826633908), GetNamespaceManager());
+    if (node == null)
+      return null;
+    return node.InnerText;
+  }
+
+  /// <summary>
+  /// Vymaže pole a zapíše do něj záznam odpovědi.
+  /// </summary>
+  public void qt(RichTextBox output)
+  {
+    output.Clear();
+    AppendLog(output, Localizer.vx(-826632599), Localizer.vx(-826633838), Localizer.vx(-826633929));
+  }
+
+  /// <summary>
+  /// Layout as in ItemWithFlag: wrapper, text entry, then comment entry, all in one namespace.
+  /// </summary>
+  public override void AppendHeaderElement(XmlElement tmplts)
+  {
+    XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
+    tmplts.AppendChild(templates);
+
+    XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+    templateEntry.InnerText = text;
+    templates.AppendChild(templateEntry);
+
+    templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
+    templateEntry.InnerText = comment;
+    templates.AppendChild(templateEntry);
+  }
+}

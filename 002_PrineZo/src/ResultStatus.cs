@@ -1,0 +1,10 @@
+/// <summary>
+/// Stav odpovědi webové služby.
+/// </summary>
+public enum ResultStatus
+{
+  Success,
+  Informace,
+  Warning,
+  Error
+}
