@@ -11,8 +11,8 @@ public sealed partial class MainForm : Form
     /// </summary>
     private string GetBaseDirectory()
     {
-        string[] parts = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location).Split('\\');
-        return string.Join("\\", parts, 0, parts.Length - 2);
+        string[] parts = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location).Split(Path.DirectorySeparatorChar);
+        return string.Join(Path.DirectorySeparatorChar.ToString(), parts, 0, parts.Length - 2);
     }
 
     private string GetDataDirectory()
@@ -32,6 +32,70 @@ public sealed partial class MainForm : Form
         // "Not connected".
         Text = string.Format(Messages.ResourceString3(), session.GetOffset(), activeDocument.IsLoaded() ? activeDocument.GetToken().GetSecond() : "Not connected");
         UpdateControls();
+    }
+
+    /// <summary>
+    /// Called by RefreshTitle whenever the active document or the login changes: the document
+    /// wizard's step list is rebuilt, because its colours follow whether a document is loaded.
+    /// </summary>
+    private void UpdateControls()
+    {
+        PopulateRecordList();
+    }
+
+    /// <summary>
+    /// Command-line arguments given to Main; the first one, when present, is the id of the record
+    /// loaded at start.
+    /// </summary>
+    private string[] startArguments = new string[0];
+
+    public MainForm(string[] args) : this()
+    {
+        startArguments = args;
+    }
+
+    /// <summary>
+    /// The start, run once the form loads. Each part reports its own failure through errorHandler
+    /// and the next one still runs, so the form opens even without a database. ClearForm runs
+    /// before InitializeDocument, whose checks read the settings wizard's combos.
+    /// </summary>
+    private void OnFormLoad(object sender, EventArgs e)
+    {
+        RunStartStep(ConnectDatabase);
+        RunStartStep(ClearForm);
+        RunStartStep(InitializeDocument);
+        RunStartStep(InitializeView);
+        RunStartStep(RefreshTitle);
+    }
+
+    private void RunStartStep(Action step)
+    {
+        try
+        {
+            step();
+        }
+        catch (AppException appEx)
+        {
+            errorHandler.HandleAppException(appEx, true);
+        }
+        catch (Exception ex)
+        {
+            errorHandler.HandleException(ex, true);
+        }
+    }
+
+    /// <summary>
+    /// Opens the database named by the settings, then loads the record given on the command line
+    /// into the session and the document stored under it into the active document.
+    /// </summary>
+    private void ConnectDatabase()
+    {
+        dataService = OdbcDatabase.CreateProvider(SettingsStore.GetDatabaseKind());
+        dataService.Connect(SettingsStore.GetConnectionString(), string.Empty);
+        if (startArguments.Length > 0)
+            dataService.LoadDetails(Convert.ToInt64(startArguments[0]), ref session);
+        activeDocument.SetStore(dataService);
+        activeDocument.Load(session.GetOffset());
     }
 
     private void OnExitClick(object sender, EventArgs e)

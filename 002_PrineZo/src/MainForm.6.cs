@@ -275,7 +275,7 @@ public sealed partial class MainForm : Form
       this.SetStatus(Localizer.GetString(-826642535));
 
       // Kontrola.
-      MainForm.ActionItem action = this.comboBox08.SelectedItem as MainForm.ActionItem;
+      MainForm.ActionItem action = this.comboBox12.SelectedItem as MainForm.ActionItem;
       SortableRank source = action.GetSource();
 
       // Odeslání dat.
@@ -471,6 +471,24 @@ public sealed partial class MainForm : Form
     // Reset to 0 after the last line so the next print of the results starts from the first line
     // again.
     this.pageOffset = 0; e.HasMorePages = false;
+  }
+
+  // Tisk mapování PSČ.
+  private void SplitResultLines(Object sender, PrintEventArgs e)
+  {
+    // Rozděl tisk do proměnné.
+    var newLine = new Char[] { '\n' };
+    // With a selection range only the selected text is printed; any other range prints the whole
+    // text.
+    if (this.printDialog02.PrinterSettings.PrintRange == PrintRange.Selection)
+      this.pageNames = this.outputRichTextBox.SelectedText.Split(newLine);
+    else
+      this.pageNames = this.outputRichTextBox.Text.Split(newLine);
+    // The '\r' of CRLF line ends is trimmed from each line in place.
+    Int32 position = 0;
+    var carriageReturn = new Char[] { '\r' };
+    foreach (String line in this.pageNames)
+      this.pageNames[position++] = line.TrimEnd(carriageReturn);
   }
 
   // Tisk mapování PSČ.

@@ -41,6 +41,7 @@ using System.Windows.Forms;
 
             this.SwitchTab2(-1, 0);
             this.backStack.Push(0);
+            this.PopulateRecordList();
 
             // Each Load*Options method clears its combo box before adding, so calling
             // InitializeView again does not duplicate entries; each one selects index 0 so a value
@@ -49,6 +50,45 @@ using System.Windows.Forms;
             this.LoadLevelOptions();
             this.LoadUnitOptions();
             this.LoadPeriodOptions();
+        }
+
+        /// <summary>
+        /// Rebuilds the document wizard's step list, one step per transfer mode that RunAction,
+        /// GetNextTab and ShowStep handle. The selected row is kept by its index, so
+        /// GetSelectedRecord still finds the same step after a rebuild.
+        /// </summary>
+        private void PopulateRecordList()
+        {
+            int selected = -1;
+            // If several rows are selected, the last selected index wins.
+            foreach (int i in this.listView04.SelectedIndices)
+                selected = i;
+
+            bool loaded = this.activeDocument != null && this.activeDocument.IsLoaded();
+            this.recordEntries.Clear();
+            // Each array has 14 entries, one for each page of mainTabs; -1 skips the page, any other
+            // value is the page itself. Every step starts at page 0 and ends at the log on page 13.
+            // Steps that work on the active document are available only while one is loaded.
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.DataProvision, "Odeslání dat", false, new int[] { 0, -1, -1, 3, 4, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, Colors.Available));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Connect, "Odpojení a nový dokument", false, new int[] { 0, 1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ServerAnnouncement, "Oznámení serveru", false, new int[] { 0, -1, -1, -1, -1, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Bind, "Připojení k požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, 6, 7, 8, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Unbind, "Lokální odpojení požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Results, "Odeslání výsledků", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, 9, 10, 11, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Disconnect, "Dokončení dokumentu", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ListRequest, "Seznam požadavků", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+
+            this.listView04.Items.Clear();
+            for (int index = 0; index < this.recordEntries.Count; index++)
+            {
+                ListViewItem item = new ListViewItem(this.recordEntries[index].GetTitle());
+                item.ForeColor = this.recordEntries[index].GetColor();
+                this.listView04.Items.Add(item);
+            }
+            // Keeps the restored selection visible after the list loses focus.
+            this.listView04.HideSelection = false;
+            if (selected >= 0)
+                this.listView04.Items[selected].Selected = true;
         }
 
         /// <summary>
@@ -67,8 +107,7 @@ using System.Windows.Forms;
         }
 
         /// <summary>
-        /// The textBox parameter is not read; the check always covers the same two fields
-        /// regardless of which box triggered it.
+        /// The check always covers the same two fields; its message goes to the given box.
         /// </summary>
         private bool ValidateInputs(TextBox textBox)
         {
@@ -76,11 +115,11 @@ using System.Windows.Forms;
 
             // The error box is hidden first so a previous error disappears once the inputs become
             // valid.
-            this.errorBox.Visible = false;
+            textBox.Visible = false;
             if (!valid)
             {
-                this.errorBox.Visible = true;
-                this.errorBox.Text = Localizer.GetString(-826652279);
+                textBox.Visible = true;
+                textBox.Text = Localizer.GetString(-826652279);
             }
 
             return valid;
