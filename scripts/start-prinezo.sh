@@ -7,7 +7,7 @@ cd "$(dirname "$0")/.."
 bash scripts/services.sh
 dotnet stubs/ServiceStub/bin/Release/net10.0/ServiceStub.dll 8085 stubs/ServiceStub/data.xml &
 STUB=$!
-trap 'kill $STUB' EXIT
+trap 'kill $STUB 2>/dev/null || true' EXIT
 cd 002_PrineZo/bin/Release/net48
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then mono PrineZo.exe "$@"; else xvfb-run -a mono PrineZo.exe "$@"; fi

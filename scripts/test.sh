@@ -10,7 +10,7 @@ dotnet build tests/PrineZo.Tests -c Release
 bash scripts/services.sh
 dotnet stubs/ServiceStub/bin/Release/net10.0/ServiceStub.dll 8085 stubs/ServiceStub/data.xml > /tmp/servicestub.log 2>&1 &
 STUB=$!
-trap 'kill $STUB' EXIT
+trap 'kill $STUB 2>/dev/null || true' EXIT
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 RESULTS=$(mktemp)
 cd tests/PrineZo.Tests/bin/Release/net48

@@ -11,7 +11,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private string GetBaseDirectory()
     {
-        string[] parts = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location).Split(Path.DirectorySeparatorChar);
+        string[] parts = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory).Split(Path.DirectorySeparatorChar);
         return string.Join(Path.DirectorySeparatorChar.ToString(), parts, 0, parts.Length - 2);
     }
 

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Odbc;
+using System.IO;
+using System.Windows.Forms;
+using PrineZo.Properties;
+using Xunit;
+
+// The start as Main runs it: the database is connected and cleared, the three wizards are set up
+// and move on their own buttons; a wrong connection string goes through the error path.
+public class StartTests
+{
+  private static readonly string[] Tables = { "INC_R_DTPRACOVNISLUZBY", "INC_POMBD_WSGP", "INC_UKLADOVANI_POMBD_WSGP", "INC_RM_ZASILKADTPOM" };
+
+  private static int Rows(OdbcConnection connection, string table)
+  {
+    using (OdbcCommand command = new OdbcCommand("SELECT COUNT(*) FROM " + table, connection))
+      return Convert.ToInt32(command.ExecuteScalar());
+  }
+
+  [Fact]
+  public void StartClearsTablesAndWalksEachWizard()
+  {
+    FormHost.PointSettingsAtStub();
+    using (OdbcConnection connection = new OdbcConnection(SettingsStore.GetConnectionString()))
+    {
+      connection.Open();
+      foreach (string table in Tables)
+        using (OdbcCommand insert = new OdbcCommand("INSERT INTO " + table + " VALUES (?)", connection))
+        {
+          insert.Parameters.AddWithValue("@id", 1);
+          insert.ExecuteNonQuery();
+        }
+      using (FormHost host = new FormHost())
+      {
+        foreach (string table in Tables)
+          Assert.Equal(0, Rows(connection, table));
+        Assert.NotEmpty(host.Get<ListView>("listView14").Items);
+        Assert.NotEmpty(host.Get<ListView>("listView03").Items);
+        Assert.NotEmpty(host.Get<ListView>("listView04").Items);
+
+        // Settings wizard: from the login page on to the next page and back.
+        host.ShowTab(1);
+        ListView settingSteps = host.Get<ListView>("listView03");
+        host.Run(f => settingSteps.Items[0].Selected = true);
+        host.Click("button06");
+        Assert.True(host.Get<Stack<int>>("forwardStack").Peek() != 0);
+        host.Click("button08");
+        Assert.Equal(0, host.Get<Stack<int>>("forwardStack").Peek());
+
+        // Document wizard: the list-requests step moves on to its page and back.
+        host.ShowTab(2);
+        ListView steps = host.Get<ListView>("listView04");
+        host.Run(f => steps.Items[steps.Items.Count - 1].Selected = true);
+        host.Click("actionButton");
+        Assert.True(host.Get<Stack<int>>("backStack").Peek() != 0);
+        host.Click("button32");
+        Assert.Equal(0, host.Get<Stack<int>>("backStack").Peek());
+
+        // Case wizard: the selected step moves on.
+        host.ShowTab(0);
+        ListView caseSteps = host.Get<ListView>("listView14");
+        host.Run(f => caseSteps.Items[caseSteps.Items.Count - 1].Selected = true);
+        host.Click("button09");
+        Assert.True(host.Get<Stack<int>>("stepHistory").Peek() != 0);
+      }
+    }
+  }
+
+  [Fact]
+  public void WrongConnectionStringIsReportedAndFormStillOpens()
+  {
+    string good = Settings.Default.OdbcConnectionString;
+    Settings.Default.OdbcConnectionString = "Driver={MariaDB Unicode};Server=localhost;Database=nonexistent;User=nobody;Password=wrong;";
+    SettingsStore.SaveConfig();
+    try
+    {
+      using (FormHost host = new FormHost())
+      {
+        Assert.True(host.Run(f => f.Visible));
+        Assert.Contains("ERRORE_APERTURA_DATABASE", host.Log());
+        Assert.NotEmpty(host.Dialogs);
+      }
+    }
+    finally
+    {
+      Settings.Default.OdbcConnectionString = good;
+      SettingsStore.SaveConfig();
+    }
+  }
+}
