@@ -16,9 +16,12 @@ internal sealed class FormHost : IDisposable
   public List<string> Dialogs = new List<string>();
   public DialogResult Answer = DialogResult.Yes;
 
-  // Service URLs of the stand-in that scripts/test.sh starts; STUB_PORT overrides its port.
+  // Service URLs of the stand-in that scripts/test.sh starts (STUB_PORT overrides its port), and
+  // the login of an account in its data file.
   public static void PointSettingsAtStub()
   {
+    SettingsStore.SetSecondaryValue("tester");
+    SettingsStore.SetSecondaryDecoded("heslo123");
     string root = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("STUB_PORT") ?? "8085");
     Settings.Default.WsgpServiceUrl = root + "/wsgp";
     Settings.Default.CadastreSearchUrl = root + "/vyhledat";
@@ -122,6 +125,12 @@ internal sealed class FormHost : IDisposable
   {
     Button button = Get<Button>(buttonName);
     Run(f => button.PerformClick());
+  }
+
+  // True once the form has closed and its thread ended.
+  public bool WaitClosed()
+  {
+    return thread.Join(TimeSpan.FromSeconds(20));
   }
 
   public void Dispose()

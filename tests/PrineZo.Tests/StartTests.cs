@@ -88,4 +88,17 @@ public class StartTests
       SettingsStore.SaveConfig();
     }
   }
+
+  [Fact]
+  public void ExitClosesFormAndReleasesDatabase()
+  {
+    using (FormHost host = new FormHost())
+    {
+      OdbcDatabase database = host.Get<OdbcDatabase>("dataService");
+      Assert.NotNull(database);
+      host.Click("button03");
+      Assert.True(host.WaitClosed());
+      Assert.Null(typeof(OdbcDatabase).GetField("connection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(database));
+    }
+  }
 }
