@@ -151,15 +151,16 @@ internal static class SettingsStore
   }
 
   /// <summary>
-  /// Vrací uložené údaje o stranách. Dokud nejsou uloženy, vrací sadu se dvěma prázdnými záznamy
-  /// firmy a prázdnými kontaktními údaji.
+  /// Vrací uložené údaje o stranách. Dokud nejsou uloženy, vrací sadu s prázdnými záznamy podle
+  /// výchozí volby formuláře (první strana firma, druhá osoba, jejíž stránku 11 průvodce ukazuje)
+  /// a prázdnými kontaktními údaji.
   /// </summary>
   public static ConfigBundle LoadBundle()
   {
     string text = Settings.Default.PartyBundle;
     if (string.IsNullOrEmpty(text))
     {
-      return new ConfigBundle(new SummaryNode(EmptyRecord()), new SummaryExporter(EmptyRecord()),
+      return new ConfigBundle(new SummaryNode(EmptyPerson()), new SummaryExporter(EmptyRecord()),
         new ContactInfo(string.Empty, string.Empty, string.Empty, string.Empty));
     }
     XmlDocument document = new XmlDocument();
@@ -198,6 +199,15 @@ internal static class SettingsStore
   {
     return new LabeledCommand(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
       string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+  }
+
+  /// <summary>
+  /// Prázdná osoba; datum (dnešní) je zapsáno týmž formátem, jímž je formulář čte.
+  /// </summary>
+  private static RecordBase EmptyPerson()
+  {
+    string e = string.Empty;
+    return new PersonName(e, e, e, e, DateTime.Today.ToString(Localizer.vx(-826625037)), e, e, e, e, e, e, e, e, e, e, e);
   }
 
   /// <summary>
