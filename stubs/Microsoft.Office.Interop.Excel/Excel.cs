@@ -9,6 +9,9 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
+// The tests of 001 read the kept cells (their underlined spans among them) back.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Zalsatra.Tests")]
+
 namespace Microsoft.Office.Interop.Excel
 {
     public enum XlUnderlineStyle { xlUnderlineStyleSingle = 2 }
