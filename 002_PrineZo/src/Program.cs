@@ -15,6 +15,9 @@ internal static class Program
   {
     Application.EnableVisualStyles();
     Application.SetCompatibleTextRenderingDefault(false);
+    // Bez WindowsFormsSynchronizationContext: WCF klient v Mono, volaný z vlákna formuláře, jinak
+    // občas čeká na dokončení, které se zařadí do fronty téhož (blokovaného) vlákna, až do timeoutu.
+    WindowsFormsSynchronizationContext.AutoInstall = false;
     Application.Run(new MainForm(args));
   }
 }

@@ -40,6 +40,7 @@ internal sealed class FormHost : IDisposable
     ManualResetEvent shown = new ManualResetEvent(false);
     thread = new Thread(() =>
     {
+      WindowsFormsSynchronizationContext.AutoInstall = false;
       form = new MainForm(args);
       form.Shown += (s, e) => shown.Set();
       System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -65,7 +66,8 @@ internal sealed class FormHost : IDisposable
       Dialogs.Add(dialog.Text + ": " + Describe(dialog));
       Button pick = null;
       foreach (Button button in FindButtons(dialog))
-        if (pick == null || button.DialogResult == Answer || (button.DialogResult == DialogResult.OK && pick.DialogResult != Answer))
+        // Mono's message box buttons carry no DialogResult, only their text ("Yes", "No", ...).
+        if (pick == null || button.DialogResult == Answer || button.Text == Answer.ToString() || (button.DialogResult == DialogResult.OK && pick.DialogResult != Answer))
           pick = button;
       if (pick != null)
         pick.PerformClick();
