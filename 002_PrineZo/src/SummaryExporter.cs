@@ -4,7 +4,7 @@ using System.Text;
 /// <summary>
 /// Configuration part whose texts come from the record returned by GetPart.
 /// </summary>
-internal sealed class SummaryExporter : ConfigurationPart
+internal class SummaryExporter : ConfigurationPart
 {
 	public SummaryExporter(RecordBase record)
 		: base(record)
