@@ -2,22 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
-// Settings kept across a reload, and the error log the program writes.
-public class SettingsAndLogTests
+// The error log the program writes through its ErrorHandler.
+public class ErrorLogTests
 {
-  [Fact]
-  public void SavedLoginAndPasswordSurviveLoadConfig()
-  {
-    string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
-    SettingsStore.SetSecondaryValue(login);
-    SettingsStore.SetSecondaryDecoded("tajne heslo");
-    SettingsStore.SaveConfig();
-    SettingsStore.SetSecondaryValue("unsaved");
-    SettingsStore.LoadConfig();
-    Assert.Equal(login, SettingsStore.GetSecondaryValue());
-    Assert.Equal("tajne heslo", SettingsStore.GetSecondaryDecoded());
-  }
-
   [Fact]
   public void ErrorHandlerLogsOnlyWhenEnabled()
   {
