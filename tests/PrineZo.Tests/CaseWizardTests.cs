@@ -16,26 +16,14 @@ public class CaseWizardTests
   // The login saved in the settings, as the settings wizard saves it; the former one is put back.
   private static void WithLogin(string login, string password, Action<FormHost> act)
   {
-    FormHost.PointSettingsAtStub();
-    string oldLogin = SettingsStore.GetSecondaryValue();
-    string oldPassword = SettingsStore.GetSecondaryDecoded();
-    SettingsStore.SetSecondaryValue(login);
-    SettingsStore.SetSecondaryDecoded(password);
-    SettingsStore.SaveConfig();
-    try
+    FormHost.WithLogin(login, password, () =>
     {
       using (FormHost host = new FormHost())
       {
         host.ShowTab(0);
         act(host);
       }
-    }
-    finally
-    {
-      SettingsStore.SetSecondaryValue(oldLogin);
-      SettingsStore.SetSecondaryDecoded(oldPassword);
-      SettingsStore.SaveConfig();
-    }
+    });
   }
 
   // Picks a row of the step list (0 submit, 1 lookup, 2 report, 3 reset, 4 list entries) and

@@ -17,26 +17,14 @@ public class DocumentWizardTests
 {
   private static void WithForm(Action<FormHost> walk)
   {
-    string login = SettingsStore.GetSecondaryValue();
-    string password = SettingsStore.GetSecondaryDecoded();
-    FormHost.PointSettingsAtStub();
-    SettingsStore.SetSecondaryValue("tester");
-    SettingsStore.SetSecondaryDecoded("heslo123");
-    SettingsStore.SaveConfig();
-    try
+    FormHost.WithLogin("tester", "heslo123", () =>
     {
       using (FormHost host = new FormHost())
       {
         host.ShowTab(2);
         walk(host);
       }
-    }
-    finally
-    {
-      SettingsStore.SetSecondaryValue(login);
-      SettingsStore.SetSecondaryDecoded(password);
-      SettingsStore.SaveConfig();
-    }
+    });
   }
 
   private static void SelectStep(FormHost host, string title)

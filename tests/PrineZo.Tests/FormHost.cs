@@ -29,6 +29,27 @@ internal sealed class FormHost : IDisposable
     SettingsStore.SaveConfig();
   }
 
+  // Runs a test with the given login saved in the settings, as the settings wizard saves it, and
+  // the service URLs on the stand-in; the former login is put back afterwards.
+  public static void WithLogin(string login, string password, Action test)
+  {
+    string oldLogin = SettingsStore.GetSecondaryValue(), oldPassword = SettingsStore.GetSecondaryDecoded();
+    PointSettingsAtStub();
+    SettingsStore.SetSecondaryValue(login);
+    SettingsStore.SetSecondaryDecoded(password);
+    SettingsStore.SaveConfig();
+    try
+    {
+      test();
+    }
+    finally
+    {
+      SettingsStore.SetSecondaryValue(oldLogin);
+      SettingsStore.SetSecondaryDecoded(oldPassword);
+      SettingsStore.SaveConfig();
+    }
+  }
+
   // The form's error log (MainForm sets its folder), begun anew for each form started here.
   public static readonly string LogPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MTSyncZalsatra", "PrineZo.log");
 

@@ -45,26 +45,6 @@ public class SettingsWizardTests
     return host.Run(f => list.Items[list.Items.Count - 1].ToString());
   }
 
-  // Runs a test with the given login and password stored, then stores the previous ones again.
-  private static void WithAccount(string login, string password, Action test)
-  {
-    FormHost.PointSettingsAtStub();
-    string oldLogin = SettingsStore.GetSecondaryValue(), oldPassword = SettingsStore.GetSecondaryDecoded();
-    SettingsStore.SetSecondaryValue(login);
-    SettingsStore.SetSecondaryDecoded(password);
-    SettingsStore.SaveConfig();
-    try
-    {
-      test();
-    }
-    finally
-    {
-      SettingsStore.SetSecondaryValue(oldLogin);
-      SettingsStore.SetSecondaryDecoded(oldPassword);
-      SettingsStore.SaveConfig();
-    }
-  }
-
   private static void ChangePassword(FormHost host, string newPassword)
   {
     Begin(host, Password);
@@ -77,7 +57,7 @@ public class SettingsWizardTests
   [Fact]
   public void LoginAndPasswordAreSaved()
   {
-    WithAccount("tester", "heslo123", () =>
+    FormHost.WithLogin("tester", "heslo123", () =>
     {
       using (FormHost host = new FormHost())
       {
@@ -98,7 +78,7 @@ public class SettingsWizardTests
   [Fact]
   public void AccountPasswordIsChangedOnTheServiceAndBack()
   {
-    WithAccount("tester", "heslo123", () =>
+    FormHost.WithLogin("tester", "heslo123", () =>
     {
       using (FormHost host = new FormHost())
       {
@@ -130,7 +110,7 @@ public class SettingsWizardTests
   [Fact]
   public void WrongOldPasswordIsRefusedAndSettingsStay()
   {
-    WithAccount("tester", "spatne", () =>
+    FormHost.WithLogin("tester", "spatne", () =>
     {
       using (FormHost host = new FormHost())
       {
