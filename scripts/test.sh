@@ -1,6 +1,6 @@
 #!/bin/bash
 # Builds both parts and the stand-ins, starts the database, the PDF printer and the service
-# stand-in, and runs the tests of 002 under Mono and Xvfb.
+# stand-in, and runs the tests of both parts under Mono (002's under Xvfb).
 set -e
 cd "$(dirname "$0")/.."
 dotnet build 001_Zalsatra/Zalsatra.csproj -c Release

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -149,9 +146,7 @@ public class CaseWizardTests
       Assert.Equal(1, host.Run(f => host.Get<ProgressBar>("checkProgress").Value));
 
       // Printing: the print dialog is answered OK and the page goes to the PDF printer.
-      DateTime before = DateTime.Now.AddSeconds(-1);
-      host.Click("button55");
-      Assert.Contains("#-826610824#-826611021", WaitForPdf(before, "#-826610824"));
+      Assert.Contains("#-826610824#-826611021", FormHost.PrintedPdf("#-826610824", () => host.Click("button55")));
     });
   }
 
@@ -181,27 +176,5 @@ public class CaseWizardTests
         return available.ToArray();
       }));
     });
-  }
-
-  // Text of the first PDF written by the PDF printer since the given time that holds the text.
-  private static string WaitForPdf(DateTime since, string text)
-  {
-    string folder = "/root/PDF";
-    for (int i = 0; i < 60; i++)
-    {
-      if (Directory.Exists(folder))
-        foreach (string pdf in Directory.GetFiles(folder, "*.pdf"))
-        {
-          if (File.GetLastWriteTime(pdf) < since)
-            continue;
-          Process process = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-          string content = process.StandardOutput.ReadToEnd();
-          process.WaitForExit();
-          if (content.Contains(text))
-            return content;
-        }
-      Thread.Sleep(1000);
-    }
-    return string.Empty;
   }
 }

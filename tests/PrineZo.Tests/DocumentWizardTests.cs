@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,33 +56,6 @@ public class DocumentWizardTests
     return host.Run(f => info.Invoke(f, args));
   }
 
-  // cups-pdf writes each job as a new file in /root/PDF; waits for one whose text holds the line.
-  private static void AssertPrinted(string line, Action print)
-  {
-    string folder = "/root/PDF";
-    HashSet<string> before = new HashSet<string>(Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0]);
-    print();
-    string seen = string.Empty;
-    for (int i = 0; i < 120; i++)
-    {
-      Thread.Sleep(500);
-      foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0])
-      {
-        if (before.Contains(file))
-          continue;
-        ProcessStartInfo start = new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
-        using (Process process = Process.Start(start))
-        {
-          seen = process.StandardOutput.ReadToEnd();
-          process.WaitForExit();
-        }
-        if (seen.Contains(line))
-          return;
-      }
-    }
-    Assert.Contains(line, seen);
-  }
-
   [Fact]
   public void StartPageRefusesMissingStepUnavailableStepAndMissingLogin()
   {
@@ -123,7 +92,8 @@ public class DocumentWizardTests
       host.Click("actionButton");
       Assert.Equal(13, Page(host));
       Assert.Equal("#ResourceString1", Text(host, "backButton2"));
-      AssertPrinted("BEGIN: Odpojení od portálu INSPIRE", () => host.Click("button29"));
+      string line = "BEGIN: Odpojení od portálu INSPIRE";
+      Assert.Contains(line, FormHost.PrintedPdf(line, () => host.Click("button29")));
 
       // On the last page cancel asks nothing and returns to the step list.
       host.Click("backButton2");
@@ -209,7 +179,8 @@ public class DocumentWizardTests
       Assert.Equal(12, Page(host));
       string export = Text(host, "outputRichTextBox");
       Assert.NotEmpty(export);
-      AssertPrinted(export.Split('\n')[0].Substring(0, 20), () => host.Click("button28"));
+      string line = export.Split('\n')[0].Substring(0, 20);
+      Assert.Contains(line, FormHost.PrintedPdf(line, () => host.Click("button28")));
     });
   }
 }

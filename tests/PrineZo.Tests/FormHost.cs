@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -48,6 +50,34 @@ internal sealed class FormHost : IDisposable
       SettingsStore.SetSecondaryDecoded(oldPassword);
       SettingsStore.SaveConfig();
     }
+  }
+
+  // Runs print and returns the text of the first new PDF that holds text (or the last one read):
+  // cups-pdf writes each job as a new file in the PDF folder of the user's home.
+  public static string PrintedPdf(string text, Action print)
+  {
+    string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+    HashSet<string> before = new HashSet<string>(Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0]);
+    print();
+    string seen = string.Empty;
+    for (int i = 0; i < 120 && !seen.Contains(text); i++)
+    {
+      Thread.Sleep(500);
+      foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0])
+      {
+        if (before.Contains(file))
+          continue;
+        ProcessStartInfo start = new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+        using (Process process = Process.Start(start))
+        {
+          seen = process.StandardOutput.ReadToEnd();
+          process.WaitForExit();
+        }
+        if (seen.Contains(text))
+          break;
+      }
+    }
+    return seen;
   }
 
   // The form's error log (MainForm sets its folder), begun anew for each form started here.

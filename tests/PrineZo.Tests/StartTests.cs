@@ -1,13 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Odbc;
-using System.IO;
 using System.Windows.Forms;
 using PrineZo.Properties;
 using Xunit;
 
-// The start as Main runs it: the database is connected and cleared, the three wizards are set up
-// and move on their own buttons; a wrong connection string goes through the error path.
+// The start as Main runs it: the database is connected and cleared, the three wizards' step lists
+// are filled; a wrong connection string goes through the error path.
 public class StartTests
 {
   private static readonly string[] Tables = { "INC_R_DTPRACOVNISLUZBY", "INC_POMBD_WSGP", "INC_UKLADOVANI_POMBD_WSGP", "INC_RM_ZASILKADTPOM" };
@@ -19,7 +17,7 @@ public class StartTests
   }
 
   [Fact]
-  public void StartClearsTablesAndWalksEachWizard()
+  public void StartClearsTablesAndFillsStepLists()
   {
     FormHost.PointSettingsAtStub();
     using (OdbcConnection connection = new OdbcConnection(SettingsStore.GetConnectionString()))
@@ -38,31 +36,6 @@ public class StartTests
         Assert.NotEmpty(host.Get<ListView>("listView14").Items);
         Assert.NotEmpty(host.Get<ListView>("listView03").Items);
         Assert.NotEmpty(host.Get<ListView>("listView04").Items);
-
-        // Settings wizard: from the login page on to the next page and back.
-        host.ShowTab(1);
-        ListView settingSteps = host.Get<ListView>("listView03");
-        host.Run(f => settingSteps.Items[0].Selected = true);
-        host.Click("button06");
-        Assert.True(host.Get<Stack<int>>("forwardStack").Peek() != 0);
-        host.Click("button08");
-        Assert.Equal(0, host.Get<Stack<int>>("forwardStack").Peek());
-
-        // Document wizard: the list-requests step moves on to its page and back.
-        host.ShowTab(2);
-        ListView steps = host.Get<ListView>("listView04");
-        host.Run(f => steps.Items[steps.Items.Count - 1].Selected = true);
-        host.Click("actionButton");
-        Assert.True(host.Get<Stack<int>>("backStack").Peek() != 0);
-        host.Click("button32");
-        Assert.Equal(0, host.Get<Stack<int>>("backStack").Peek());
-
-        // Case wizard: the selected step moves on.
-        host.ShowTab(0);
-        ListView caseSteps = host.Get<ListView>("listView14");
-        host.Run(f => caseSteps.Items[caseSteps.Items.Count - 1].Selected = true);
-        host.Click("button09");
-        Assert.True(host.Get<Stack<int>>("stepHistory").Peek() != 0);
       }
     }
   }

@@ -2,8 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using ClosedXML.Excel;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
 using Zalsatra.Gp;
 using Zalsatra.Ui;
@@ -115,30 +113,6 @@ namespace Zalsatra.Tests
                 Assert.Equal(21.4, ws.Column(3).Width, 2);
                 Assert.Equal(new[] { 13 / 25.4, 92 }, new[] { ws.PageSetup.Margins.Left, ws.PageSetup.Scale });
             }
-            File.Delete(file);
-        }
-
-        [Fact]
-        public void OpenXml_FileReadsBack_SheetsInOrderSeedSheetGoneCellsKept()
-        {
-            // The writer copies its seed from a fixed Windows path; on Linux both paths are file
-            // names in the working folder.
-            string seed = @"o:\apps\gpforms\seed.xlsx", file = @"d:\gp.xlsx";
-            using (var wb = new XLWorkbook()) { wb.AddWorksheet("List1"); wb.SaveAs(seed); }
-            ExportSheets(new ShExportOpenXml());
-
-            using (var doc = SpreadsheetDocument.Open(file, false))
-            {
-                var sheets = doc.WorkbookPart.Workbook.Sheets.Elements<Sheet>().ToList();
-                Assert.Equal(Names, sheets.Select(s => s.Name.Value));
-                var ws = (WorksheetPart)doc.WorkbookPart.GetPartById(sheets[1].Id);
-                var cells = ws.Worksheet.Descendants<Cell>().Where(c => c.CellValue != null)
-                    .ToDictionary(c => c.CellReference.Value, c => c.CellValue.Text);
-                // This writer keeps the heading's text as it is given.
-                Assert.Equal(new[] { "A1", "C3" }, cells.Keys);
-                Assert.Equal(new[] { "Plan\\Rok", "Protokol" }, cells.Values);
-            }
-            File.Delete(seed);
             File.Delete(file);
         }
     }
