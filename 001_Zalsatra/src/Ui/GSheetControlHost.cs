@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows;
 using System.Windows.Interop;
 using Zalsatra.Gp;
 
@@ -7,6 +8,8 @@ namespace Zalsatra.Ui {
     /// <summary>
     /// WPF element that holds one native child window; the host's sheet (GSheet.GetSheet) is
     /// created inside it and kept filling it whenever the window is resized (MoveWindow on hwnd).
+    /// The window exists from the constructor on, also for a tab not shown yet: it waits under the
+    /// native frame until WPF builds the host and BuildWindowCore moves it into its parent.
     /// </summary>
     public class GSheetControlHost : HwndHost {
         private const int WS_CHILD = 0x40000000;
@@ -16,21 +19,47 @@ namespace Zalsatra.Ui {
         private const int GW_CHILD = 5;
 
         /// <summary>
-        /// The child window the sheet lives in; set when WPF builds the window.
+        /// The child window the sheet lives in; created with the host.
         /// </summary>
         public IntPtr hwnd;
 
         private int clientWidth, clientHeight;
 
+        /// <summary>
+        /// The size Gp.dll gave the sheet while the host had none; the host measures to it.
+        /// </summary>
+        private Size sheetSize;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct RECT {
+            public int left, top, right, bottom;
+        }
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool GetWindowRect(IntPtr hWnd, out RECT rect);
+
         public GSheetControlHost(double height, double width) {
             clientHeight = (int)height;
             clientWidth = (int)width;
+            hwnd = CreateHostWindow(WinApi.FindWindow("Zalsatra_Frame", null));
         }
 
+        /// <summary>
+        /// Without the native frame the window can't be made in the constructor; it is then made
+        /// here, as WPF builds the host.
+        /// </summary>
         protected override HandleRef BuildWindowCore(HandleRef hwndParent) {
-            hwnd = WinApi.CreateWindowEx(0, "static", "", WS_CHILD | WS_VISIBLE | WS_CLIPCHILDREN,
-                0, 0, clientWidth, clientHeight, hwndParent.Handle, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+            if (hwnd == IntPtr.Zero) {
+                hwnd = CreateHostWindow(hwndParent.Handle);
+            } else {
+                WinApi.SetParent(hwnd, hwndParent.Handle);
+            }
             return new HandleRef(this, hwnd);
+        }
+
+        private IntPtr CreateHostWindow(IntPtr hwndParent) {
+            return WinApi.CreateWindowEx(0, "static", "", WS_CHILD | WS_VISIBLE | WS_CLIPCHILDREN,
+                0, 0, clientWidth, clientHeight, hwndParent, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
         }
 
         protected override void DestroyWindowCore(HandleRef hwndHosted) {
@@ -48,11 +77,33 @@ namespace Zalsatra.Ui {
         }
 
         /// <summary>
-        /// Sizes the sheet window (the first child) to the whole client area.
+        /// An Auto row or a Border never laid out gives the host no size: it then measures to the
+        /// sheet's own size.
+        /// </summary>
+        protected override Size MeasureOverride(Size constraint) {
+            Size size = base.MeasureOverride(constraint);
+            return new Size(Math.Min(Math.Max(size.Width, sheetSize.Width), constraint.Width),
+                Math.Min(Math.Max(size.Height, sheetSize.Height), constraint.Height));
+        }
+
+        /// <summary>
+        /// Sizes the sheet window (the first child) to the whole client area. While the client area
+        /// is 0 in a side, the sheet keeps the size it has, and the host measures to that.
         /// </summary>
         internal void FitSheet() {
             IntPtr hwndSheet = WinApi.GetWindow(hwnd, GW_CHILD);
-            if (hwndSheet != IntPtr.Zero) {
+            if (hwndSheet == IntPtr.Zero) {
+                return;
+            }
+            if (clientWidth == 0 || clientHeight == 0) {
+                RECT rect;
+                GetWindowRect(hwndSheet, out rect);
+                Size size = new Size(rect.right - rect.left, rect.bottom - rect.top);
+                if (size != sheetSize) {
+                    sheetSize = size;
+                    InvalidateMeasure();
+                }
+            } else {
                 WinApi.MoveWindow(hwndSheet, 0, 0, clientWidth, clientHeight, true);
             }
         }
