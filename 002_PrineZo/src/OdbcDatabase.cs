@@ -952,24 +952,7 @@ public abstract class OdbcDatabase : IDisposable {
             /// </summary>
             public void DeleteIntPair(String p_sMatricola, IndexRange p_jRange)
             {
-                OdbcCommand jOdbcCommand = new OdbcCommand();
-                try
-                {
-                    jOdbcCommand.Connection = connection;
-                    jOdbcCommand.CommandText = BuildDeleteFromInsert(Localizer.GetString(-826630630), 1, 2, 3);
-                    jOdbcCommand.Parameters.AddWithValue("@matricola", p_sMatricola);
-                    jOdbcCommand.Parameters.AddWithValue("@start", p_jRange.GetStart());
-                    jOdbcCommand.Parameters.AddWithValue("@end", p_jRange.GetEnd());
-                    jOdbcCommand.ExecuteNonQuery();
-                }
-                catch (OdbcException je)
-                {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
-                }
-                finally
-                {
-                    jOdbcCommand.Dispose();
-                }
+                DeleteInserted(Localizer.GetString(-826630630), p_sMatricola, p_jRange.GetStart(), p_jRange.GetEnd());
             }
 
             public void InsertSegment(long p_iCodice, String p_sMatricola, Measure p_jMeasure)
@@ -1038,14 +1021,23 @@ public abstract class OdbcDatabase : IDisposable {
             /// </summary>
             public void SavePair(String p_sMatricola, IntPair p_jPair)
             {
+                DeleteInserted(Localizer.GetString(-826631262), p_sMatricola, p_jPair.GetFirst(), p_jPair.GetSecond());
+            }
+
+            /// <summary>
+            /// Deletes the row that the given INSERT statement stored with these code, first and
+            /// second values ({1}, {2}, {3}).
+            /// </summary>
+            private void DeleteInserted(String p_sInsert, String p_sMatricola, int p_iPrimo, int p_iSecondo)
+            {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
                 try
                 {
                     jOdbcCommand.Connection = connection;
-                    jOdbcCommand.CommandText = BuildDeleteFromInsert(Localizer.GetString(-826631262), 1, 2, 3);
+                    jOdbcCommand.CommandText = BuildDeleteFromInsert(p_sInsert, 1, 2, 3);
                     jOdbcCommand.Parameters.AddWithValue("@matricola", p_sMatricola);
-                    jOdbcCommand.Parameters.AddWithValue("@first", p_jPair.GetFirst());
-                    jOdbcCommand.Parameters.AddWithValue("@second", p_jPair.GetSecond());
+                    jOdbcCommand.Parameters.AddWithValue("@first", p_iPrimo);
+                    jOdbcCommand.Parameters.AddWithValue("@second", p_iSecondo);
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)

@@ -46,12 +46,6 @@ public class CaseWizardTests
     });
   }
 
-  private static string Text(FormHost host, string control)
-  {
-    Control box = host.Get<Control>(control);
-    return host.Run(f => box.Text);
-  }
-
   [Fact]
   public void ListEntriesShowsTheAccountsMessagesAndRestartsWithoutAsking()
   {
@@ -117,7 +111,7 @@ public class CaseWizardTests
       StoreCase(host, "5001");
       RunStep(host, 1);
       Assert.Equal(8, host.Get<Stack<int>>("stepHistory").Peek());
-      Assert.Equal("V-1234/2023-701", Text(host, "resultBox"));
+      Assert.Equal("V-1234/2023-701", host.Text("resultBox"));
       // The id and summary go into the stored case before it is written back.
       Contact stored = host.Run(f => host.Get<BlockCursor>("cadastreReport").GetBlock());
       Assert.Equal("5001", stored.GetName());
@@ -126,7 +120,7 @@ public class CaseWizardTests
       host.Click("backButton");
       StoreCase(host, "5999");
       RunStep(host, 1);
-      Assert.Equal("#-826613516", Text(host, "resultBox"));
+      Assert.Equal("#-826613516", host.Text("resultBox"));
       Assert.Null(host.Run(f => host.Get<BlockCursor>("cadastreReport").GetBlock()).GetName());
     });
   }
@@ -140,7 +134,7 @@ public class CaseWizardTests
       RunStep(host, 2);
       Assert.Equal(10, host.Get<Stack<int>>("stepHistory").Peek());
       // One line a parcel id, found (1001) or not (9999), and the report written to its end.
-      string report = Text(host, "outputText");
+      string report = host.Text("outputText");
       Assert.Equal(2, report.Split(new[] { "#-826612727" }, StringSplitOptions.None).Length - 1);
       Assert.EndsWith("#-826611976#-826611720#-826632910", report);
       Assert.Equal(1, host.Run(f => host.Get<ProgressBar>("checkProgress").Value));
@@ -165,7 +159,7 @@ public class CaseWizardTests
       host.Click("button09");
       Assert.Equal(10, host.Get<Stack<int>>("stepHistory").Peek());
       Assert.False(host.Run(f => host.Get<BlockCursor>("cadastreReport").IsLoaded()));
-      Assert.Equal("#-826613446", Text(host, "outputText"));
+      Assert.Equal("#-826613446", host.Text("outputText"));
       // Without a stored case only a new submission and the entry list are offered.
       ListView steps = host.Get<ListView>("listView14");
       Assert.Equal(new[] { true, false, false, false, true }, host.Run(f =>

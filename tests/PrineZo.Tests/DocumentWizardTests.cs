@@ -38,18 +38,6 @@ public class DocumentWizardTests
     return host.Get<Stack<int>>("backStack").Peek();
   }
 
-  private static void SetText(FormHost host, string field, string text)
-  {
-    Control control = host.Get<Control>(field);
-    host.Run(f => control.Text = text);
-  }
-
-  private static string Text(FormHost host, string field)
-  {
-    Control control = host.Get<Control>(field);
-    return host.Run(f => control.Text);
-  }
-
   private static object Call(FormHost host, string method, params object[] args)
   {
     MethodInfo info = typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
@@ -68,7 +56,7 @@ public class DocumentWizardTests
       host.Click("actionButton");
       Assert.Contains(": #ResourceString6", host.Dialogs.Last());
       SelectStep(host, "Seznam požadavků");
-      SetText(host, "primaryInputBox", string.Empty);
+      host.SetText("primaryInputBox", string.Empty);
       host.Click("actionButton");
       Assert.Equal("Informace: Není vyplněn login nebo heslo.", host.Dialogs.Last());
       Assert.Equal(0, Page(host));
@@ -84,14 +72,14 @@ public class DocumentWizardTests
       host.Click("actionButton");
       Assert.Contains(": #ResourceString32", host.Dialogs.Last());
       Assert.Equal(1, Page(host));
-      Assert.StartsWith("BEGIN: Odpojení od portálu INSPIRE", Text(host, "detailRichTextBox"));
+      Assert.StartsWith("BEGIN: Odpojení od portálu INSPIRE", host.Text("detailRichTextBox"));
       Assert.False(host.Run(f => host.Get<PageCursor>("activeDocument").IsLoaded()));
 
       // The new document's request is built from hidden names (ReportBuilder) and stops there; the
       // wizard goes on to the log page, where the detail log is printed.
       host.Click("actionButton");
       Assert.Equal(13, Page(host));
-      Assert.Equal("#ResourceString1", Text(host, "backButton2"));
+      Assert.Equal("#ResourceString1", host.Text("backButton2"));
       string line = "BEGIN: Odpojení od portálu INSPIRE";
       Assert.Contains(line, FormHost.PrintedPdf(line, () => host.Click("button29")));
 
@@ -108,7 +96,7 @@ public class DocumentWizardTests
     {
       ListView requests = host.Get<ListView>("listView05");
       SelectStep(host, "Seznam požadavků");
-      SetText(host, "passwordBox", "spatne");
+      host.SetText("passwordBox", "spatne");
       host.Click("actionButton");
       Assert.Equal(2, Page(host));
       Assert.Contains("ProxyFault", host.Log());
@@ -116,7 +104,7 @@ public class DocumentWizardTests
       Assert.True(host.Run(f => f.Enabled));
 
       host.Click("button32");
-      SetText(host, "passwordBox", "heslo123");
+      host.SetText("passwordBox", "heslo123");
       host.Click("actionButton");
       string[] rows = host.Run(f => requests.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
       Assert.Equal(new[] { "100201|2024-03-04T09:15:00|2024-03-04T10:02:11|", "100202|2024-03-11T13:40:00||", "100203|2024-04-02T08:05:00|2024-04-02T08:30:45|" }, rows);
@@ -138,7 +126,7 @@ public class DocumentWizardTests
       Assert.Equal(3, Page(host));
       host.Click("actionButton");
       Assert.Equal("Informace: Není vyplněn žádný název požadavku.", host.Dialogs.Last());
-      SetText(host, "filterBox", "Požadavek 1");
+      host.SetText("filterBox", "Požadavek 1");
       host.Click("actionButton");
       Assert.Equal(4, Page(host));
 
@@ -177,7 +165,7 @@ public class DocumentWizardTests
       addRule("120");
       host.Click("actionButton");
       Assert.Equal(12, Page(host));
-      string export = Text(host, "outputRichTextBox");
+      string export = host.Text("outputRichTextBox");
       Assert.NotEmpty(export);
       string line = export.Split('\n')[0].Substring(0, 20);
       Assert.Contains(line, FormHost.PrintedPdf(line, () => host.Click("button28")));

@@ -174,6 +174,18 @@ internal sealed class FormHost : IDisposable
     Run(f => tabs.SelectedIndex = index);
   }
 
+  public string Text(string controlName)
+  {
+    Control control = Get<Control>(controlName);
+    return Run(f => control.Text);
+  }
+
+  public void SetText(string controlName, string text)
+  {
+    Control control = Get<Control>(controlName);
+    Run(f => control.Text = text);
+  }
+
   public void Click(string buttonName)
   {
     Button button = Get<Button>(buttonName);

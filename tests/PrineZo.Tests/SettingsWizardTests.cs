@@ -27,12 +27,6 @@ public class SettingsWizardTests
     return host.Get<Stack<int>>("forwardStack").Peek();
   }
 
-  private static void Type(FormHost host, string box, string text)
-  {
-    TextBox control = host.Get<TextBox>(box);
-    host.Run(f => control.Text = text);
-  }
-
   private static void Pick(FormHost host, string combo, int index)
   {
     ComboBox control = host.Get<ComboBox>(combo);
@@ -48,8 +42,8 @@ public class SettingsWizardTests
   private static void ChangePassword(FormHost host, string newPassword)
   {
     Begin(host, Password);
-    Type(host, "textBox25", newPassword);
-    Type(host, "textBox24", newPassword);
+    host.SetText("textBox25", newPassword);
+    host.SetText("textBox24", newPassword);
     host.Click("button06");
     Assert.Equal(14, Page(host));
   }
@@ -63,8 +57,8 @@ public class SettingsWizardTests
       {
         Begin(host, Login);
         Assert.Equal(1, Page(host));
-        Type(host, "primaryInputBox", "druhy");
-        Type(host, "passwordBox", "jine456");
+        host.SetText("primaryInputBox", "druhy");
+        host.SetText("passwordBox", "jine456");
         host.Click("button06");
         Assert.Equal(14, Page(host));
         Assert.Equal(Localizer.vx(-826643488), LastMessage(host));
@@ -84,8 +78,8 @@ public class SettingsWizardTests
       {
         // Two different new passwords are refused before the service is called.
         Begin(host, Password);
-        Type(host, "textBox25", "nove789");
-        Type(host, "textBox24", "nove788");
+        host.SetText("textBox25", "nove789");
+        host.SetText("textBox24", "nove788");
         host.Click("button06");
         Assert.Equal(2, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826643758)));
@@ -135,13 +129,13 @@ public class SettingsWizardTests
       {
         CheckBox check = host.Get<CheckBox>("checkBox11");
         Begin(host, Certificate);
-        Type(host, "defaultSourceBox", string.Empty);
+        host.SetText("defaultSourceBox", string.Empty);
         host.Click("button06");
         Assert.Equal(3, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826643909)));
 
-        Type(host, "defaultSourceBox", "/tmp/podpis.pfx");
-        Type(host, "defaultTargetNameBox", "pfxheslo");
+        host.SetText("defaultSourceBox", "/tmp/podpis.pfx");
+        host.SetText("defaultTargetNameBox", "pfxheslo");
         host.Run(f => check.Checked = true);
         host.Click("button06");
         Assert.Equal(14, Page(host));
@@ -185,25 +179,25 @@ public class SettingsWizardTests
         host.Click("button06");                // entered by hand: the import page is skipped
         Assert.Equal(7, Page(host));
         Pick(host, "comboBox13", 1);           // the first party is a person
-        Type(host, "textBox81", "jan@example.cz");
+        host.SetText("textBox81", "jan@example.cz");
         host.Click("button06");
         Assert.Equal(8, Page(host));
-        Type(host, "textBox41", "Jan");
-        Type(host, "textBox40", "Novák");
-        Type(host, "textBox45", "7801011234"); // ten digits not divisible by 11
+        host.SetText("textBox41", "Jan");
+        host.SetText("textBox40", "Novák");
+        host.SetText("textBox45", "7801011234"); // ten digits not divisible by 11
         host.Click("button06");
         Assert.Equal(8, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826645487)));
-        Type(host, "textBox45", "7801011229");
+        host.SetText("textBox45", "7801011229");
         host.Click("button06");
         Assert.Equal(11, Page(host));          // the second person
-        Type(host, "textBox71", "Eva");
-        Type(host, "textBox70", "Malá");
-        Type(host, "textBox61", "1234");       // a postal code has five digits
+        host.SetText("textBox71", "Eva");
+        host.SetText("textBox70", "Malá");
+        host.SetText("textBox61", "1234");       // a postal code has five digits
         host.Click("button06");
         Assert.Equal(11, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826645422)));
-        Type(host, "textBox61", "11000");
+        host.SetText("textBox61", "11000");
         host.Click("button06");
         Assert.Equal(14, Page(host));
         Assert.Equal(Localizer.vx(-826644736), LastMessage(host));
@@ -244,7 +238,7 @@ public class SettingsWizardTests
       Pick(host, "comboBox24", 1);             // import from a file
       host.Click("button06");
       Assert.Equal(6, Page(host));
-      Type(host, "textBox88", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
+      host.SetText("textBox88", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
       host.Click("button06");
       Assert.Equal(6, Page(host));
       Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826644993)));
