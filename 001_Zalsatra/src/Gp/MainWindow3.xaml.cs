@@ -328,7 +328,9 @@ namespace Zalsatra.Gp {
         /// <summary>
         /// Keeps a sheet host the same size as its Grid cell. The Border is sized in
         /// device-independent units, but MoveWindow needs device pixels. For example, at a 1.25
-        /// scale a 800 x 600 cell becomes 1000 x 750 pixels.
+        /// scale a 800 x 600 cell becomes 1000 x 750 pixels. A cell with no height yet (an Auto
+        /// row laid out before its sheet exists) leaves the Border's Height free, so that the row
+        /// measures to the sheet; the Border is sized once the row has a height.
         /// </summary>
         public void ResizeBorder(Border border, System.Windows.Size newSize) {
             double dpiX, dpiY;
@@ -341,12 +343,12 @@ namespace Zalsatra.Gp {
                 dpiY = source.CompositionTarget.TransformToDevice.M22;
             }
             border.Width = newSize.Width;
-            border.Height = newSize.Height;
+            border.Height = newSize.Height > 0 ? newSize.Height : double.NaN;
             // Size events can arrive before CreateSheet has put a host into the Border. The cast
             // assumes that any child here is a GSheetControlHost.
             if (border.Child != null) {
                 var host = (Ui.GSheetControlHost)border.Child;
-                WinApi.MoveWindow(host.hwnd, 0, 0, (int)(border.Width * dpiX), (int)(border.Height * dpiY), true);
+                WinApi.MoveWindow(host.hwnd, 0, 0, (int)(newSize.Width * dpiX), (int)(newSize.Height * dpiY), true);
             }
            
         }
