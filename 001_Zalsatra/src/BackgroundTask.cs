@@ -89,10 +89,12 @@ namespace Zalsatra {
 
         /// <summary>
         /// Runs on the UI thread after Process returns or throws, so the window is closed in both
-        /// cases.
+        /// cases; an exception Process threw is then shown.
         /// </summary>
         public void ProcessCompleted(object sender, RunWorkerCompletedEventArgs e) {
             DestroyProgressIndicator();
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message);
         }
 
         public void InitializeProgressIndicator(BackgroundWorker worker) {

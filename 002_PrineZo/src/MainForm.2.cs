@@ -265,10 +265,12 @@ public sealed partial class MainForm : Form
                     catch (AppException ex)
                     {
                         errorHandler.HandleAppException(ex, true);
+                        return false;
                     }
                     catch (Exception ex)
                     {
                         errorHandler.HandleException(ex, true);
+                        return false;
                     }
                 }
                 finally
@@ -627,21 +629,23 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = Localizer.vx(-826611404);
-            dialog.FilterIndex = 1;
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                int added = 0;
-                List<ResultState> records = LoadRecords(dialog.FileName);
-                foreach (ResultState record in records)
+                dialog.Filter = Localizer.vx(-826611404);
+                dialog.FilterIndex = 1;
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // Only records that were actually added are counted, so duplicates lower the
-                    // number shown.
-                    if (TryAddRule(fileList, record, false))
-                        added++;
+                    int added = 0;
+                    List<ResultState> records = LoadRecords(dialog.FileName);
+                    foreach (ResultState record in records)
+                    {
+                        // Only records that were actually added are counted, so duplicates lower
+                        // the number shown.
+                        if (TryAddRule(fileList, record, false))
+                            added++;
+                    }
+                    MessageBox.Show(string.Format(Localizer.vx(-826611437), added), Localizer.vx(-826611374));
                 }
-                MessageBox.Show(string.Format(Localizer.vx(-826611437), added), Localizer.vx(-826611374));
             }
         }
         catch (AppException ex)

@@ -295,8 +295,7 @@ public sealed partial class MainForm : Form
     }
 
     /// <summary>
-    /// HasHistory2 always returns true here. Popping the root page leaves the stack empty, and
-    /// every later Peek then throws.
+    /// HasHistory2 is false on the root page, so the root page is never popped.
     /// </summary>
     private void BackClick(object sender, EventArgs eventArgs)
     {
@@ -353,7 +352,7 @@ public sealed partial class MainForm : Form
     private bool HasHistory2()
     {
         var actIndexPanel = this.backStack.Peek();
-        return true;
+        return this.backStack.Count > 1;
     }
 
     private bool IsValidNumber(string value)
@@ -467,7 +466,9 @@ public sealed partial class MainForm : Form
     private void OpenUrl( string url )
     {
         // Process.Start hands the string to the shell, which opens it with the associated program.
-        var process1 = Process.Start( url);
+        using (var process1 = Process.Start( url))
+        {
+        }
     }
 
     /// <summary>
@@ -712,10 +713,12 @@ public sealed partial class MainForm : Form
                 catch (AppException appException)
                 {
                     this.errorHandler.HandleAppException(appException, true);
+                    return false;
                 }
                 catch (Exception exception)
                 {
                     this.errorHandler.HandleException(exception, true);
+                    return false;
                 }
                 finally
                 {

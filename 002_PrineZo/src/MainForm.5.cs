@@ -417,10 +417,10 @@ public sealed partial class MainForm : Form
                         head = pattern.IndexOf(Localizer.GetString(-826664910), 0) >= 0 ? pattern.Substring(0, pattern.IndexOf(Localizer.GetString(-826664910), 0)) : pattern;
                         end = FindCharIndex(pattern, head.Length + 1, Localizer.GetString(-826664910));
                         end = end < 0 ? pattern.Length : end;
-                        // When the head takes the whole pattern, or a '/' follows the separator, a
-                        // fixed default stands in for the middle. The limit then applies to that
-                        // default and not to the text.
-                        middle = pattern.Length == head.Length || pattern[head.Length + 1] == '/' ? Localizer.GetString(-826650134) : pattern.Substring(head.Length + 1, end - (head.Length + 1));
+                        // When the head takes the whole pattern or all but a closing separator, or
+                        // a '/' follows the separator, a fixed default stands in for the middle.
+                        // The limit then applies to that default and not to the text.
+                        middle = pattern.Length <= head.Length + 1 || pattern[head.Length + 1] == '/' ? Localizer.GetString(-826650134) : pattern.Substring(head.Length + 1, end - (head.Length + 1));
                         // The limits are a head of at most 5 characters and a middle of at most 3.
                         if (!(head.Length <= 5 && middle.Length <= 3))
                             valid = false;
@@ -444,7 +444,7 @@ public sealed partial class MainForm : Form
                             : pattern;
                         end = FindCharIndex(pattern, head.Length + 1, Localizer.GetString(-826650143));
                         end = end < 0 ? pattern.Length : end;
-                        middle = pattern.Length == head.Length || (pattern[head.Length] == '_' || pattern[head.Length + 1] == '/') ? Localizer.GetString(-826650134) : pattern.Substring(head.Length + 1, end - (head.Length + 1));
+                        middle = pattern.Length <= head.Length + 1 || (pattern[head.Length] == '_' || pattern[head.Length + 1] == '/') ? Localizer.GetString(-826650134) : pattern.Substring(head.Length + 1, end - (head.Length + 1));
                         // The repeat value is the single character two places after its marker, so
                         // it always has length 1 when the marker is present.
                         string repeat = pattern.IndexOf(Localizer.GetString(-826650124), 0) >= 0 ? pattern.Substring(pattern.IndexOf(Localizer.GetString(-826650124), 0) + 2, 1) : Localizer.GetString(-826628449);

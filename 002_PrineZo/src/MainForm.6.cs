@@ -420,13 +420,14 @@ public sealed partial class MainForm : Form
       Graphics graphics = e.Graphics; String[] lines = this.pageKeys; index = this.pageTotal; this.pageTotal++; graphics.DrawString(lines[index], this.detailRichTextBox.Font, brush, left, top);
       top += 15;
       // Lines are 15 units apart regardless of the font; once the next line would start at or
-      // below the bottom margin, the page ends and HasMorePages asks for another PrintPage call.
-      if (top >= e.MarginBounds.Bottom) { e.HasMorePages = true; return; }
+      // below the bottom margin, the page ends and, while lines remain, HasMorePages asks for
+      // another PrintPage call.
+      if (top >= e.MarginBounds.Bottom && this.pageTotal < this.pageKeys.Length) { brush.Dispose(); e.HasMorePages = true; return; }
     }
     // Reset to 0 after the last line so the next print job of this document starts from the first
     // line again; without it a second print would find pageTotal at the end and print an empty
     // page.
-    this.pageTotal = 0; e.HasMorePages = false;
+    brush.Dispose(); this.pageTotal = 0; e.HasMorePages = false;
   }
 
   // Tisk dávky stat.
@@ -466,11 +467,11 @@ public sealed partial class MainForm : Form
       // previous one stopped.
       Graphics graphics = e.Graphics; String[] lines = this.pageNames; index = this.pageOffset; this.pageOffset++; graphics.DrawString(lines[index], this.outputRichTextBox.Font, brush, left, top);
       top += 15;
-      if (top >= e.MarginBounds.Bottom) { e.HasMorePages = true; return; }
+      if (top >= e.MarginBounds.Bottom && this.pageOffset < this.pageNames.Length) { brush.Dispose(); e.HasMorePages = true; return; }
     }
     // Reset to 0 after the last line so the next print of the results starts from the first line
     // again.
-    this.pageOffset = 0; e.HasMorePages = false;
+    brush.Dispose(); this.pageOffset = 0; e.HasMorePages = false;
   }
 
   // Tisk mapování PSČ.

@@ -508,9 +508,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return false;
         // A 10-character value passes only if it reads as a whole number divisible by 11. For
         // example, 7801011235 leaves remainder 0 when divided by 11 and passes, while 7801011234
-        // leaves remainder 10 and fails. Convert.ToInt64 throws FormatException on non-numeric
-        // text, so this method can throw instead of returning false.
-        if (A_0.Length == 10 && (Convert.ToInt64(A_0) % 11L != 0L))
+        // leaves remainder 10 and fails, and so does text that is not a number.
+        long number;
+        if (A_0.Length == 10 && (!long.TryParse(A_0, out number) || number % 11L != 0L))
             return false;
         return true;
     }

@@ -62,16 +62,18 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             // Lines are drawn at a fixed 15-unit step, so a margin height of 900 fits 60 lines per
             // page; the check runs after drawing, so the last line on a page may start just above
             // the bottom margin.
-            if (top >= e.MarginBounds.Bottom)
+            if (top >= e.MarginBounds.Bottom && pageCount < itemLabels.Length)
             {
                 // Returning with HasMorePages set makes the print system call this handler again
                 // for the next page, continuing from pageCount.
+                brush.Dispose();
                 e.HasMorePages = true;
                 return;
             }
         }
         // Reached only when every line is drawn, including when itemLabels is empty, which still
         // prints one blank page.
+        brush.Dispose();
         pageCount = 0;
         e.HasMorePages = false;
     }
@@ -377,12 +379,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
             {
                 Contact contact;
-                // The comment text is converted with Convert.ToInt32, so a non-numeric purpose box
-                // throws here after the service has already accepted the submission.
+                // The comment text is stored as a number; a non-numeric purpose box stores 0, as
+                // the service has already accepted the submission.
+                int score;
+                int.TryParse(writer.GetComment(), out score);
                 contact = new Contact(writer.ReadFirstValue(), null, writer.GetVersion(), writer.GetTitle(),
                         writer.GetDescription(), writer.GetPrimaryFile(),
                         writer.GetSecondaryFile(), writer.GetTertiaryFile(), writer.ReadSecondValue(),
-                        null, System.Convert.ToInt32(writer.GetComment()),
+                        null, score,
                         writer.GetRevision());
 
                 // The block is stored under the session offset, and the report is reloaded from
@@ -625,14 +629,16 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             graphics.DrawString(itemNames[pageIndex++], outputText.Font, brush, left, top);
             top += 15;
 
-            if (top >= e.MarginBounds.Bottom)
+            if (top >= e.MarginBounds.Bottom && pageIndex < itemNames.Length)
             {
+                brush.Dispose();
                 e.HasMorePages = true;
                 return;
             }
         }
         // Reset only after the final line so the next preview print job starts from the first line
         // again.
+        brush.Dispose();
         pageIndex = 0;
         e.HasMorePages = false;
     }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO.Compression;
 using System;
+using System.Security;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
@@ -274,8 +275,8 @@ internal sealed class ManifestWriter : WebServiceClient
         a.AppendChild(xmlElement);
 
 
-        // The manifest is built as text and parsed again, so any value from title, description,
-        // comment or a reference label that is not escaped can make LoadXml throw.
+        // The manifest is built as text and parsed again, so the title, description, comment,
+        // reference labels and file names are written escaped.
         string OuterXml = this.BuildManifestXml();
 
         // signature fonction de BuildManifestXml pour avoir un document XML
@@ -337,9 +338,9 @@ internal sealed class ManifestWriter : WebServiceClient
         StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826624215));
         stringBuilder.Append(Localizer.vx(-826624251));
         stringBuilder.Append(Localizer.vx(-826624472));
-        stringBuilder.Append(string.Format(Localizer.vx(-826624490), this.title));
+        stringBuilder.Append(string.Format(Localizer.vx(-826624490), SecurityElement.Escape(this.title)));
         stringBuilder.Append(string.Format(Localizer.vx(-826624445), this.version));
-        stringBuilder.Append(string.Format(Localizer.vx(-826625615), this.description));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625615), SecurityElement.Escape(this.description)));
         stringBuilder.Append(Localizer.vx(-826625563));
         foreach (ResultState attachment in this.attachments)
         {
@@ -364,7 +365,7 @@ internal sealed class ManifestWriter : WebServiceClient
         StringBuilder stringBuilder = new StringBuilder();
         foreach (NumberedEntry reference in this.references)
         {
-            stringBuilder.Append(string.Format(Localizer.vx(-826625765), reference.GetLabel()));
+            stringBuilder.Append(string.Format(Localizer.vx(-826625765), SecurityElement.Escape(reference.GetLabel())));
         }
         return stringBuilder.ToString();
     }
@@ -384,7 +385,7 @@ internal sealed class ManifestWriter : WebServiceClient
         StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
         stringBuilder.Append(string.Format(Localizer.vx(-826625873), new object[0]));
         stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.primaryFile)));
-        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.primaryFileType, Path.GetFileName(this.primaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.primaryFileType, SecurityElement.Escape(Path.GetFileName(this.primaryFile))));
         stringBuilder.Append(Localizer.vx(-826626005));
         return stringBuilder.ToString();
     }
@@ -394,10 +395,10 @@ internal sealed class ManifestWriter : WebServiceClient
         StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
         stringBuilder.Append(string.Format(Localizer.vx(-826625988), new object[0]));
         stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.secondaryFile)));
-        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.secondaryFileType, Path.GetFileName(this.secondaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.secondaryFileType, SecurityElement.Escape(Path.GetFileName(this.secondaryFile))));
         stringBuilder.Append(Localizer.vx(-826626025));
         stringBuilder.Append(string.Format(Localizer.vx(-826625934), this.revision));
-        stringBuilder.Append(string.Format(Localizer.vx(-826625965), this.comment));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625965), SecurityElement.Escape(this.comment)));
         stringBuilder.Append(Localizer.vx(-826625100));
         stringBuilder.Append(Localizer.vx(-826626005));
         return stringBuilder.ToString();
@@ -408,7 +409,7 @@ internal sealed class ManifestWriter : WebServiceClient
         StringBuilder stringBuilder = new StringBuilder(Localizer.vx(-826625697));
         stringBuilder.Append(string.Format(Localizer.vx(-826625136), new object[0]));
         stringBuilder.Append(string.Format(Localizer.vx(-826625910), this.GetCreationTimeText(this.tertiaryFile)));
-        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.tertiaryFileType, Path.GetFileName(this.tertiaryFile)));
+        stringBuilder.Append(string.Format(Localizer.vx(-826625801), this.tertiaryFileType, SecurityElement.Escape(Path.GetFileName(this.tertiaryFile))));
         stringBuilder.Append(Localizer.vx(-826626005));
         return stringBuilder.ToString();
     }

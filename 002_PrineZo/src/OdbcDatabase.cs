@@ -71,7 +71,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -100,7 +100,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -132,7 +132,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -181,7 +181,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -221,7 +221,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -236,7 +236,7 @@ public abstract class OdbcDatabase : IDisposable {
                 List<String> listaRisultati = new List<String>();
                 try
                 {
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635390), p_sMatricola);
+                    SetCommandText(jCommand, Localizer.GetString(-826635390), TextParameter(p_sMatricola));
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -246,7 +246,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -261,7 +261,7 @@ public abstract class OdbcDatabase : IDisposable {
                 List<String> listaRisultati = new List<String>();
                 try
                 {
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635322), p_sMatricola);
+                    SetCommandText(jCommand, Localizer.GetString(-826635322), TextParameter(p_sMatricola));
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -271,7 +271,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -287,7 +287,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635508), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826635508), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -300,7 +300,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -315,7 +315,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635614), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826635614), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -328,7 +328,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -343,7 +343,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635531), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826635531), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -356,7 +356,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -371,7 +371,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826635765), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826635765), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -384,7 +384,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -399,7 +399,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826636895), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826636895), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -412,7 +412,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -455,7 +455,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -483,7 +483,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -508,7 +508,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -523,7 +523,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826636493), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826636493), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -534,7 +534,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -549,7 +549,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826636458), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826636458), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -564,7 +564,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -579,7 +579,7 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     p_listaResult.Clear();
 
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826636752), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826636752), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -590,7 +590,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -604,7 +604,7 @@ public abstract class OdbcDatabase : IDisposable {
                 String sRet = null;
                 try
                 {
-                    jCommand.CommandText = String.Format(Localizer.GetString(-826636717), p_sMatricola, p_iCodice);
+                    SetCommandText(jCommand, Localizer.GetString(-826636717), TextParameter(p_sMatricola), p_iCodice);
                     jCommand.Connection = connection;
                     using (OdbcDataReader jReader = jCommand.ExecuteReader())
                     {
@@ -614,7 +614,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jCommand.CommandText), je);
                 }
                 finally
                 {
@@ -663,15 +663,15 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     BeginTransaction();
                     List<String> listaComandi = new List<String>();
-                    listaComandi.Add(String.Format(Localizer.GetString(-826638229), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637405), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637412), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637354), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637554), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637496), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637695), p_sMatricola));
+                    listaComandi.Add(Localizer.GetString(-826638229));
+                    listaComandi.Add(Localizer.GetString(-826637405));
+                    listaComandi.Add(Localizer.GetString(-826637412));
+                    listaComandi.Add(Localizer.GetString(-826637354));
+                    listaComandi.Add(Localizer.GetString(-826637554));
+                    listaComandi.Add(Localizer.GetString(-826637496));
+                    listaComandi.Add(Localizer.GetString(-826637695));
                     for (int iCount = 0; iCount < listaComandi.Count; ++iCount)
-                        ExecuteCommand(listaComandi[iCount], false);
+                        ExecuteCommand(listaComandi[iCount], false, TextParameter(p_sMatricola));
                 }
                 catch (Exception)
                 {
@@ -718,10 +718,11 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     BeginTransaction();
                     List<String> listaComandi = new List<String>();
-                    listaComandi.Add(String.Format(Localizer.GetString(-826637496), p_sMatricola));
-                    listaComandi.Add(String.Format(Localizer.GetString(-826631315), p_iCodice, p_sMatricola, p_sValore));
+                    listaComandi.Add(Localizer.GetString(-826637496));
+                    listaComandi.Add(Localizer.GetString(-826631315));
+                    object[][] aaoValori = { new object[] { TextParameter(p_sMatricola) }, new object[] { p_iCodice, TextParameter(p_sMatricola), TextParameter(p_sValore) } };
                     for (int iCount = 0; iCount < listaComandi.Count; ++iCount)
-                        ExecuteCommand(listaComandi[iCount], false);
+                        ExecuteCommand(listaComandi[iCount], false, aaoValori[iCount]);
                 }
                 catch (Exception)
                 {
@@ -745,14 +746,14 @@ public abstract class OdbcDatabase : IDisposable {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
                 try
                 {
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826637574), p_iCodice, p_jInfo.GetFirst(), p_jInfo.GetSecond(), p_jInfo.GetThird());
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826637574), p_iCodice, TextParameter(p_jInfo.GetFirst()), TextParameter(p_jInfo.GetSecond()), TextParameter(p_jInfo.GetThird()));
                     jOdbcCommand.Connection = connection;
                     jOdbcCommand.ExecuteNonQuery();
                     sRet = GetLastInsertId();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -767,16 +768,16 @@ public abstract class OdbcDatabase : IDisposable {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
                 try
                 {
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826637715),
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826637715),
                         p_iCodice,
-                        p_jContact.GetCode(),
+                        TextParameter(p_jContact.GetCode()),
                         p_jContact.GetOrder(),
-                        p_jContact.GetOwner(),
-                        p_jContact.GetRegion(),
+                        TextParameter(p_jContact.GetOwner()),
+                        TextParameter(p_jContact.GetRegion()),
                         p_jContact.GetCity().Replace(Localizer.GetString(-826630849), Localizer.GetString(-826630905)),
                         p_jContact.GetStreet().Replace(Localizer.GetString(-826630849), Localizer.GetString(-826630905)),
                         p_jContact.GetZip().Replace(Localizer.GetString(-826630849), Localizer.GetString(-826630905)),
-                        p_jContact.GetPhone());
+                        TextParameter(p_jContact.GetPhone()));
                     jOdbcCommand.Connection = connection;
                     jOdbcCommand.ExecuteNonQuery();
                     sRet = GetLastInsertId();
@@ -784,7 +785,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -798,13 +799,13 @@ public abstract class OdbcDatabase : IDisposable {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
                 try
                 {
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826631124), p_jContact.GetName(), p_jContact.GetEmail(), p_jContact.GetTitle(), p_iCodice);
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826631124), TextParameter(p_jContact.GetName()), TextParameter(p_jContact.GetEmail()), p_jContact.GetTitle(), p_iCodice);
                     jOdbcCommand.Connection = connection;
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -821,13 +822,13 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     for(iCount = 0; iCount < p_listaValori.Count; ++iCount)
                     {
-                        jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826631081), p_iCodice, p_sMatricola, p_listaValori[iCount]);
+                        SetCommandText(jOdbcCommand, Localizer.GetString(-826631081), p_iCodice, TextParameter(p_sMatricola), p_listaValori[iCount]);
                         jOdbcCommand.ExecuteNonQuery();
                     }                        
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -844,13 +845,13 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     for(iCount = 0; iCount < p_listaValori.Count; ++iCount)
                     {
-                        jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826630159), p_iCodice, p_sMatricola, p_listaValori[iCount]);
+                        SetCommandText(jOdbcCommand, Localizer.GetString(-826630159), p_iCodice, TextParameter(p_sMatricola), p_listaValori[iCount]);
                         jOdbcCommand.ExecuteNonQuery();
                     }
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -867,13 +868,13 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     for(iCount = 0; iCount < p_listaValori.Count; ++iCount)
                     {
-                        jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826630392), p_iCodice, p_sMatricola, p_listaValori[iCount]);                            
+                        SetCommandText(jOdbcCommand, Localizer.GetString(-826630392), p_iCodice, TextParameter(p_sMatricola), p_listaValori[iCount]);
                         jOdbcCommand.ExecuteNonQuery();    
                     }
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -890,13 +891,13 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     for(iCount = 0; iCount < p_listaValori.Count; ++iCount)
                     {
-                        jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826630494), p_iCodice, p_sMatricola, p_listaValori[iCount]);                            
+                        SetCommandText(jOdbcCommand, Localizer.GetString(-826630494), p_iCodice, TextParameter(p_sMatricola), p_listaValori[iCount]);
                         jOdbcCommand.ExecuteNonQuery();    
                     }
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -913,13 +914,13 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     for(iCount = 0; iCount < p_listaValori.Count; ++iCount)
                     {
-                        jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826630404), p_iCodice, p_sMatricola, p_listaValori[iCount]);                            
+                        SetCommandText(jOdbcCommand, Localizer.GetString(-826630404), p_iCodice, TextParameter(p_sMatricola), p_listaValori[iCount]);
                         jOdbcCommand.ExecuteNonQuery();    
                     }
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -933,12 +934,12 @@ public abstract class OdbcDatabase : IDisposable {
                 try
                 {
                     jOdbcCommand.Connection = connection;
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826630630), p_iCodice, p_sMatricola, p_jRange.GetStart(), p_jRange.GetEnd());
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826630630), p_iCodice, TextParameter(p_sMatricola), p_jRange.GetStart(), p_jRange.GetEnd());
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -962,12 +963,12 @@ public abstract class OdbcDatabase : IDisposable {
                 {
                     jOdbcCommand.Connection = connection;
                     String sSurplus = p_jMeasure.GetSurplus() == 0 ? Localizer.GetString(-826632045) : p_jMeasure.GetSurplus().ToString();
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826631899), p_iCodice, p_sMatricola, p_jMeasure.GetWhole(), p_jMeasure.GetPart(), p_jMeasure.GetForm(), p_jMeasure.GetCount(), sSurplus);
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826631899), p_iCodice, TextParameter(p_sMatricola), p_jMeasure.GetWhole(), p_jMeasure.GetPart(), p_jMeasure.GetForm(), p_jMeasure.GetCount(), sSurplus);
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -983,12 +984,12 @@ public abstract class OdbcDatabase : IDisposable {
                     jOdbcCommand.Connection = connection;
                     String sFlag = p_jMeasure.GetSurplus() == 0 ? Localizer.GetString(-826632105) : Localizer.GetString(-826632113);
                     String sSurplus = p_jMeasure.GetSurplus() == 0 ? Localizer.GetString(-826632045) : p_jMeasure.GetSurplus().ToString();
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826632034), p_sMatricola, p_jMeasure.GetWhole(), p_jMeasure.GetPart(), p_jMeasure.GetForm(), p_jMeasure.GetCount(), sFlag, sSurplus);
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826632034), TextParameter(p_sMatricola), p_jMeasure.GetWhole(), p_jMeasure.GetPart(), p_jMeasure.GetForm(), p_jMeasure.GetCount(), sFlag, sSurplus);
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -1002,12 +1003,12 @@ public abstract class OdbcDatabase : IDisposable {
                 try
                 {
                     jOdbcCommand.Connection = connection;
-                    jOdbcCommand.CommandText = String.Format(Localizer.GetString(-826631262), p_iCodice, p_sMatricola, p_jPair.GetFirst(), p_jPair.GetSecond());
+                    SetCommandText(jOdbcCommand, Localizer.GetString(-826631262), p_iCodice, TextParameter(p_sMatricola), p_jPair.GetFirst(), p_jPair.GetSecond());
                     jOdbcCommand.ExecuteNonQuery();
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -1042,7 +1043,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
                 catch (OdbcException je)
                 {
-                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand), je);
+                    throw new FailedStatusSource(ErrorCode.ERRORE_ESECUZIONE_QUERY, String.Format(Messages.ResourceString20(), jOdbcCommand.CommandText), je);
                 }
                 finally
                 {
@@ -1073,6 +1074,34 @@ public abstract class OdbcDatabase : IDisposable {
                     listaCondizioni.Add(asColonne[iIndice].Trim() + " = ?");
                 }
                 return String.Format("DELETE FROM {0} WHERE {1}", jMatch.Groups[1].Value, String.Join(" AND ", listaCondizioni));
+            }
+
+            /// <summary>
+            /// Sets the command's text from a hidden SQL format text and its values. A value made by
+            /// TextParameter goes in as an ODBC parameter: its format item, with the quotes around
+            /// it, becomes a ? (parameters follow the order the items stand in). Other values are
+            /// written in as String.Format writes them.
+            /// </summary>
+            private static void SetCommandText(OdbcCommand p_jCommand, String p_sFormato, params object[] p_aoValori)
+            {
+                p_jCommand.Parameters.Clear();
+                p_jCommand.CommandText = Regex.Replace(p_sFormato, @"'?\{(\d+)\}'?", jMatch =>
+                {
+                    object oValore = p_aoValori[Int32.Parse(jMatch.Groups[1].Value)];
+                    if (!(oValore is OdbcParameter))
+                        return jMatch.Value.Replace("{" + jMatch.Groups[1].Value + "}", Convert.ToString(oValore));
+                    p_jCommand.Parameters.AddWithValue(String.Empty, ((OdbcParameter)oValore).Value);
+                    return "?";
+                });
+            }
+
+            /// <summary>
+            /// A text value that SetCommandText passes as a parameter; null goes in as an empty text,
+            /// as String.Format wrote it.
+            /// </summary>
+            private static OdbcParameter TextParameter(String p_sValore)
+            {
+                return new OdbcParameter(String.Empty, p_sValore ?? String.Empty);
             }
 
             public void InsertIntPairs(long p_iCodice, String p_sMatricola, List<IndexRange> p_listaDati)
@@ -1107,13 +1136,18 @@ public abstract class OdbcDatabase : IDisposable {
             if(m_jTransaction == null)
                 throw new FailedStatusSource(ErrorCode.TRANSAZIONE_NON_APERTA, String.Format(Messages.ResourceString36()));
 
-            if(bCommit)
-                m_jTransaction.Commit();
-            else
-                m_jTransaction.Rollback();
-
-            m_jTransaction.Dispose();
-            m_jTransaction = null;
+            try
+            {
+                if(bCommit)
+                    m_jTransaction.Commit();
+                else
+                    m_jTransaction.Rollback();
+            }
+            finally
+            {
+                m_jTransaction.Dispose();
+                m_jTransaction = null;
+            }
         }
         
         protected bool HasTransaction()
@@ -1121,12 +1155,14 @@ public abstract class OdbcDatabase : IDisposable {
             return (m_jTransaction != null);
         }
         
-        protected void ExecuteCommand(string p_sCommand, bool p_bIgnoreError) 
+        protected void ExecuteCommand(string p_sCommand, bool p_bIgnoreError, params object[] p_aoValori) 
         {
             OdbcCommand jOdbcCommand = null;
             try 
             {
                 jOdbcCommand = new OdbcCommand(p_sCommand);
+                if (p_aoValori.Length > 0)
+                    SetCommandText(jOdbcCommand, p_sCommand, p_aoValori);
                 jOdbcCommand.Connection = connection;
                 jOdbcCommand.CommandTimeout = 0;
                 jOdbcCommand.Transaction = m_jTransaction;

@@ -238,8 +238,8 @@ public abstract class WebServiceClient
       if (node.LocalName != "Action")
         continue;
       string str = node.Attributes["xmlns:a"].Value;
-      // Error is never lowered back to Warning. A later INFO node does overwrite an earlier
-      // Warning or Error, because the status comes from the order of the nodes.
+      // Error is never lowered back to Warning or Informace. A later INFO node does overwrite an
+      // earlier Warning, because the status comes from the order of the nodes.
       if (str == "WARNING" && result.GetStatus() != ResultStatus.Error)
         result.SetStatus(ResultStatus.Warning);
       else if (str == "ERROR")
@@ -247,7 +247,8 @@ public abstract class WebServiceClient
       else if (str == "INFO")
       {
         int num = Convert.ToInt32(node.Attributes["code"].Value);
-        result.SetStatus(ResultStatus.Informace);
+        if (result.GetStatus() != ResultStatus.Error)
+          result.SetStatus(ResultStatus.Informace);
         // Code 206 marks the result as partial and keeps the node text as the partial message.
         if (num == 206)
         {
@@ -354,11 +355,16 @@ public abstract class WebServiceClient
           bool flag = false;
           if (num1 >= 0 && num2 >= 0)
           {
-            // Takes the text from <h3> through fifteen characters beyond the start of </h3> and
-            // parses it as XML. Text that does not parse throws out of this handler, skipping the
-            // messages below.
-            string str = txt.Substring(num1, num2 + 15 - num1);
-            flag = IsCertificateExpired(str);
+            // Takes the text from <h3> through the end of </h3> and parses it as XML. Text that
+            // does not parse counts as no expired certificate, so the message below still follows.
+            string str = txt.Substring(num1, num2 + 5 - num1);
+            try
+            {
+              flag = IsCertificateExpired(str);
+            }
+            catch (XmlException)
+            {
+            }
           }
           if (flag)
             throw new FailedStatusSource(ErrorCode.CertificateExpired, string.Format(Messages.ResourceString5(), new object[0]));

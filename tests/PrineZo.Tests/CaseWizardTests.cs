@@ -88,6 +88,26 @@ public class CaseWizardTests
   }
 
   [Fact]
+  public void SubmitStaysOnTheFileCheckWhenTheParcelLookupFails()
+  {
+    WithLogin("tester", "spatne", host =>
+    {
+      RunStep(host, 0);
+      Assert.Equal(1, host.Get<Stack<int>>("stepHistory").Peek());
+      // The kinds are read by hidden SQL: the test puts in the one a user picks.
+      ComboBox kinds = host.Get<ComboBox>("comboBox32");
+      host.Run(f => kinds.SelectedIndex = kinds.Items.Add("druh"));
+      host.Click("button09");
+      Assert.Equal(3, host.Get<Stack<int>>("stepHistory").Peek());
+      ListView files = host.Get<ListView>("fileList");
+      host.Run(f => files.Items.Add(new ListViewItem("1") { Tag = new ResultState() }));
+      host.Click("button09");
+      Assert.Contains("najdiParcelu", host.Log());
+      Assert.Equal(3, host.Get<Stack<int>>("stepHistory").Peek());
+    });
+  }
+
+  [Fact]
   public void StepsOfAStoredCaseAreRefusedWithoutOne()
   {
     WithLogin("tester", "heslo123", host =>

@@ -160,9 +160,15 @@ public class DocumentWizardTests
       Assert.Equal(0L, rule(1).GetTimestamp());
       Assert.Equal(new[] { System.Drawing.Color.Black, System.Drawing.Color.Red }, host.Run(f => rules.Items.Cast<ListViewItem>().Select(i => i.ForeColor).ToArray()));
 
-      // With only found parcels the wizard moves on to the export page.
+      // A lookup that fails keeps the wizard on the check; with only found parcels it moves on
+      // to the export page.
       host.Click("button19");
       addRule("120");
+      string password = host.Text("passwordBox");
+      host.SetText("passwordBox", "spatne");
+      host.Click("actionButton");
+      Assert.Equal(5, Page(host));
+      host.SetText("passwordBox", password);
       host.Click("actionButton");
       Assert.Equal(12, Page(host));
       string export = host.Text("outputRichTextBox");

@@ -76,7 +76,7 @@ namespace Zalsatra.Tests
             var c3 = ws.Cells[3, 3];
             Assert.Equal("'Protokol", c3.Value);
             Assert.Equal((uint)0x00FF00, c3.Interior.Color);
-            Assert.Equal(new object[] { Excel.XlLineStyle.xlContinuous, 3, Excel.XlLineStyle.xlDot, Excel.XlLineStyle.xlContinuous },
+            Assert.Equal(new object[] { Excel.XlLineStyle.xlContinuous, -4138, Excel.XlLineStyle.xlDot, Excel.XlLineStyle.xlContinuous },
                 new[] { c3.Borders[Excel.XlBordersIndex.xlEdgeLeft].LineStyle, c3.Borders[Excel.XlBordersIndex.xlEdgeLeft].Weight,
                     c3.Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle, c3.Borders[Excel.XlBordersIndex.xlEdgeBottom].LineStyle });
             Assert.Equal(new object[] { 0.0, 20 * 1.07 }, new[] { ws.Rows[2].RowHeight, ws.Columns[3].ColumnWidth });

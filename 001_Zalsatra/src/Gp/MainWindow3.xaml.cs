@@ -216,6 +216,7 @@ namespace Zalsatra.Gp {
 
         private void On_KnPartsStatRendered() {
             app.KnPartsStat = CreateSheet(KnPartsStatHost, "Díly KN - statistika");
+            KnPartsToolsTabs.SelectedIndex = 0; // display back the BPEJ sheet
             // Selecting the DPE tab makes its Borders get laid out before On_DpeRendered runs.
             InputTabs.SelectedIndex = 1; // DPE tab
 

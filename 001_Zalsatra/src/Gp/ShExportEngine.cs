@@ -129,7 +129,7 @@ namespace Zalsatra.Gp
 
         public void DeleteThickLineCells()
         {
-            for (int icol = 1; icol <= sheet.GetColsCount(); icol++)
+            for (int icol = sheet.GetColsCount(); icol >= 1; icol--)
             {
                 double fColWidth = sheet.GetColWidth(icol);
                 if (fColWidth < 1) //разделитель между колонками - не сохраняем их в Эксель
@@ -137,7 +137,7 @@ namespace Zalsatra.Gp
                     DeleteCol(icol); //delete col icol
                 }
             }
-            for (int irow = 1; irow <= sheet.GetRowsCount(); irow++)
+            for (int irow = sheet.GetRowsCount(); irow >= 1; irow--)
             {
                 double fRowHeight = sheet.GetRowHeight(irow);
                 if (fRowHeight < 2) //разделитель между строками - не сохраняем в Эксель

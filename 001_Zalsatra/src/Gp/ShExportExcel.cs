@@ -160,7 +160,7 @@ namespace Zalsatra.Gp
             {
                 cell.Borders[borderIndex].LineStyle = lineStyle;
                 int nWeight = ConvertBorderWeight(borderType);
-                if (nWeight > 0) cell.Borders[borderIndex].Weight = 3;
+                if (nWeight > 0) cell.Borders[borderIndex].Weight = -4138; // xlMedium
             }
         }
 

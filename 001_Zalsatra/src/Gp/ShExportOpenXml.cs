@@ -233,8 +233,8 @@ namespace Zalsatra.Gp
 			DocumentFormat.OpenXml.Spreadsheet.CellFormats cellFormats1 = new DocumentFormat.OpenXml.Spreadsheet.CellFormats() { Count = (UInt32Value)1U };
 			DocumentFormat.OpenXml.Spreadsheet.CellFormat cellFormat2 = null;			// Sloúpcový oddělovač ve formě levého ohraničovače buňky
 			
-			// As in the other engine, a backslash marks where the heading part ends. Here the full
-			// text is still stored unchanged.
+			// As in the other engine, a backslash marks where the heading part ends, and the text
+			// is stored split into two lines.
 			int i = text.IndexOf('\\');
 			if (i >= 0)
 				{
@@ -243,7 +243,7 @@ namespace Zalsatra.Gp
 				DocumentFormat.OpenXml.Spreadsheet.Alignment alignment1 = new DocumentFormat.OpenXml.Spreadsheet.Alignment() { WrapText = true };
 				cellFormat2.Append(alignment1);
 					
-				activeCell.CellValue = new DocumentFormat.OpenXml.Spreadsheet.CellValue(text);		// nemá to vliv - wordWrap ok 
+				activeCell.CellValue = new DocumentFormat.OpenXml.Spreadsheet.CellValue(text1);		// nemá to vliv - wordWrap ok 
 				}
 			else
 				activeCell.CellValue = new DocumentFormat.OpenXml.Spreadsheet.CellValue(text);
