@@ -1,8 +1,3 @@
-using Excel2 = ClosedXML.Excel;
-using OpenXml = DocumentFormat.OpenXml;
-using W = DocumentFormat.OpenXml.Wordprocessing;
-using X = DocumentFormat.OpenXml.Spreadsheet;
-
 using Zalsatra.Gp;
 using Zalsatra.Ui;
 
