@@ -43,7 +43,7 @@ namespace Zalsatra.Gp
 
         public abstract void SetColWidth(int col, double width);
 
-        public abstract void SetRowHeight(int col, double height);
+        public abstract void SetRowHeight(int row, double height);
 
         public abstract void ShowSheet(bool show);
 
