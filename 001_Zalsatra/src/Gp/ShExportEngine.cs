@@ -216,8 +216,8 @@ namespace Zalsatra.Gp
 
                     SetCellFont(icol, irow);
 
-                    Int32 nX = sheet.GetCellStyle(icol, irow);
-                    SetCellAlign(nX);
+                    Int32 nStyle = sheet.GetCellStyle(icol, irow);
+                    SetCellAlign(nStyle);
 
                     string text = sheet.GetCellText(icol, irow);
                     SetCellContents(text);
