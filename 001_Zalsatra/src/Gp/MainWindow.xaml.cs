@@ -20,7 +20,6 @@ namespace Zalsatra.Gp {
             // The main window is owned by the native frame window found by its class name. If no
             // such window exists, the handle is zero and the window is left without an owner.
             System.IntPtr hWndFrame = WinApi.FindWindow("Zalsatra_Frame", null);
-            WindowInteropHelper framewin = new WindowInteropHelper(this);
             WindowInteropHelper ownerwin = new WindowInteropHelper(this);
             ownerwin.Owner = hWndFrame;
 
