@@ -46,14 +46,14 @@ namespace Zalsatra.Gp
 				}
 			}
 		/// <summary>
-		/// Zobrazit aktivní list - ClosedXLM nelze
+		/// Zobrazit aktivní list - ClosedXML nelze
 		/// </summary>
 		/// <param name="show"></param>
 		public override void ShowSheet(bool show)
 			{ 
 			}
 		/// <summary>
-		/// Aktivovat určitý list - ClosedXLM nelze
+		/// Aktivovat určitý list - ClosedXML nelze
 		/// </summary>
 		/// <param name="sheetIndex"></param>
 		public override void SetActiveSheet(int sheetIndex)
