@@ -10,7 +10,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace Zalsatra.Tests
 {
     /// <summary>
-    /// The export writers (jobs 9 and 10), driven in the order App.ExportSheets and
+    /// The export writers, driven in the order App.ExportSheets and
     /// ShExportEngine.ExportSheet call them; the sheets of Gp.dll are not read here.
     /// </summary>
     public class ExportWriterTests
