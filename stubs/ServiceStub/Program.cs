@@ -32,7 +32,7 @@ namespace ServiceStub
     private const string UcetTypes = "http://katastr.cuzk.cz/ucet/types/v2.9";
     private const string CommonTypes = "http://katastr.cuzk.cz/commonTypes/v2.9";
 
-    // Element order of ParcelaType and RizeniType (XmlElement Order in ReferenceData_CS.cs); only
+    // Element order of ParcelaType and RizeniType (XmlElement Order in ParcelaType.cs); only
     // the plain fields are served.
     private static readonly string[] ParcelFields = { "idParcely", "parcelaType", "katuzeKod", "katuzePuv", "kmenoveCislo", "poddeleniCisla", "dil", "zpUrVyKod", "typZE", "drupozKod", "zpuvypaKod", "typ", "vymera", "lvId", "druhCislovaniPar" };
     private static readonly string[] ProceedingFields = { "idRizeni", "praresKod", "rizeniTyp", "poradoveCislo", "rok", "extIdentifikace" };

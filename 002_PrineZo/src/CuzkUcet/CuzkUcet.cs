@@ -80,11 +80,11 @@ namespace PrineZo.CuzkUcet
 
     protected void RaisePropertyChanged(string propertyName)
     {
-      PropertyChangedEventHandler local_0 = this.PropertyChanged;
+      PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
 
-      if (local_0 == null)
+      if (propertyChanged == null)
         return;
-      local_0(this, new PropertyChangedEventArgs(propertyName));
+      propertyChanged(this, new PropertyChangedEventArgs(propertyName));
     }
   }
 
@@ -102,11 +102,11 @@ namespace PrineZo.CuzkUcet
 
     protected void RaisePropertyChanged(string propertyName)
     {
-      PropertyChangedEventHandler local_0 = this.PropertyChanged;
+      PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
 
-      if (local_0 == null)
+      if (propertyChanged == null)
         return;
-      local_0(this, new PropertyChangedEventArgs(propertyName));
+      propertyChanged(this, new PropertyChangedEventArgs(propertyName));
     }
   }
 }

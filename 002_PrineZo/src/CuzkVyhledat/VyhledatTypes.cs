@@ -1,6 +1,5 @@
-// Chybějící typy zpráv a dat služby vyhledat (PrineZo.CuzkVyhledat), doplněné ve tvaru vygenerovaných
-// souborů vedle. Volá se jen najdiParcelu a najdiRizeni; typy, které jmenují jen nevolané operace,
-// jsou v nejprostším tvaru.
+// Typy zpráv a dat služby vyhledat (PrineZo.CuzkVyhledat). Volá se jen najdiParcelu a najdiRizeni;
+// typy, které jmenují jen nevolané operace, jsou v nejprostším tvaru.
 namespace PrineZo.CuzkVyhledat {
     using System.Xml.Serialization;
     

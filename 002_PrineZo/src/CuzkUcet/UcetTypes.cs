@@ -1,6 +1,5 @@
-// Chybějící klient, typy zpráv a dat služby ucet (PrineZo.CuzkUcet), doplněné ve tvaru vygenerovaných
-// souborů vedle. Volá se jen zmenHeslo; typy, které jmenuje jen nevolaná operace stavWS, jsou
-// v nejprostším tvaru.
+// Klient, typy zpráv a dat služby ucet (PrineZo.CuzkUcet). Volá se jen zmenHeslo; typy, které
+// jmenuje jen nevolaná operace stavWS, jsou v nejprostším tvaru.
 namespace PrineZo.CuzkUcet {
     using System.Xml.Serialization;
     
