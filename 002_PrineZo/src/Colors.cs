@@ -18,5 +18,5 @@ internal static class Colors
   /// <summary>
   /// Krok, který lze vybrat, zvýrazněný jinou barvou.
   /// </summary>
-  public static readonly Color ns = Color.Blue;
+  public static readonly Color Highlighted = Color.Blue;
 }

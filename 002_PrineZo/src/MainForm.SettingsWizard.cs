@@ -310,7 +310,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.ns));
+		}, Colors.Highlighted));
 		this.rowItemsOther.Add(new MainForm.ActionStep(5, Localizer.vx(-826644225), false, new int[]
 		{
 			0,
@@ -328,7 +328,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.ns));
+		}, Colors.Highlighted));
 		this.rowItemsOther.Add(new MainForm.ActionStep(6, Localizer.vx(-826644378), false, new int[]
 		{
 			0,
@@ -346,7 +346,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.ns));
+		}, Colors.Highlighted));
 		this.rowItemsOther.Add(new MainForm.ActionStep(7, Localizer.vx(-826643541), false, new int[]
 		{
 			0,
@@ -364,7 +364,7 @@ public sealed partial class MainForm : Form
 			-1,
 			-1,
 			14
-		}, Colors.ns));
+		}, Colors.Highlighted));
 		this.listView03.Items.Clear();
 		for (int i = 0; i < this.rowItemsOther.Count; i++)
 		{
