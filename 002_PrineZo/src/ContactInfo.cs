@@ -17,22 +17,22 @@ internal sealed class ContactInfo
     this.fourth = fourth;
   }
 
-  public string kt()
+  public string GetFirst()
   {
     return first;
   }
 
-  public string ku()
+  public string GetSecond()
   {
     return second;
   }
 
-  public string kv()
+  public string GetThird()
   {
     return third;
   }
 
-  public string kw()
+  public string GetFourth()
   {
     return fourth;
   }

@@ -376,10 +376,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             this.textBox76.Text = command.GetOwner();
             this.SelectSuffixOption(this.comboBox21, command.GetDate());
         }
-        this.SelectStatusOption(this.comboBox23, A_0.GetTertiaryConfig().kt());
-        this.textBox81.Text = A_0.GetTertiaryConfig().ku();
-        this.textBox82.Text = A_0.GetTertiaryConfig().kv();
-        this.textBox83.Text = A_0.GetTertiaryConfig().kw();
+        this.SelectStatusOption(this.comboBox23, A_0.GetTertiaryConfig().GetFirst());
+        this.textBox81.Text = A_0.GetTertiaryConfig().GetSecond();
+        this.textBox82.Text = A_0.GetTertiaryConfig().GetThird();
+        this.textBox83.Text = A_0.GetTertiaryConfig().GetFourth();
     }
 
     /// <summary>

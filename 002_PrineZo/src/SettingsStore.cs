@@ -188,7 +188,7 @@ internal static class SettingsStore
       WriteRecord(writer, "secondary", bundle.GetSecondaryConfig().GetPart());
       writer.WriteStartElement("contact");
       ContactInfo contact = bundle.GetTertiaryConfig();
-      WriteFields(writer, new string[] { contact.kt(), contact.ku(), contact.kv(), contact.kw() });
+      WriteFields(writer, new string[] { contact.GetFirst(), contact.GetSecond(), contact.GetThird(), contact.GetFourth() });
       writer.WriteEndElement();
       writer.WriteEndElement();
     }

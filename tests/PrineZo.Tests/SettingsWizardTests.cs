@@ -210,7 +210,7 @@ public class SettingsWizardTests
       Assert.Equal("7801011229", first.GetPrefix());
       Assert.Equal("Malá", second.GetLastName());
       Assert.Equal("11000", second.GetOwner());
-      Assert.Equal("jan@example.cz", saved.GetTertiaryConfig().ku());
+      Assert.Equal("jan@example.cz", saved.GetTertiaryConfig().GetSecond());
 
       // The next start fills the form from the saved parties.
       using (FormHost host = new FormHost())
