@@ -40,7 +40,7 @@ public sealed class ErrorHandler
   /// Vrací cestu k souboru protokolu, nebo null, dokud není nastavena složka.
   /// </summary>
   /// <returns>Cesta k souboru protokolu.</returns>
-  public string io()
+  public string GetLogFilePath()
   {
     if (string.IsNullOrEmpty(logFolder))
       return null;
@@ -53,7 +53,7 @@ public sealed class ErrorHandler
   /// <param name="text">Text řádku.</param>
   public void Write(string text)
   {
-    string path = io();
+    string path = GetLogFilePath();
     if (!loggingEnabled || path == null)
       return;
     Directory.CreateDirectory(logFolder);

@@ -783,9 +783,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
         // The page is shown only when the file from errorHandler exists, so the browser is never
         // pointed at a missing file.
-        if (System.IO.File.Exists(errorHandler.io()))
+        if (System.IO.File.Exists(errorHandler.GetLogFilePath()))
         {
-            previewBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.io()));
+            previewBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.GetLogFilePath()));
             previewBrowser.Navigate(Localizer.vx(-826613640));
             previewBrowser.Refresh(); //refresh - musi se znovu natahnout ze souboru na disku
         }
