@@ -549,15 +549,15 @@ public sealed partial class MainForm : Form
                     reportBuilder.SetRequestKey(GetPassword());
                     reportBuilder.ParseProxy(this.clientId);
                     reportBuilder.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
-                    reportBuilder.qq(this.primaryTextBox.Text);
-                    reportBuilder.qs(this.commentBox.Text);
+                    reportBuilder.SetText(this.primaryTextBox.Text);
+                    reportBuilder.SetComment(this.commentBox.Text);
                     ValidationResult reportResult = reportBuilder.Send();
                     this.ShowResultStatus(this.statusLabel, reportResult);
                     // Warning and Informace count as success, the same as in ShowReport; only then
                     // is the local state replaced by the service result.
                     if (reportResult.GetStatus() == ResultStatus.Success || reportResult.GetStatus() == ResultStatus.Warning || reportResult.GetStatus() == ResultStatus.Informace)
                     {
-                        this.dataService.ExecuteSetupScripts(reportBuilder.qp());
+                        this.dataService.ExecuteSetupScripts(reportBuilder.GetDocumentCode());
                         this.dataService.ExecuteScripts(this.session.GetOffset());
                         this.activeDocument.Reset();
                         this.RefreshTitle();
@@ -567,7 +567,7 @@ public sealed partial class MainForm : Form
                         MessageBox.Show(Localizer.vx(-826648269), "Informace");
                     }
                     // The response detail is written even when the call failed.
-                    reportBuilder.qt(this.detailRichTextBox);
+                    reportBuilder.Display(this.detailRichTextBox);
                     this.progressBar.Value = 1;
                 }
                 catch (AppException appException)

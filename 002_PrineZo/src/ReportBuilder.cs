@@ -14,7 +14,7 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Nastavuje text dokumentu.
   /// </summary>
-  public void qq(string value)
+  public void SetText(string value)
   {
     text = value;
   }
@@ -22,7 +22,7 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Nastavuje komentář.
   /// </summary>
-  public void qs(string value)
+  public void SetComment(string value)
   {
     comment = value;
   }
@@ -30,7 +30,7 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Vrací kód nového dokumentu z odpovědi, nebo null, není-li odpověď nebo uzel chybí.
   /// </summary>
-  public string qp()
+  public string GetDocumentCode()
   {
     if (GetResponseDocument() == null)
       return null;
@@ -43,7 +43,7 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Vymaže pole a zapíše do něj záznam odpovědi.
   /// </summary>
-  public void qt(RichTextBox output)
+  public void Display(RichTextBox output)
   {
     output.Clear();
     AppendLog(output, Localizer.vx(-826632599), Localizer.vx(-826633838), Localizer.vx(-826633929));
