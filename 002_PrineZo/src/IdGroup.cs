@@ -51,13 +51,12 @@ internal sealed class IdGroup : WebServiceClient
     /// Leert die RichTextBox und schreibt einen Protokolleintrag hinein.
     /// </summary>
     /// <param name="richTextBox">Die RichTextBox.</param>
-    public void ShowIds(RichTextBox richTextBox)
+    public void Display(RichTextBox richTextBox)
     {
         // The box is cleared first, so it ends up holding only this one log entry.
         richTextBox.Clear();
         
-        // Despite the method name, the ids themselves are not written here. Only the fixed log
-        // entry is appended.
+        // Only the fixed log entry is appended.
         this.AppendLog(richTextBox, Localizer.vx(-826629395), Localizer.vx(-826629618), Localizer.vx(-826622549));
     }
 

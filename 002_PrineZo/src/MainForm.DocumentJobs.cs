@@ -407,7 +407,7 @@ using System.Windows.Forms;
 
                 // The ids are shown before the status check, so they are logged even when the send
                 // was rejected.
-                group.ShowIds(this.detailRichTextBox);
+                group.Display(this.detailRichTextBox);
 
                 if ((result.GetStatus() != ResultStatus.Success) && (result.GetStatus() != ResultStatus.Informace) && (result.GetStatus() != ResultStatus.Warning))
                 {
