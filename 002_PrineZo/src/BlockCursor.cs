@@ -49,7 +49,7 @@ public sealed class BlockCursor
     /// Gibt einen Wert zurück, der angibt, ob der Datensatz einen Namen hat.
     /// </summary>
     /// <returns>true, falls ein Datensatz vorhanden ist und einen Namen hat; ansonsten false.</returns>
-    public bool CanMoveBack()
+    public bool HasName()
     {
         // A null block counts as false, so this never throws before loading.
         return block != null && block.HasName();
@@ -59,7 +59,7 @@ public sealed class BlockCursor
     /// Gibt einen Wert zurück, der angibt, ob der Datensatz einen Code hat.
     /// </summary>
     /// <returns>true, falls ein Datensatz vorhanden ist und einen Code hat; ansonsten false.</returns>
-    public bool CanMoveForward()
+    public bool HasCode()
     {
         return block != null && block.HasCode();
     }

@@ -650,7 +650,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		cadastreReport = new BlockCursor (dataService, session.GetOffset ( ));
 		cadastreReport.LoadBlock (session.GetOffset ( ));
 
-		// Runs after LoadBlock so IsLoaded, CanMoveForward and CanMoveBack already describe the
+		// Runs after LoadBlock so IsLoaded, HasCode and HasName already describe the
 		// loaded block when the step colours are worked out.
 		PopulateRowList ( );
 
@@ -738,7 +738,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		rowItems.Add (new ActionStep (1, Localizer.GetString (-826616827), false, new int[]{0, 1, -1, 3, 4, 5, 6, 7, -1, 9, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Unavailable : Colors.Available));
 		// Step 2 is available only when a block is loaded, a next block exists and no previous one
 		// does, that is, only on the first block of a report that has more than one block.
-		rowItems.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.CanMoveForward ( ) && ! cadastreReport.CanMoveBack ( ) ? Colors.Available : Colors.Unavailable));
+		rowItems.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.HasCode ( ) && ! cadastreReport.HasName ( ) ? Colors.Available : Colors.Unavailable));
 		// Steps 3 and 4 only need a loaded block. Each enables positions 0 and 10 only.
 		rowItems.Add (new ActionStep (3, Localizer.GetString (-826615853), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
 		rowItems.Add (new ActionStep (4, Localizer.GetString (-826615968), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
