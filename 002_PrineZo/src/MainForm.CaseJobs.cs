@@ -484,7 +484,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
                 // The stored block's name and email fields are reused to hold the total and the
                 // formatted summary before being persisted.
-                cadastreReport.GetBlock().SetName(summary.GetTotal().ToString());
+                cadastreReport.GetBlock().SetName(summary.GetId().ToString());
                 cadastreReport.GetBlock().SetEmail(summary.FormatSummary());
 
                 cadastreReport.PersistBlockSimple();

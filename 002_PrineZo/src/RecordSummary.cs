@@ -33,7 +33,7 @@ public sealed class RecordSummary
   /// Vrací identifikátor řízení.
   /// </summary>
   /// <returns>Identifikátor řízení.</returns>
-  public long GetTotal()
+  public long GetId()
   {
     return id;
   }
