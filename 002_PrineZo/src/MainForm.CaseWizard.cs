@@ -523,17 +523,17 @@ public sealed partial class MainForm : Form
             ResultState record = item.Tag as ResultState;
             if (record == null)
                 continue;
-            // A non-zero timestamp means the record was resolved earlier, so no new lookup is
+            // A non-zero id means the record was resolved earlier, so no new lookup is
             // made.
-            if (record.GetTimestamp() != 0L)
+            if (record.GetId() != 0L)
             {
                 item.ForeColor = Color.Black;
                 verified++;
                 continue;
             }
-            record.SetTimestamp(FindParcelId(record));
+            record.SetId(FindParcelId(record));
             // Zero after the lookup means no parcel was found; the row is logged and shown in red.
-            if (record.GetTimestamp() == 0L)
+            if (record.GetId() == 0L)
             {
                 errorHandler.LogWarning(string.Format(Localizer.vx(-826610015), record.BuildDescription(), record.GetRank()));
                 item.ForeColor = Color.Red;

@@ -601,8 +601,8 @@ public sealed partial class MainForm : Form
       if (record == null) continue;
       // A found id of 0 means no match: the item is coloured red, logged as a warning and not
       // counted.
-      record.SetTimestamp(this.FindParcelId(record));
-      if (record.GetTimestamp() == 0)
+      record.SetId(this.FindParcelId(record));
+      if (record.GetId() == 0)
       {
         this.errorHandler.LogWarning(String.Format(Localizer.GetString(-826610015), record.BuildDescription(), record.GetRank()));
         listItem.ForeColor = System.Drawing.Color.Red;

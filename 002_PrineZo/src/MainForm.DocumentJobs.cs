@@ -310,7 +310,7 @@ using System.Windows.Forms;
                 {
                     ResultState state = actionItem.Tag as ResultState;
 
-                    report.AddLongValue(state.GetTimestamp());
+                    report.AddLongValue(state.GetId());
                 }
 
                 ValidationResult reportResult = report.Send();
@@ -399,7 +399,7 @@ using System.Windows.Forms;
                 {
                     ResultState state = actionItem.Tag as ResultState;
 
-                    group.AddId(state.GetTimestamp());
+                    group.AddId(state.GetId());
                 }
 
                 ValidationResult result = group.Send();

@@ -737,12 +737,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         public ResultState Target;
 
         /// <summary>
-        /// Matches only when the value equals the target's timestamp. Target must be set first, or
+        /// Matches only when the value equals the target's id. Target must be set first, or
         /// this throws.
         /// </summary>
         public bool MatchesValue(long A_0)
         {
-            return A_0 == this.Target.GetTimestamp();
+            return A_0 == this.Target.GetId();
         }
     }
 

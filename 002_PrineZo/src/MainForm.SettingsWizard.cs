@@ -9,7 +9,7 @@ using PrineZo.CuzkVyhledat;
 public sealed partial class MainForm : Form
 {
 	/// <summary>
-	/// Resolves the service's parcel id. A nonzero timestamp is returned as the id straight away.
+	/// Resolves the service's parcel id. A nonzero id is returned straight away.
 	/// Otherwise the service is searched by cadastral area code and stem number, plus the
 	/// subdivision when there is one, and the first entry whose fields all match is used. The
 	/// method returns 0 when nothing matches. Timeout, fault and communication errors abort the
@@ -18,10 +18,10 @@ public sealed partial class MainForm : Form
 	private long FindParcelId(ResultState parcel)
 	{
 		NajdiParceluRequestType najdiParceluRequestType;
-		// A nonzero timestamp is taken as an id found earlier, so the network call is skipped.
-		if (parcel.GetTimestamp() != 0L)
+		// A nonzero id is taken as one found earlier, so the network call is skipped.
+		if (parcel.GetId() != 0L)
 		{
-			return parcel.GetTimestamp();
+			return parcel.GetId();
 		}
 		NajdiParceluResponseType najdiParceluResponseType;
 		using (vyhledatClient vyhledatClient = new vyhledatClient())

@@ -215,7 +215,7 @@ internal sealed class ManifestWriter : WebServiceClient
     {
         foreach (ResultState attachment in this.attachments)
         {
-            yield return attachment.GetTimestamp();
+            yield return attachment.GetId();
         }
         yield break;
     }
@@ -344,7 +344,7 @@ internal sealed class ManifestWriter : WebServiceClient
         stringBuilder.Append(Localizer.vx(-826625563));
         foreach (ResultState attachment in this.attachments)
         {
-            stringBuilder.Append(string.Format(Localizer.vx(-826625547), attachment.GetTimestamp()));
+            stringBuilder.Append(string.Format(Localizer.vx(-826625547), attachment.GetId()));
         }
         stringBuilder.Append(Localizer.vx(-826625572));
         stringBuilder.Append(this.BuildReferencesXml());

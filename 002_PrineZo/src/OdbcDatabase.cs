@@ -435,7 +435,7 @@ public abstract class OdbcDatabase : IDisposable {
                         while (jReader.Read())
                         {
                             ResultState jNuovo = new ResultState();
-                            jNuovo.SetTimestamp(Convert.ToInt64(jReader.GetValue(0).ToString()));
+                            jNuovo.SetId(Convert.ToInt64(jReader.GetValue(0).ToString()));
                             jNuovo.SetLabel(jReader.GetValue(1).ToString());
                             jNuovo.SetMode(Convert.ToInt32(jReader.GetValue(2).ToString()));
                             jNuovo.SetNumber(Convert.ToInt32(jReader.GetValue(3).ToString()));

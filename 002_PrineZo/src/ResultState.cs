@@ -6,7 +6,7 @@ using System.Globalization;
 /// </summary>
 public sealed class ResultState
 {
-  private long timestamp;
+  private long id;
   private string label;
   private int mode;
   private int number;
@@ -16,14 +16,14 @@ public sealed class ResultState
   private int rank;
   private int index = -1;
 
-  public long GetTimestamp()
+  public long GetId()
   {
-    return timestamp;
+    return id;
   }
 
-  public void SetTimestamp(long value)
+  public void SetId(long value)
   {
-    timestamp = value;
+    id = value;
   }
 
   public string GetLabel()

@@ -156,8 +156,8 @@ public class DocumentWizardTests
       Assert.Equal("Informace: Některé soubory ze seznamu [1] nevyhověly kontrole .gml [2]", host.Dialogs.Last());
       Assert.Equal(5, Page(host));
       Func<int, ResultState> rule = i => host.Run(f => (ResultState)rules.Items[i].Tag);
-      Assert.Equal(1001L, rule(0).GetTimestamp());
-      Assert.Equal(0L, rule(1).GetTimestamp());
+      Assert.Equal(1001L, rule(0).GetId());
+      Assert.Equal(0L, rule(1).GetId());
       Assert.Equal(new[] { System.Drawing.Color.Black, System.Drawing.Color.Red }, host.Run(f => rules.Items.Cast<ListViewItem>().Select(i => i.ForeColor).ToArray()));
 
       // A lookup that fails keeps the wizard on the check; with only found parcels it moves on
