@@ -391,7 +391,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
                 // The block is stored under the session offset, and the report is reloaded from
                 // that same offset so the view shows what was just persisted.
-                BlockCursor block = new BlockCursor(dataService, session.GetOffset(), contact, writer.EnumerateAttachmentSizes(), writer.EnumerateReferenceSizes(), writer.EnumerateBlockValues());
+                BlockCursor block = new BlockCursor(dataService, session.GetOffset(), contact, writer.EnumerateAttachmentIds(), writer.EnumerateReferenceIds(), writer.EnumerateBlockIds());
 
                 block.PersistBlock();
 

@@ -202,7 +202,7 @@ internal sealed class ManifestWriter : WebServiceClient
     /// <summary>
     /// Yields each reference's GetId value, in the order the references were added.
     /// </summary>
-    public IEnumerable<long> EnumerateReferenceSizes()
+    public IEnumerable<long> EnumerateReferenceIds()
     {
         foreach (NumberedEntry reference in this.references)
         {
@@ -211,7 +211,7 @@ internal sealed class ManifestWriter : WebServiceClient
         yield break;
     }
 
-    public IEnumerable<long> EnumerateAttachmentSizes()
+    public IEnumerable<long> EnumerateAttachmentIds()
     {
         foreach (ResultState attachment in this.attachments)
         {
@@ -220,7 +220,7 @@ internal sealed class ManifestWriter : WebServiceClient
         yield break;
     }
 
-    public IEnumerable<int> EnumerateBlockValues()
+    public IEnumerable<int> EnumerateBlockIds()
     {
         foreach (Handle block in this.blocks)
         {
