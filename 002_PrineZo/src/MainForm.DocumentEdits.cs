@@ -181,7 +181,7 @@ public sealed partial class MainForm : Form
           if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
           {
             // Zápis do cache.
-            this.dataService.SaveSegment(this.activeDocument.GetToken().GetFirst(), measure);
+            this.dataService.DeleteSegment(this.activeDocument.GetToken().GetFirst(), measure);
             this.activeDocument.Reload();
 
             // Removing the item from the list being looped over is allowed here only if
@@ -215,7 +215,7 @@ public sealed partial class MainForm : Form
           if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
           {
             // Zápis do cache.
-            this.dataService.SaveSegment(this.activeDocument.GetToken().GetFirst(), measure);
+            this.dataService.DeleteSegment(this.activeDocument.GetToken().GetFirst(), measure);
             this.activeDocument.Reload();
 
             this.linksListView.Items.Remove(listItem);
@@ -362,7 +362,7 @@ public sealed partial class MainForm : Form
         if (result.GetStatus() == ResultStatus.Success || result.GetStatus() == ResultStatus.Warning || result.GetStatus() == ResultStatus.Informace)
         {
           // Zápis do cache.
-          this.dataService.SavePair(this.activeDocument.GetToken().GetFirst(), pair);
+          this.dataService.DeletePoint(this.activeDocument.GetToken().GetFirst(), pair);
           this.activeDocument.Reload();
 
           this.entriesListView.Items.Remove(listItem);

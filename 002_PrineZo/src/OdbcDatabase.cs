@@ -976,7 +976,7 @@ public abstract class OdbcDatabase : IDisposable {
                 }
             }
 
-            public void SaveSegment(String p_sMatricola, Measure p_jMeasure)
+            public void DeleteSegment(String p_sMatricola, Measure p_jMeasure)
             {
                 OdbcCommand jOdbcCommand = new OdbcCommand();
                 try
@@ -1020,7 +1020,7 @@ public abstract class OdbcDatabase : IDisposable {
             /// Removes the pair stored by InsertPoint for the given code: the row of the same table
             /// whose code, first and second value match.
             /// </summary>
-            public void SavePair(String p_sMatricola, IntPair p_jPair)
+            public void DeletePoint(String p_sMatricola, IntPair p_jPair)
             {
                 DeleteInserted(Localizer.GetString(-826631262), p_sMatricola, p_jPair.GetFirst(), p_jPair.GetSecond());
             }
