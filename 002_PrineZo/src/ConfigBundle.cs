@@ -17,7 +17,7 @@ internal sealed class ConfigBundle
   }
 
   /// <summary>
-  /// Načte ze souboru XML stranu, jakou zapisuje export (<see cref="BuildSummary"/>), jako primární
+  /// Načte ze souboru XML stranu, jakou zapisuje export (<see cref="GetPrimaryXml"/>), jako primární
   /// záznam; sekundární záznam a kontaktní údaje převezme z uložených nastavení.
   /// </summary>
   /// <param name="path">Cesta k souboru.</param>
@@ -68,7 +68,7 @@ internal sealed class ConfigBundle
   /// <summary>
   /// Vrací dokument XML s primárním záznamem.
   /// </summary>
-  public string BuildSummary()
+  public string GetPrimaryXml()
   {
     return primary.BuildText();
   }

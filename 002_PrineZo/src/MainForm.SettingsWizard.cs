@@ -814,7 +814,7 @@ public sealed partial class MainForm : Form
 				XmlDocument xmlDocument = new XmlDocument();
 				// With no resolver, loading does not fetch external entities or DTDs.
 				xmlDocument.XmlResolver = null;
-				xmlDocument.LoadXml((step.GetMode() == 6) ? record.BuildSummary() : record.GetSecondaryXml());
+				xmlDocument.LoadXml((step.GetMode() == 6) ? record.GetPrimaryXml() : record.GetSecondaryXml());
 				XmlDeclaration xmlDeclaration = null;
 				if (xmlDocument.HasChildNodes)
 				{
