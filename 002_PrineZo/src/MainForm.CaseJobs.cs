@@ -318,7 +318,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             ManifestWriter writer = new ManifestWriter();
             writer.SetRequestUser(GetUserName());
             writer.SetRequestKey(GetPassword());
-            writer.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+            writer.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
             // The writer gets the same clientId proxy value that ApplyProxy uses for the search
             // client.
             writer.ParseProxy(clientId);
@@ -527,7 +527,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 client.ClientCredentials.UserName.Password = GetPassword();
                 // Only the URI is replaced; the existing identity and headers are carried over
                 // into the new address.
-                client.Endpoint.Address = new System.ServiceModel.EndpointAddress(new System.Uri(SettingsStore.GetDefaultExtension()),
+                client.Endpoint.Address = new System.ServiceModel.EndpointAddress(new System.Uri(SettingsStore.GetCadastreSearchUrl()),
                     client.Endpoint.Address.Identity, client.Endpoint.Address.Headers);
                 // The binding must be swapped before the first call opens the channel, since a WCF
                 // client's binding cannot change once it is open.

@@ -388,7 +388,7 @@ public sealed partial class MainForm : Form
                         reader.SetRequestUser(GetUserName());
                         reader.SetRequestKey(GetPassword());
                         reader.ParseProxy(clientId);
-                        reader.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                        reader.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                         ValidationResult result = reader.Send();
                         ShowResultStatus(statusLabel, result);
                         progressBar.Value = 1;

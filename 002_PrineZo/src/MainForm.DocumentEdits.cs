@@ -45,7 +45,7 @@ public sealed partial class MainForm : Form
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
         request.ParseProxy(this.clientId);
-        request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+        request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
         request.SetName(this.activeDocument.GetToken().GetFirst());
         request.SetStartHour(area.GetItem().GetRank());
         request.SetStartMinute(area.GetIndex());
@@ -100,7 +100,7 @@ public sealed partial class MainForm : Form
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
         request.ParseProxy(this.clientId);
-        request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+        request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
         request.SetName(this.activeDocument.GetToken().GetFirst());
         request.SetRank(area.GetItem().GetRank());
         request.SetIndex(area.GetIndex());
@@ -171,7 +171,7 @@ public sealed partial class MainForm : Form
           request.SetRequestUser(this.GetUserName());
           request.SetRequestKey(this.GetPassword());
           request.ParseProxy(this.clientId);
-          request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+          request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
           request.SetKey(this.activeDocument.GetToken().GetFirst());
           request.SetEntry(measure);
 
@@ -205,7 +205,7 @@ public sealed partial class MainForm : Form
           request.SetRequestUser(this.GetUserName());
           request.SetRequestKey(this.GetPassword());
           request.ParseProxy(this.clientId);
-          request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+          request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
           request.SetName(this.activeDocument.GetToken().GetFirst());
           request.SetStats(measure);
 
@@ -283,7 +283,7 @@ public sealed partial class MainForm : Form
       request.SetRequestUser(this.GetUserName());
       request.SetRequestKey(this.GetPassword());
       request.ParseProxy(this.clientId);
-      request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+      request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
       request.SetName(this.activeDocument.GetToken().GetFirst());
       request.SetRank(source.GetRank());
       // A non-numeric lot number throws here before the request is sent.
@@ -348,7 +348,7 @@ public sealed partial class MainForm : Form
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
         request.ParseProxy(this.clientId);
-        request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+        request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
         request.SetLabel(this.activeDocument.GetToken().GetFirst());
         request.SetFirstValue(pair.GetFirst());
         request.SetSecondValue(pair.GetSecond());

@@ -216,7 +216,7 @@ using System.Windows.Forms;
                 request.SetRequestUser(this.GetUserName());
                 request.SetRequestKey(this.GetPassword());
                 request.ParseProxy(this.clientId);
-                request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 request.SetLabel(itemLabel);
                 request.SetIsActive(true);
 
@@ -293,7 +293,7 @@ using System.Windows.Forms;
                 report.SetRequestUser(this.GetUserName());
                 report.SetRequestKey(this.GetPassword());
                 report.ParseProxy(this.clientId);
-                report.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                report.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 report.SetTitle(this.filterBox.Text);
 
                 foreach (ListViewItem attachmentItem in this.attachmentsListView.Items)
@@ -326,7 +326,7 @@ using System.Windows.Forms;
                     request.SetRequestUser(this.GetUserName());
                     request.SetRequestKey(this.GetPassword());
                     request.ParseProxy(this.clientId);
-                    request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                    request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     // The label comes from the first element of the report's result token; this
                     // runs only after the report was accepted.
                     request.SetLabel(report.BuildResult().GetToken().GetFirst());
@@ -390,7 +390,7 @@ using System.Windows.Forms;
                 group.SetRequestUser(this.GetUserName());
                 group.SetRequestKey(this.GetPassword());
                 group.ParseProxy(this.clientId);
-                group.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                group.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 // This requires an active document; with none loaded this throws and is handled by
                 // the catch blocks.
                 group.SetName(this.activeDocument.GetToken().GetFirst());
@@ -473,7 +473,7 @@ using System.Windows.Forms;
                 project.SetRequestUser(this.GetUserName());
                 project.SetRequestKey(this.GetPassword());
                 project.ParseProxy(this.clientId);
-                project.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                project.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 project.SetTitle(this.activeDocument.GetToken().GetFirst());
                 // The title, version and all nine flags are taken straight from the form's
                 // controls, and the coordinate text is sent as the comment.
@@ -623,7 +623,7 @@ using System.Windows.Forms;
                 note.SetRequestUser(this.GetUserName());
                 note.SetRequestKey(this.GetPassword());
                 note.ParseProxy(this.clientId);
-                note.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                note.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 // The note is built from the document's title, and the document's label is cleared
                 // before sending so an older label does not survive a failed send.
                 note.SetText(this.activeDocument.GetTitle());

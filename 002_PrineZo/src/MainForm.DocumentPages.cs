@@ -43,7 +43,7 @@ public sealed partial class MainForm : Form
                     request.SetRequestUser(GetUserName());
                     request.SetRequestKey(GetPassword());
                     request.ParseProxy(clientId);
-                    request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                    request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     ValidationResult result = request.Send();
                     ShowResultStatus(statusLabel, result);
                     progressBar.Value = 1;
@@ -148,7 +148,7 @@ public sealed partial class MainForm : Form
                     comboBox07.SelectedIndex = 0;
                 break;
             case 9: /* info */
-                infoTextBox.Text = SettingsStore.GetPrimaryValue();
+                infoTextBox.Text = SettingsStore.GetRequestNumber();
                 break;
             case 6: /* assigned ranges */
                 comboBox08.Items.Clear();
@@ -636,7 +636,7 @@ public sealed partial class MainForm : Form
             entry.SetRequestUser(GetUserName());
             entry.SetRequestKey(GetPassword());
             entry.ParseProxy(clientId);
-            entry.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+            entry.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
             entry.SetCode(activeDocument.GetToken().GetFirst());
             // The level sent is the rank of the chosen page source.
             entry.SetLevel(selected.GetSource().GetRank());
@@ -694,7 +694,7 @@ public sealed partial class MainForm : Form
                 request.SetRequestUser(GetUserName());
                 request.SetRequestKey(GetPassword());
                 request.ParseProxy(clientId);
-                request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 request.SetName(activeDocument.GetToken().GetFirst());
                 request.SetCount(range.GetStart());
                 request.SetTotal(range.GetEnd());

@@ -35,7 +35,7 @@ public sealed partial class MainForm : Form
             wSGPAdmClient.SetRequestUser( GetUserName() );
             wSGPAdmClient.SetRequestKey( GetPassword() );
             wSGPAdmClient.ParseProxy( this.clientId );
-            wSGPAdmClient.SetEndpointUrl( SettingsStore.GetDefaultHeaderText() );
+            wSGPAdmClient.SetEndpointUrl( SettingsStore.GetWsgpServiceUrl() );
             wSGPAdmClient.SetLabel( requestId );
             wSGPAdmClient.SetIsActive( true );
 
@@ -548,7 +548,7 @@ public sealed partial class MainForm : Form
                     reportBuilder.SetRequestUser(GetUserName());
                     reportBuilder.SetRequestKey(GetPassword());
                     reportBuilder.ParseProxy(this.clientId);
-                    reportBuilder.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
+                    reportBuilder.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     reportBuilder.SetText(this.primaryTextBox.Text);
                     reportBuilder.SetComment(this.commentBox.Text);
                     ValidationResult reportResult = reportBuilder.Send();
@@ -732,7 +732,7 @@ public sealed partial class MainForm : Form
                     message = "Číslo požadavku je v chybném formátu. Musí mít tvar o o o - o o o - o o o o.";
                     return false;
                 }
-                SettingsStore.SetPrimaryValue(this.infoTextBox.Text);
+                SettingsStore.SetRequestNumber(this.infoTextBox.Text);
                 SettingsStore.SaveConfig();
                 break;
 

@@ -66,7 +66,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // The endpoint is rebuilt with a URI from the settings store. The identity and
                 // headers of the configured endpoint are carried over so that only the address
                 // changes.
-                ucetClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetDefaultSectionName()), ucetClient.Endpoint.Address.Identity, ucetClient.Endpoint.Address.Headers);
+                ucetClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetCadastreAccountUrl()), ucetClient.Endpoint.Address.Identity, ucetClient.Endpoint.Address.Headers);
                 // The proxy settings are applied after the address is replaced and before the
                 // first call opens the channel. Changing the binding after the channel opens would
                 // have no effect.
@@ -84,7 +84,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                     // only after the server accepted the change. Writing them earlier would leave
                     // the locally stored password different from the server's if the call failed.
                     this.passwordBox.Text = A_1;
-                    SettingsStore.SetSecondaryDecoded(A_1);
+                    SettingsStore.SetPassword(A_1);
                     SettingsStore.SaveConfig();
                 }
                 // The summary is written only when the caller asks for it. It clears the message

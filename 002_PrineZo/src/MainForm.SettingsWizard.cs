@@ -31,7 +31,7 @@ public sealed partial class MainForm : Form
 			{
 				vyhledatClient.ClientCredentials.UserName.UserName = GetUserName();
 				vyhledatClient.ClientCredentials.UserName.Password = GetPassword();
-				vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetDefaultExtension()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
+				vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetCadastreSearchUrl()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
 				vyhledatClient.Endpoint.Binding = ApplyProxy(vyhledatClient.Endpoint.Binding);
 				najdiParceluRequestType = new NajdiParceluRequestType();
 				najdiParceluResponseType = null;
@@ -131,7 +131,7 @@ public sealed partial class MainForm : Form
 		{
 			vyhledatClient.ClientCredentials.UserName.UserName = GetUserName();
 			vyhledatClient.ClientCredentials.UserName.Password = GetPassword();
-			vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetDefaultExtension()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
+			vyhledatClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(SettingsStore.GetCadastreSearchUrl()), vyhledatClient.Endpoint.Address.Identity, vyhledatClient.Endpoint.Address.Headers);
 			vyhledatClient.Endpoint.Binding = ApplyProxy(vyhledatClient.Endpoint.Binding);
 			NajdiParceluRequestType najdiParceluRequestType = new NajdiParceluRequestType();
 			NajdiParceluResponseType najdiParceluResponseType = null;
@@ -211,12 +211,12 @@ public sealed partial class MainForm : Form
 		// Page 0, the action list, is always the bottom of the navigation stack.
 		this.forwardStack.Push(0);
 		this.FillActionList();
-		string text = SettingsStore.GetSecondaryValue();
+		string text = SettingsStore.GetLogin();
 		textBox23.Text = (primaryInputBox.Text = text);
-		passwordBox.Text = (textBox22.Text = SettingsStore.GetSecondaryDecoded());
-		defaultSourceBox.Text = SettingsStore.GetTertiaryValue();
-		defaultTargetNameBox.Text = SettingsStore.GetTertiaryDecoded();
-		checkBox11.Checked = SettingsStore.GetTertiaryFlag();
+		passwordBox.Text = (textBox22.Text = SettingsStore.GetPassword());
+		defaultSourceBox.Text = SettingsStore.GetCertificatePath();
+		defaultTargetNameBox.Text = SettingsStore.GetCertificatePassword();
+		checkBox11.Checked = SettingsStore.GetCertificatePasswordSaved();
 		this.PopulatePrimaryOptions();
 		this.PopulateSecondaryOptions();
 		this.PopulateTitleOptions(comboBox15);
@@ -589,8 +589,8 @@ public sealed partial class MainForm : Form
 			break;
 		}
 		case 1:
-			SettingsStore.SetSecondaryValue(this.primaryInputBox.Text);
-			SettingsStore.SetSecondaryDecoded(this.passwordBox.Text);
+			SettingsStore.SetLogin(this.primaryInputBox.Text);
+			SettingsStore.SetPassword(this.passwordBox.Text);
 			SettingsStore.SaveConfig();
 			this.RefreshTitle();
 			this.RebuildReport();
@@ -639,10 +639,10 @@ public sealed partial class MainForm : Form
 				text = Localizer.vx(-826643909);
 				return false;
 			}
-			SettingsStore.SetTertiaryValue(this.defaultSourceBox.Text);
+			SettingsStore.SetCertificatePath(this.defaultSourceBox.Text);
 			// The target name is stored only when the check box is on. Otherwise it is cleared.
-			SettingsStore.SetTertiaryDecoded(this.checkBox11.Checked ? this.defaultTargetNameBox.Text : string.Empty);
-			SettingsStore.SetTertiaryFlag(this.checkBox11.Checked);
+			SettingsStore.SetCertificatePassword(this.checkBox11.Checked ? this.defaultTargetNameBox.Text : string.Empty);
+			SettingsStore.SetCertificatePasswordSaved(this.checkBox11.Checked);
 			SettingsStore.SaveConfig();
 			this.RebuildReport();
 			this.listBox03.Items.Clear();

@@ -35,7 +35,7 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací adresu služby WSGP.
   /// </summary>
-  public static string GetDefaultHeaderText()
+  public static string GetWsgpServiceUrl()
   {
     return Settings.Default.WsgpServiceUrl;
   }
@@ -43,7 +43,7 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací adresu vyhledávací služby katastru.
   /// </summary>
-  public static string GetDefaultExtension()
+  public static string GetCadastreSearchUrl()
   {
     return Settings.Default.CadastreSearchUrl;
   }
@@ -51,7 +51,7 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací adresu účtové služby katastru.
   /// </summary>
-  public static string GetDefaultSectionName()
+  public static string GetCadastreAccountUrl()
   {
     return Settings.Default.CadastreAccountUrl;
   }
@@ -59,12 +59,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací naposledy zadané číslo požadavku.
   /// </summary>
-  public static string GetPrimaryValue()
+  public static string GetRequestNumber()
   {
     return Settings.Default.RequestNumber;
   }
 
-  public static void SetPrimaryValue(string value)
+  public static void SetRequestNumber(string value)
   {
     Settings.Default.RequestNumber = value;
   }
@@ -72,12 +72,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací přihlašovací jméno ke službám.
   /// </summary>
-  public static string GetSecondaryValue()
+  public static string GetLogin()
   {
     return Settings.Default.Login;
   }
 
-  public static void SetSecondaryValue(string value)
+  public static void SetLogin(string value)
   {
     Settings.Default.Login = value;
   }
@@ -85,12 +85,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací heslo ke službám (uložené v Base64).
   /// </summary>
-  public static string GetSecondaryDecoded()
+  public static string GetPassword()
   {
     return Decode(Settings.Default.Password);
   }
 
-  public static void SetSecondaryDecoded(string value)
+  public static void SetPassword(string value)
   {
     Settings.Default.Password = Encode(value);
   }
@@ -98,12 +98,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací cestu k souboru certifikátu.
   /// </summary>
-  public static string GetTertiaryValue()
+  public static string GetCertificatePath()
   {
     return Settings.Default.CertificatePath;
   }
 
-  public static void SetTertiaryValue(string value)
+  public static void SetCertificatePath(string value)
   {
     Settings.Default.CertificatePath = value;
   }
@@ -111,12 +111,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací heslo certifikátu (uložené v Base64).
   /// </summary>
-  public static string GetTertiaryDecoded()
+  public static string GetCertificatePassword()
   {
     return Decode(Settings.Default.CertificatePassword);
   }
 
-  public static void SetTertiaryDecoded(string value)
+  public static void SetCertificatePassword(string value)
   {
     Settings.Default.CertificatePassword = Encode(value);
   }
@@ -124,12 +124,12 @@ internal static class SettingsStore
   /// <summary>
   /// Vrací, zda se heslo certifikátu ukládá.
   /// </summary>
-  public static bool GetTertiaryFlag()
+  public static bool GetCertificatePasswordSaved()
   {
     return Settings.Default.CertificatePasswordSaved;
   }
 
-  public static void SetTertiaryFlag(bool value)
+  public static void SetCertificatePasswordSaved(bool value)
   {
     Settings.Default.CertificatePasswordSaved = value;
   }

@@ -22,8 +22,8 @@ internal sealed class FormHost : IDisposable
   // the login of an account in its data file.
   public static void PointSettingsAtStub()
   {
-    SettingsStore.SetSecondaryValue("tester");
-    SettingsStore.SetSecondaryDecoded("heslo123");
+    SettingsStore.SetLogin("tester");
+    SettingsStore.SetPassword("heslo123");
     string root = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("STUB_PORT") ?? "8085");
     Settings.Default.WsgpServiceUrl = root + "/wsgp";
     Settings.Default.CadastreSearchUrl = root + "/vyhledat";
@@ -35,10 +35,10 @@ internal sealed class FormHost : IDisposable
   // the service URLs on the stand-in; the former login is put back afterwards.
   public static void WithLogin(string login, string password, Action test)
   {
-    string oldLogin = SettingsStore.GetSecondaryValue(), oldPassword = SettingsStore.GetSecondaryDecoded();
+    string oldLogin = SettingsStore.GetLogin(), oldPassword = SettingsStore.GetPassword();
     PointSettingsAtStub();
-    SettingsStore.SetSecondaryValue(login);
-    SettingsStore.SetSecondaryDecoded(password);
+    SettingsStore.SetLogin(login);
+    SettingsStore.SetPassword(password);
     SettingsStore.SaveConfig();
     try
     {
@@ -46,8 +46,8 @@ internal sealed class FormHost : IDisposable
     }
     finally
     {
-      SettingsStore.SetSecondaryValue(oldLogin);
-      SettingsStore.SetSecondaryDecoded(oldPassword);
+      SettingsStore.SetLogin(oldLogin);
+      SettingsStore.SetPassword(oldPassword);
       SettingsStore.SaveConfig();
     }
   }

@@ -63,8 +63,8 @@ public class SettingsWizardTests
         Assert.Equal(14, Page(host));
         Assert.Equal(Localizer.vx(-826643488), LastMessage(host));
         SettingsStore.LoadConfig();
-        Assert.Equal("druhy", SettingsStore.GetSecondaryValue());
-        Assert.Equal("jine456", SettingsStore.GetSecondaryDecoded());
+        Assert.Equal("druhy", SettingsStore.GetLogin());
+        Assert.Equal("jine456", SettingsStore.GetPassword());
       }
     });
   }
@@ -89,14 +89,14 @@ public class SettingsWizardTests
         Assert.Equal(Localizer.vx(-826646297), LastMessage(host));
         Assert.Equal("nove789", host.Get<TextBox>("passwordBox").Text);
         SettingsStore.LoadConfig();
-        Assert.Equal("nove789", SettingsStore.GetSecondaryDecoded());
+        Assert.Equal("nove789", SettingsStore.GetPassword());
 
         // The change back logs in with the new password: it succeeds only if the stand-in kept it.
         host.Click("button07");
         ChangePassword(host, "heslo123");
         Assert.Equal(Localizer.vx(-826646297), LastMessage(host));
         SettingsStore.LoadConfig();
-        Assert.Equal("heslo123", SettingsStore.GetSecondaryDecoded());
+        Assert.Equal("heslo123", SettingsStore.GetPassword());
       }
     });
   }
@@ -112,7 +112,7 @@ public class SettingsWizardTests
         Assert.Equal(Localizer.vx(-826646055), LastMessage(host));
         Assert.Equal("spatne", host.Get<TextBox>("passwordBox").Text);
         SettingsStore.LoadConfig();
-        Assert.Equal("spatne", SettingsStore.GetSecondaryDecoded());
+        Assert.Equal("spatne", SettingsStore.GetPassword());
       }
     });
   }
@@ -121,8 +121,8 @@ public class SettingsWizardTests
   public void CertificateDefaultsAreSavedAndTheNameOnlyWhenChecked()
   {
     FormHost.PointSettingsAtStub();
-    string path = SettingsStore.GetTertiaryValue(), name = SettingsStore.GetTertiaryDecoded();
-    bool flag = SettingsStore.GetTertiaryFlag();
+    string path = SettingsStore.GetCertificatePath(), name = SettingsStore.GetCertificatePassword();
+    bool flag = SettingsStore.GetCertificatePasswordSaved();
     try
     {
       using (FormHost host = new FormHost())
@@ -141,24 +141,24 @@ public class SettingsWizardTests
         Assert.Equal(14, Page(host));
         Assert.Equal(Localizer.vx(-826645078), LastMessage(host));
         SettingsStore.LoadConfig();
-        Assert.Equal("/tmp/podpis.pfx", SettingsStore.GetTertiaryValue());
-        Assert.Equal("pfxheslo", SettingsStore.GetTertiaryDecoded());
-        Assert.True(SettingsStore.GetTertiaryFlag());
+        Assert.Equal("/tmp/podpis.pfx", SettingsStore.GetCertificatePath());
+        Assert.Equal("pfxheslo", SettingsStore.GetCertificatePassword());
+        Assert.True(SettingsStore.GetCertificatePasswordSaved());
 
         host.Click("button07");
         Begin(host, Certificate);
         host.Run(f => check.Checked = false);
         host.Click("button06");
         SettingsStore.LoadConfig();
-        Assert.Equal(string.Empty, SettingsStore.GetTertiaryDecoded());
-        Assert.False(SettingsStore.GetTertiaryFlag());
+        Assert.Equal(string.Empty, SettingsStore.GetCertificatePassword());
+        Assert.False(SettingsStore.GetCertificatePasswordSaved());
       }
     }
     finally
     {
-      SettingsStore.SetTertiaryValue(path);
-      SettingsStore.SetTertiaryDecoded(name);
-      SettingsStore.SetTertiaryFlag(flag);
+      SettingsStore.SetCertificatePath(path);
+      SettingsStore.SetCertificatePassword(name);
+      SettingsStore.SetCertificatePasswordSaved(flag);
       SettingsStore.SaveConfig();
     }
   }
