@@ -54,7 +54,7 @@ internal sealed class CodeEntry : WebServiceClient
   /// <summary>
   /// Layout as in ItemWithCounts: wrapper, code entry, then an entry holding the level.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement tmplts)
   {
     XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
     tmplts.AppendChild(templates);

@@ -51,7 +51,7 @@ internal sealed class EntryListRequest : WebServiceClient
   /// <summary>
   /// Layout as in TaggedCount: wrapper, name entry, then an entry holding rank and lot number.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement parent)
+  public override void AppendBodyElement(XmlElement parent)
   {
     XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
     parent.AppendChild(requestNode);

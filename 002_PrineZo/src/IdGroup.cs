@@ -64,7 +64,7 @@ internal sealed class IdGroup : WebServiceClient
     /// Schreibt die Gruppe in ein <see cref="XmlElement"/>.
     /// </summary>
     /// <param name="parent"><see cref="XmlElement"/>, in das geschrieben werden soll.</param>
-    public override void AppendHeaderElement(XmlElement parent)
+    public override void AppendBodyElement(XmlElement parent)
     {
         // The group element is attached to the parent before it is filled.
         XmlElement groupNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622472), Localizer.vx(-826633659));

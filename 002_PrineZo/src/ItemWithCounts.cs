@@ -44,7 +44,7 @@ internal sealed class ItemWithCounts : WebServiceClient
 	/// Layout: wrapper, then a name entry, then a counts entry holding count before total. Both
 	/// numbers are written with the current culture's ToString.
 	/// </summary>
-	public override void AppendHeaderElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement tmplts)
 	{
 		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
 		tmplts.AppendChild(templates);

@@ -133,7 +133,7 @@ internal sealed class ItemWithFlag : WebServiceClient
 	/// Adds a wrapper element to tmplts, holding the text entry followed by the flag entry, all in
 	/// one namespace.
 	/// </summary>
-	public override void AppendHeaderElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement tmplts)
 	{
 		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
 		tmplts.AppendChild(templates);

@@ -25,7 +25,7 @@ internal sealed class LinkedEntry : WebServiceClient
 	}
 
 	/// <summary>
-	/// Measure is stored as given. AppendHeaderElement reads it without a null check.
+	/// Measure is stored as given. AppendBodyElement reads it without a null check.
 	/// </summary>
 	public void SetEntry(Measure value)
 	{
@@ -36,7 +36,7 @@ internal sealed class LinkedEntry : WebServiceClient
 	/// Layout: wrapper, key entry, then a measure entry holding whole, part, form and count in that
 	/// order. The fifth Measure value that LoadFromXml reads is never written here.
 	/// </summary>
-	public override void AppendHeaderElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement tmplts)
 	{
 		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
 		tmplts.AppendChild(templates);

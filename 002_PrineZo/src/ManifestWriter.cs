@@ -269,7 +269,7 @@ internal sealed class ManifestWriter : WebServiceClient
         }
     }
 
-    public override void AppendHeaderElement(XmlElement a)
+    public override void AppendBodyElement(XmlElement a)
     {
         XmlElement xmlElement = a.OwnerDocument.CreateElement(Localizer.vx(-826624088), Localizer.vx(-826633659));
         a.AppendChild(xmlElement);

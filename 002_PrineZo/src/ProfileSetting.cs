@@ -7,7 +7,7 @@ internal sealed class ProfileSetting : WebServiceClient
 {
     private string name;
     /// <summary>
-    /// This field must be set before AppendHeaderElement is called, because that method reads it
+    /// This field must be set before AppendBodyElement is called, because that method reads it
     /// without a null check.
     /// </summary>
     private Measure stats;
@@ -52,7 +52,7 @@ internal sealed class ProfileSetting : WebServiceClient
     /// Schreibt die Einstellung in ein <see cref="XmlElement"/>.
     /// </summary>
     /// <param name="parent"><see cref="XmlElement"/>, in das geschrieben werden soll.</param>
-    public override void AppendHeaderElement(XmlElement parent)
+    public override void AppendBodyElement(XmlElement parent)
     {
         // All elements are created in one shared namespace. The outer element is attached before
         // its children are filled.

@@ -112,7 +112,7 @@ internal sealed class ProjectInfo : WebServiceClient
   /// Layout as in ScanReport: wrapper, title, a list entry with the nine flags (lowercase "true" or
   /// "false", in setter order), then a list entry with the version and the comment.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement tmplts)
   {
     XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
     tmplts.AppendChild(templates);

@@ -78,7 +78,7 @@ internal sealed class PropertySearchRequest : WebServiceClient
   /// Layout as in ProfileSetting: wrapper, name entry, then an entry holding rank, index, code,
   /// page size and extra number in the order whole, part, form, count, surplus.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement parent)
+  public override void AppendBodyElement(XmlElement parent)
   {
     XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
     parent.AppendChild(requestNode);

@@ -28,7 +28,7 @@ internal sealed class ReadRequest : WebServiceClient
     return list;
   }
 
-  public override void AppendHeaderElement(XmlElement xmlele_root)
+  public override void AppendBodyElement(XmlElement xmlele_root)
   {
     xmlele_root.AppendChild(xmlele_root.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
   }

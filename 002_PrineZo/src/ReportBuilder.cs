@@ -52,7 +52,7 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Layout as in ItemWithFlag: wrapper, text entry, then comment entry, all in one namespace.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement tmplts)
   {
     XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
     tmplts.AppendChild(templates);

@@ -44,7 +44,7 @@ internal sealed class ReportNote : WebServiceClient
   /// <summary>
   /// Layout as in IdGroup: wrapper attached first, then the text entry.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement parent)
+  public override void AppendBodyElement(XmlElement parent)
   {
     XmlElement noteNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622472), Localizer.vx(-826633659));
     parent.AppendChild(noteNode);

@@ -152,7 +152,7 @@ internal sealed class ScanReport : WebServiceClient
 	/// Layout: wrapper, title, then two list entries, each possibly empty. Elements in the list
 	/// entries use a second namespace, unlike their parents.
 	/// </summary>
-	public override void AppendHeaderElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement tmplts)
 	{
 		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
 		tmplts.AppendChild(templates);

@@ -70,7 +70,7 @@ internal sealed class TaggedCount : WebServiceClient
     /// Schreibt die Beschriftung mit ihren Werten in ein <see cref="XmlElement"/>.
     /// </summary>
     /// <param name="parent"><see cref="XmlElement"/>, in das geschrieben werden soll.</param>
-    public override void AppendHeaderElement(XmlElement parent)
+    public override void AppendBodyElement(XmlElement parent)
     {
         // This uses the same outer and name element names as ProfileSetting, but a different inner
         // element name.

@@ -70,7 +70,7 @@ internal sealed class TimingRecord : WebServiceClient
   /// Layout as in LinkedEntry: wrapper, name entry, then an entry holding the start hour, start
   /// minute, end hour and end minute in that order.
   /// </summary>
-  public override void AppendHeaderElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement tmplts)
   {
     XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
     tmplts.AppendChild(templates);

@@ -21,7 +21,7 @@ public abstract class WebServiceClient
   private XmlNamespaceManager namespaceManager;
   private static RemoteCertificateValidationCallback certificateValidationCallback;
 
-  public abstract void AppendHeaderElement(XmlElement root);
+  public abstract void AppendBodyElement(XmlElement root);
 
   /// <summary>
   /// Vrací URL server.
@@ -223,7 +223,7 @@ public abstract class WebServiceClient
     XmlElement xmlele_root = doc.CreateElement("S:Body", "http://www.w3.org/2003/05/soap-envelope");
     element.AppendChild(xmlele_root);
     // The subclass fills the Body, so every request shares the same header and credentials.
-    AppendHeaderElement(xmlele_root);
+    AppendBodyElement(xmlele_root);
     return doc;
   }
 
