@@ -9,27 +9,27 @@ using System.Xml;
 /// </summary>
 internal sealed class ItemWithFlag : WebServiceClient
 {
-	String _textToSend;
-	bool _includeDurationLog;
+	String _label;
+	bool _isActive;
 
 	public String GetLabel()
 	{
-		return _textToSend;
+		return _label;
 	}
 
 	public void SetLabel(String value)
 	{
-		_textToSend = value;
+		_label = value;
 	}
 
 	public bool GetIsActive()
 	{
-		return _includeDurationLog;
+		return _isActive;
 	}
 
 	public void SetIsActive(bool value)
 	{
-		_includeDurationLog = value;
+		_isActive = value;
 	}
 
 	/// <summary>
@@ -139,13 +139,13 @@ internal sealed class ItemWithFlag : WebServiceClient
 		tmplts.AppendChild(templates);
 
 		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-		templateEntry.InnerText = _textToSend;
+		templateEntry.InnerText = _label;
 		templates.AppendChild(templateEntry);
 
 		templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
 		// Written as lowercase "true" or "false" rather than the "True"/"False" that bool.ToString
 		// gives.
-		templateEntry.InnerText = _includeDurationLog.ToString().ToLower();
+		templateEntry.InnerText = _isActive.ToString().ToLower();
 		templates.AppendChild(templateEntry);
 	}
 }

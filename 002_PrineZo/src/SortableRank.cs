@@ -7,38 +7,38 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class SortableRank : IComparable
 {
-	int _id;
-	String _label;
-	int _sensorTypeId;
+	int _rank;
+	String _tag;
+	int _weight;
 
 	public int GetRank()
 	{
-		return _id;
+		return _rank;
 	}
 
 	public void SetRank(int value)
 	{
-		_id = value;
+		_rank = value;
 	}
 
 	public String GetTag()
 	{
-		return _label;
+		return _tag;
 	}
 
 	public void SetTag(String value)
 	{
-		_label = value;
+		_tag = value;
 	}
 
 	public int GetWeight()
 	{
-		return _sensorTypeId;
+		return _weight;
 	}
 
 	public void SetWeight(int value)
 	{
-		_sensorTypeId = value;
+		_weight = value;
 	}
 
 	#region IComparable Members
@@ -53,7 +53,7 @@ public sealed class SortableRank : IComparable
 			return 1;
 		// Computed as a difference, so the sign gives the order. For example, rank 2 against rank
 		// 5 gives -3.
-		return this._id - ((SortableRank)obj).GetRank();
+		return this._rank - ((SortableRank)obj).GetRank();
 	}
 
 	#endregion

@@ -7,38 +7,38 @@ using System.Windows.Forms;
 /// </summary>
 public struct TextTriple
 {
-	String _street;
-	String _city;
-	String _country;
+	String _first;
+	String _second;
+	String _third;
 
 	public String GetFirst()
 	{
-		return _street;
+		return _first;
 	}
 
 	public void SetFirst(String value)
 	{
-		_street = value;
+		_first = value;
 	}
 
 	public String GetSecond()
 	{
-		return _city;
+		return _second;
 	}
 
 	public void SetSecond(String value)
 	{
-		_city = value;
+		_second = value;
 	}
 
 	public String GetThird()
 	{
-		return _country;
+		return _third;
 	}
 
 	public void SetThird(String value)
 	{
-		_country = value;
+		_third = value;
 	}
 
 	/// <summary>
@@ -46,8 +46,8 @@ public struct TextTriple
 	/// </summary>
 	public void Clear()
 	{
-		_street = String.Empty;
-		_city = String.Empty;
-		_country = String.Empty;
+		_first = String.Empty;
+		_second = String.Empty;
+		_third = String.Empty;
 	}
 }
