@@ -1,122 +1,121 @@
 using System;
 
 /// <summary>
-/// Holds one record's fields behind Get/Set pairs. The accessor names differ from the field names,
-/// so go by the field each accessor reads or writes.
+/// Holds one record's fields behind Get/Set pairs.
 /// </summary>
 public sealed class RecordState
 {
-	Int64 ticketId;
-	String licenseCode = string.Empty;
+	Int64 offset;
+	String title = string.Empty;
 	/// <summary>
 	/// Starts at -1 rather than 0, and Reset puts it back to -1.
 	/// </summary>
-	Int32 hardwareId = -1;
-	String printerName = string.Empty;
-	String sensorClassMap = string.Empty;
-	String feederClassMap = string.Empty;
-	String ticketHandlingRule = string.Empty;
-	String routingProfile = string.Empty;
+	Int32 index = -1;
+	String label = string.Empty;
+	String code = string.Empty;
+	String description = string.Empty;
+	String source = string.Empty;
+	String note = string.Empty;
 
 	public RecordState()
 	{
 	}
 
 	/// <summary>
-	/// Returns ticketId, not a computed offset.
+	/// Returns the stored offset, not a computed one.
 	/// </summary>
 	public Int64 GetOffset()
 	{
-		return ticketId;
+		return offset;
 	}
 
 	public void SetOffset(Int64 value)
 	{
-		ticketId = value;
+		offset = value;
 	}
 
 	public String GetTitle()
 	{
-		return licenseCode;
+		return title;
 	}
 
 	public void SetTitle(String value)
 	{
-		licenseCode = value;
+		title = value;
 	}
 
 	public Int32 GetIndex()
 	{
-		return hardwareId;
+		return index;
 	}
 
 	public void SetIndex(Int32 value)
 	{
-		hardwareId = value;
+		index = value;
 	}
 
 	public String GetLabel()
 	{
-		return printerName;
+		return label;
 	}
 
 	public void SetLabel(String value)
 	{
-		printerName = value;
+		label = value;
 	}
 
 	public String GetCode()
 	{
-		return sensorClassMap;
+		return code;
 	}
 
 	public void SetCode(String value)
 	{
-		sensorClassMap = value;
+		code = value;
 	}
 
 	public String GetDescription()
 	{
-		return feederClassMap;
+		return description;
 	}
 
 	public void SetDescription(String value)
 	{
-		feederClassMap = value;
+		description = value;
 	}
 
 	public String GetSource()
 	{
-		return ticketHandlingRule;
+		return source;
 	}
 
 	public void SetSource(String value)
 	{
-		ticketHandlingRule = value;
+		source = value;
 	}
 
 	public String GetNote()
 	{
-		return routingProfile;
+		return note;
 	}
 
 	public void SetNote(String value)
 	{
-		routingProfile = value;
+		note = value;
 	}
 
 	/// <summary>
-	/// Puts ticketId back to 0, hardwareId back to -1 and the cleared strings back to empty,
+	/// Puts offset back to 0, index back to -1 and the cleared strings back to empty,
 	/// matching their initial values.
 	/// </summary>
 	public void Reset()
 	{
-		ticketId = 0;
-		licenseCode = string.Empty;
-		hardwareId = -1;
-		printerName = string.Empty;
-		sensorClassMap = string.Empty;
-		feederClassMap = string.Empty;
-		ticketHandlingRule = string.Empty;
+		offset = 0;
+		title = string.Empty;
+		index = -1;
+		label = string.Empty;
+		code = string.Empty;
+		description = string.Empty;
+		source = string.Empty;
 	}
 }
