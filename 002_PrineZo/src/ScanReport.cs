@@ -9,8 +9,8 @@ using System.Windows.Forms;
 internal sealed class ScanReport : WebServiceClient
 {
 	String _title;
-	List<Int32> _previousHandlingRules = new List<Int32>();
-	List<Int64> _previousClosingTimeouts = new List<Int64>();
+	List<Int32> _values = new List<Int32>();
+	List<Int64> _longValues = new List<Int64>();
 
 	public ScanReport()
 	{
@@ -109,14 +109,14 @@ internal sealed class ScanReport : WebServiceClient
 		return cursor;
 	}
 
-	public void AddValue(Int32 handlingRule)
+	public void AddValue(Int32 value)
 	{
-		_previousHandlingRules.Add(handlingRule);
+		_values.Add(value);
 	}
 
-	public void AddLongValue(Int64 closingTimeout)
+	public void AddLongValue(Int64 value)
 	{
-		_previousClosingTimeouts.Add(closingTimeout);
+		_longValues.Add(value);
 	}
 
 	/// <summary>
@@ -125,8 +125,8 @@ internal sealed class ScanReport : WebServiceClient
 	public void Reset()
 	{
 		_title = null;
-		_previousHandlingRules.Clear();
-		_previousClosingTimeouts.Clear();
+		_values.Clear();
+		_longValues.Clear();
 	}
 
 	/// <summary>
@@ -166,10 +166,10 @@ internal sealed class ScanReport : WebServiceClient
 
 		XmlElement ticketHandlingOption;
 		// List order is kept, one child per value. An empty list leaves an empty entry element.
-		for (int i = 0; i < _previousHandlingRules.Count; i++)
+		for (int i = 0; i < _values.Count; i++)
 		{
 			ticketHandlingOption = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623449), Localizer.vx(-826628148));
-			ticketHandlingOption.InnerText = _previousHandlingRules[i].ToString();
+			ticketHandlingOption.InnerText = _values[i].ToString();
 			templateEntry.AppendChild(ticketHandlingOption);
 		}
 
@@ -177,10 +177,10 @@ internal sealed class ScanReport : WebServiceClient
 		templates.AppendChild(templateEntry);
 
 		XmlElement timeoutElem;
-		for (int i = 0; i < _previousClosingTimeouts.Count; i++)
+		for (int i = 0; i < _longValues.Count; i++)
 		{
 			timeoutElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
-			timeoutElem.InnerText = _previousClosingTimeouts[i].ToString();
+			timeoutElem.InnerText = _longValues[i].ToString();
 			templateEntry.AppendChild(timeoutElem);
 		}
 	}
