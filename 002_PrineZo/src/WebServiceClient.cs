@@ -21,7 +21,7 @@ public abstract class WebServiceClient
   private XmlNamespaceManager namespaceManager;
   private static RemoteCertificateValidationCallback certificateValidationCallback;
 
-  public abstract void AppendBodyElement(XmlElement root);
+  public abstract void AppendBodyElement(XmlElement body);
 
   /// <summary>
   /// Vrací URL server.
@@ -35,10 +35,10 @@ public abstract class WebServiceClient
   /// <summary>
   /// Nastavuje URL Server.
   /// </summary>
-  /// <param name="rewrite">Url serveru pro webové služby.</param>
-  public void SetEndpointUrl(string rewrite)
+  /// <param name="value">Url serveru pro webové služby.</param>
+  public void SetEndpointUrl(string value)
   {
-    this.endpointUrl = rewrite;
+    this.endpointUrl = value;
   }
 
   /// <summary>
@@ -53,10 +53,10 @@ public abstract class WebServiceClient
   /// <summary>
   /// Nastavuje heslo pro přihlášení k webové službě.
   /// </summary>
-  /// <param name="rewrite">Heslo.</param>
-  public void SetRequestKey(string rewrite)
+  /// <param name="value">Heslo.</param>
+  public void SetRequestKey(string value)
   {
-    this.requestKey = rewrite;
+    this.requestKey = value;
   }
 
   /// <summary>
@@ -71,10 +71,10 @@ public abstract class WebServiceClient
   /// <summary>
   /// Nastavuje přihlašovací jméno pro webovou službu.
   /// </summary>
-  /// <param name="rewrite">Přihlašovací jméno.</param>
-  public void SetRequestUser(string rewrite)
+  /// <param name="value">Přihlašovací jméno.</param>
+  public void SetRequestUser(string value)
   {
-    this.requestUser = rewrite;
+    this.requestUser = value;
   }
 
   /// <summary>
@@ -104,18 +104,18 @@ public abstract class WebServiceClient
     // Null or empty clears the proxy, so CreateRequest sends the request directly.
     if (proxyAdress != null && proxyAdress.Length > 0)
     {
-      int num1 = proxyAdress.ToLower().IndexOf("http://");
-      int startIndex = num1 == -1 ? 0 : num1 + 7;
+      int schemeIndex = proxyAdress.ToLower().IndexOf("http://");
+      int startIndex = schemeIndex == -1 ? 0 : schemeIndex + 7;
       int portIndex = proxyAdress.LastIndexOf(':');
       // A colon that falls inside the skipped scheme is not taken as a port separator.
       if (portIndex < startIndex)
         portIndex = -1;
-      string str;
+      string host;
       if (portIndex < 0)
-        str = proxyAdress.Substring(startIndex);
+        host = proxyAdress.Substring(startIndex);
       else
-        str = proxyAdress.Substring(startIndex, portIndex - startIndex);
-      this.proxyHost = str;
+        host = proxyAdress.Substring(startIndex, portIndex - startIndex);
+      this.proxyHost = host;
       if (portIndex >= 0)
         this.proxyPort = Convert.ToInt32(proxyAdress.Substring(portIndex + 1));
     }
@@ -129,32 +129,32 @@ public abstract class WebServiceClient
   /// <summary>
   /// Vypisování požadavků/odpovědí do richtextboxu.
   /// </summary>
-  /// <param name="options">Zobrazovací komponenta.</param>
+  /// <param name="output">Zobrazovací komponenta.</param>
   /// <param name="info">Informace.</param>
   /// <param name="warning">Varování.</param>
   /// <param name="error">Chyby.</param>
-  public void AppendLog(RichTextBox options, string info, string warning, string error)
+  public void AppendLog(RichTextBox output, string info, string warning, string error)
   {
-    options.AppendText(string.Format("{0}{0}-------***ODPOVĚĎ***-------{0}==========================={0}", Environment.NewLine));
-    options.AppendText(string.Format("\t==========================={0}{0}", Environment.NewLine));
+    output.AppendText(string.Format("{0}{0}-------***ODPOVĚĎ***-------{0}==========================={0}", Environment.NewLine));
+    output.AppendText(string.Format("\t==========================={0}{0}", Environment.NewLine));
     // The code attribute and xmlns:a attribute are read without null checks, so an Action node
     // lacking either throws here.
     foreach (XmlNode node in this.responseDocument.SelectNodes("/S:Envelope/S:Header/a:Action", this.namespaceManager))
     {
       if (node.LocalName != "Action")
         continue;
-      options.AppendText(string.Format("{0}{1}{2}", TextHelpers.PadWithChar(string.Format("{0}\t{1}", node.Attributes["code"].Value, node.Attributes["xmlns:a"].Value), 20, ' '), node.InnerText, Environment.NewLine));
+      output.AppendText(string.Format("{0}{1}{2}", TextHelpers.PadWithChar(string.Format("{0}\t{1}", node.Attributes["code"].Value, node.Attributes["xmlns:a"].Value), 20, ' '), node.InnerText, Environment.NewLine));
     }
-    options.AppendText(string.Format("\t==========================={0}", Environment.NewLine));
+    output.AppendText(string.Format("\t==========================={0}", Environment.NewLine));
     // An empty info prints only the Action list and skips the status section; a null info throws.
     if (info.Length <= 0)
       return;
     ValidationResult status = this.ParseStatus(this.responseDocument);
-    options.AppendText(string.Format("{0}-------***STAV OBJEKTU***-------{0}", Environment.NewLine));
-    options.AppendText(string.Format("\t==========================={0}{0}", Environment.NewLine));
+    output.AppendText(string.Format("{0}-------***STAV OBJEKTU***-------{0}", Environment.NewLine));
+    output.AppendText(string.Format("\t==========================={0}{0}", Environment.NewLine));
     // Success and Informace print info, Warning prints warning, and any other status prints error.
-    options.AppendText(string.Format("{0}{1}", status.GetStatus() == ResultStatus.Success || status.GetStatus() == ResultStatus.Informace ? info : (status.GetStatus() == ResultStatus.Warning ? warning : error), Environment.NewLine));
-    options.AppendText(string.Format("\t==========================={0}", Environment.NewLine));
+    output.AppendText(string.Format("{0}{1}", status.GetStatus() == ResultStatus.Success || status.GetStatus() == ResultStatus.Informace ? info : (status.GetStatus() == ResultStatus.Warning ? warning : error), Environment.NewLine));
+    output.AppendText(string.Format("\t==========================={0}", Environment.NewLine));
   }
 
   /// <summary>
@@ -197,33 +197,33 @@ public abstract class WebServiceClient
     XmlDocument doc = new XmlDocument();
     // SOAP 1.2 envelope; the v2, ns3 and a prefixes are declared here so that the body elements
     // added by subclasses can use them.
-    XmlElement element = doc.CreateElement("S:Envelope", "http://www.w3.org/2003/05/soap-envelope");
-    element.SetAttribute("xmlns:v2", "http://isds.czechpoint.cz/as/commontypes/v20");
-    element.SetAttribute("xmlns:ns3", "http://isds.czechpoint.cz/as/messagetypes/v20");
-    element.SetAttribute("xmlns:a", "http://www.w3.org/2005/08/addressing");
-    doc.AppendChild(element);
-    XmlElement xmlele_header = doc.CreateElement("S:Header", "http://www.w3.org/2003/05/soap-envelope");
-    element.AppendChild(xmlele_header);
-    XmlElement xmlElement2 = doc.CreateElement("wsse:Security", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-    xmlElement2.SetAttribute("mustUnderstand", "http://www.w3.org/2003/05/soap-envelope", "1");
-    xmlElement2.SetAttribute("xmlns:wsu", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd");
-    xmlele_header.AppendChild(xmlElement2);
-    XmlElement xmlElement3 = doc.CreateElement("wsse:UsernameToken", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+    XmlElement envelope = doc.CreateElement("S:Envelope", "http://www.w3.org/2003/05/soap-envelope");
+    envelope.SetAttribute("xmlns:v2", "http://isds.czechpoint.cz/as/commontypes/v20");
+    envelope.SetAttribute("xmlns:ns3", "http://isds.czechpoint.cz/as/messagetypes/v20");
+    envelope.SetAttribute("xmlns:a", "http://www.w3.org/2005/08/addressing");
+    doc.AppendChild(envelope);
+    XmlElement header = doc.CreateElement("S:Header", "http://www.w3.org/2003/05/soap-envelope");
+    envelope.AppendChild(header);
+    XmlElement security = doc.CreateElement("wsse:Security", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+    security.SetAttribute("mustUnderstand", "http://www.w3.org/2003/05/soap-envelope", "1");
+    security.SetAttribute("xmlns:wsu", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd");
+    header.AppendChild(security);
+    XmlElement usernameToken = doc.CreateElement("wsse:UsernameToken", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
     // The wsu:Id is placed in the utility namespace that the Security element declares.
-    xmlElement3.SetAttribute("Id", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd", "UsernameToken-1");
-    xmlElement2.AppendChild(xmlElement3);
-    XmlElement xmlElement4 = doc.CreateElement("wsse:Username", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-    xmlElement4.InnerText = this.requestUser;
-    xmlElement3.AppendChild(xmlElement4);
-    XmlElement xmlElement5 = doc.CreateElement("wsse:Password", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-    xmlElement5.SetAttribute("Type", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText");
+    usernameToken.SetAttribute("Id", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd", "UsernameToken-1");
+    security.AppendChild(usernameToken);
+    XmlElement username = doc.CreateElement("wsse:Username", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+    username.InnerText = this.requestUser;
+    usernameToken.AppendChild(username);
+    XmlElement password = doc.CreateElement("wsse:Password", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+    password.SetAttribute("Type", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText");
     // The password is sent as plain text, per the PasswordText token type in the line above.
-    xmlElement5.InnerText = this.requestKey;
-    xmlElement3.AppendChild(xmlElement5);
-    XmlElement xmlele_root = doc.CreateElement("S:Body", "http://www.w3.org/2003/05/soap-envelope");
-    element.AppendChild(xmlele_root);
+    password.InnerText = this.requestKey;
+    usernameToken.AppendChild(password);
+    XmlElement body = doc.CreateElement("S:Body", "http://www.w3.org/2003/05/soap-envelope");
+    envelope.AppendChild(body);
     // The subclass fills the Body, so every request shares the same header and credentials.
-    AppendBodyElement(xmlele_root);
+    AppendBodyElement(body);
     return doc;
   }
 
@@ -237,20 +237,20 @@ public abstract class WebServiceClient
     {
       if (node.LocalName != "Action")
         continue;
-      string str = node.Attributes["xmlns:a"].Value;
+      string level = node.Attributes["xmlns:a"].Value;
       // Error is never lowered back to Warning or Informace. A later INFO node does overwrite an
       // earlier Warning, because the status comes from the order of the nodes.
-      if (str == "WARNING" && result.GetStatus() != ResultStatus.Error)
+      if (level == "WARNING" && result.GetStatus() != ResultStatus.Error)
         result.SetStatus(ResultStatus.Warning);
-      else if (str == "ERROR")
+      else if (level == "ERROR")
         result.SetStatus(ResultStatus.Error);
-      else if (str == "INFO")
+      else if (level == "INFO")
       {
-        int num = Convert.ToInt32(node.Attributes["code"].Value);
+        int code = Convert.ToInt32(node.Attributes["code"].Value);
         if (result.GetStatus() != ResultStatus.Error)
           result.SetStatus(ResultStatus.Informace);
         // Code 206 marks the result as partial and keeps the node text as the partial message.
-        if (num == 206)
+        if (code == 206)
         {
           result.SetPartial(true);
           result.SetPartialMessage(node.InnerText);
@@ -309,16 +309,16 @@ public abstract class WebServiceClient
           streamReader.Close();
           try
           {
-            int indexWithOrigin = txt.IndexOf("<S:Envelope");
-            int num = txt.IndexOf("</S:Envelope>");
+            int envelopeStart = txt.IndexOf("<S:Envelope");
+            int envelopeEnd = txt.IndexOf("</S:Envelope>");
             // Without envelope markers the response document stays null and the default result is
             // returned.
-            if (indexWithOrigin >= 0 && num >= 0)
+            if (envelopeStart >= 0 && envelopeEnd >= 0)
             {
               this.responseDocument = new XmlDocument();
               this.responseDocument.XmlResolver = null;
               // 13 is the length of "</S:Envelope>", so the closing tag is included.
-              string xml = txt.Substring(indexWithOrigin, num + 13 - indexWithOrigin);
+              string xml = txt.Substring(envelopeStart, envelopeEnd + 13 - envelopeStart);
               this.responseDocument.LoadXml(xml);
               this.namespaceManager = new XmlNamespaceManager(this.responseDocument.NameTable);
               // ns3, ns4 and ns5 all map to one namespace, and a and ns6 map to another, so XPath
