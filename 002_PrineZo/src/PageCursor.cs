@@ -31,9 +31,9 @@ public sealed class PageCursor
     return loaded;
   }
 
-  public void SetLoaded(bool prikazy)
+  public void SetLoaded(bool value)
   {
-    loaded = prikazy;
+    loaded = value;
   }
 
   /// <summary>
@@ -48,10 +48,10 @@ public sealed class PageCursor
   /// <summary>
   /// Nastavuje instanci spojení s databází.
   /// </summary>
-  /// <param name="prikazy">Spojení s databází.</param>
-  public void SetStore(OdbcDatabase prikazy)
+  /// <param name="value">Spojení s databází.</param>
+  public void SetStore(OdbcDatabase value)
   {
-    store = prikazy;
+    store = value;
   }
 
   public TextTriple GetToken()
@@ -59,9 +59,9 @@ public sealed class PageCursor
     return token;
   }
 
-  public void SetToken(TextTriple prikazy)
+  public void SetToken(TextTriple value)
   {
-    token = prikazy;
+    token = value;
   }
 
   public List<int> GetPageNumbers()
@@ -69,9 +69,9 @@ public sealed class PageCursor
     return pageNumbers;
   }
 
-  public void SetPageNumbers(List<int> prikazy)
+  public void SetPageNumbers(List<int> value)
   {
-    pageNumbers = prikazy;
+    pageNumbers = value;
   }
 
   public List<long> GetOffsets()
@@ -79,9 +79,9 @@ public sealed class PageCursor
     return offsets;
   }
 
-  public void SetOffsets(List<long> prikazy)
+  public void SetOffsets(List<long> value)
   {
-    offsets = prikazy;
+    offsets = value;
   }
 
   public List<IndexRange> GetRanges()
@@ -89,9 +89,9 @@ public sealed class PageCursor
     return ranges;
   }
 
-  public void SetRanges(List<IndexRange> prikazy)
+  public void SetRanges(List<IndexRange> value)
   {
-    ranges = prikazy;
+    ranges = value;
   }
 
   public List<Measure> GetLinks()
@@ -99,9 +99,9 @@ public sealed class PageCursor
     return links;
   }
 
-  public void SetLinks(List<Measure> prikazy)
+  public void SetLinks(List<Measure> value)
   {
-    links = prikazy;
+    links = value;
   }
 
   public List<IntPair> GetTags()
@@ -109,9 +109,9 @@ public sealed class PageCursor
     return tags;
   }
 
-  public void SetTags(List<IntPair> prikazy)
+  public void SetTags(List<IntPair> value)
   {
-    tags = prikazy;
+    tags = value;
   }
 
   public string GetTitle()
@@ -119,9 +119,9 @@ public sealed class PageCursor
     return title;
   }
 
-  public void SetTitle(string prikazy)
+  public void SetTitle(string value)
   {
-    title = prikazy;
+    title = value;
   }
 
   public string GetLabel()
@@ -129,9 +129,9 @@ public sealed class PageCursor
     return label;
   }
 
-  public void SetLabel(string prikazy)
+  public void SetLabel(string value)
   {
-    label = prikazy;
+    label = value;
   }
 
   /// <summary>
@@ -165,27 +165,27 @@ public sealed class PageCursor
   /// <summary>
   /// Načítá informace z databáze.
   /// </summary>
-  /// <param name="preklad">Identifikátor záznamu v databázi.</param>
-  public void Load(long preklad)
+  /// <param name="id">Identifikátor záznamu v databázi.</param>
+  public void Load(long id)
   {
     // Data is cleared before the id check, so an id of zero or less, or a failed LoadInfo, leaves
     // an empty cursor with IsLoaded false.
     Reset();
-    if (preklad <= 0)
+    if (id <= 0)
       return;
-    if (store.LoadInfo(preklad, ref token))
+    if (store.LoadInfo(id, ref token))
     {
       // Every child query is keyed by the token's first value as read by LoadInfo, so LoadInfo
       // must run first.
-      this.store.FetchIntValues(this.token.GetFirst(), preklad, this.pageNumbers);
-      this.store.FetchLongValues(this.token.GetFirst(), preklad, this.offsets);
-      this.store.FetchIntPairs(this.token.GetFirst(), preklad, this.ranges);
-      this.store.LoadSegments(this.token.GetFirst(), preklad, this.links);
-      this.store.LoadPoints(this.token.GetFirst(), preklad, this.tags);
-      this.title = this.store.ReadString(this.token.GetFirst(), preklad);
+      this.store.FetchIntValues(this.token.GetFirst(), id, this.pageNumbers);
+      this.store.FetchLongValues(this.token.GetFirst(), id, this.offsets);
+      this.store.FetchIntPairs(this.token.GetFirst(), id, this.ranges);
+      this.store.LoadSegments(this.token.GetFirst(), id, this.links);
+      this.store.LoadPoints(this.token.GetFirst(), id, this.tags);
+      this.title = this.store.ReadString(this.token.GetFirst(), id);
       // currentId and the loaded flag change only when LoadInfo succeeds, so Reload after a failed
       // Load retries the previous id.
-      this.currentId = preklad;
+      this.currentId = id;
       this.loaded = true;
     }
   }
@@ -193,21 +193,21 @@ public sealed class PageCursor
   /// <summary>
   /// Zapisuje informace do databáze (metoda slouží pro jejich doplnění).
   /// </summary>
-  /// <param name="nahrat">Identifikátor záznamu v databázi.</param>
-  public void Save(long nahrat)
+  /// <param name="id">Identifikátor záznamu v databázi.</param>
+  public void Save(long id)
   {
     // An id of zero or less is ignored, matching Load.
-    if (nahrat <= 0)
+    if (id <= 0)
       return;
     // Scripts run before the main record and child rows are inserted; the loaded flag and label
     // are left unchanged here.
-    store.ExecuteScripts(nahrat);
-    this.store.InsertRecord(nahrat, this.token);
-    this.store.InsertIntValues(nahrat, this.token.GetFirst(), this.pageNumbers);
-    this.store.InsertLongValues(nahrat, this.token.GetFirst(), this.offsets);
-    this.store.InsertIntPairs(nahrat, this.token.GetFirst(), this.ranges);
-    this.store.InsertSegments(nahrat, this.token.GetFirst(), this.links);
-    this.store.InsertPoints(nahrat, this.token.GetFirst(), this.tags);
-    this.currentId = nahrat;
+    store.ExecuteScripts(id);
+    this.store.InsertRecord(id, this.token);
+    this.store.InsertIntValues(id, this.token.GetFirst(), this.pageNumbers);
+    this.store.InsertLongValues(id, this.token.GetFirst(), this.offsets);
+    this.store.InsertIntPairs(id, this.token.GetFirst(), this.ranges);
+    this.store.InsertSegments(id, this.token.GetFirst(), this.links);
+    this.store.InsertPoints(id, this.token.GetFirst(), this.tags);
+    this.currentId = id;
   }
 }
