@@ -54,19 +54,19 @@ internal sealed class CodeEntry : WebServiceClient
   /// <summary>
   /// Layout as in ItemWithCounts: wrapper, code entry, then an entry holding the level.
   /// </summary>
-  public override void AppendBodyElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement parent)
   {
-    XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
-    tmplts.AppendChild(templates);
+    XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
+    parent.AppendChild(requestNode);
 
-    XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-    templateEntry.InnerText = code;
-    templates.AppendChild(templateEntry);
+    XmlElement codeEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+    codeEntry.InnerText = code;
+    requestNode.AppendChild(codeEntry);
 
-    XmlElement levelEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625520), Localizer.vx(-826633659));
-    templates.AppendChild(levelEntry);
+    XmlElement levelEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826625520), Localizer.vx(-826633659));
+    requestNode.AppendChild(levelEntry);
 
-    XmlElement levelElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+    XmlElement levelElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
     levelElem.InnerText = level.ToString();
     levelEntry.AppendChild(levelElem);
   }

@@ -34,9 +34,9 @@ internal sealed class EntryReader : WebServiceClient
     return list;
   }
 
-  public override void AppendBodyElement(XmlElement xmlele_root)
+  public override void AppendBodyElement(XmlElement parent)
   {
     // The v2 prefix matches the namespace CreateEnvelope declares on the envelope root.
-    xmlele_root.AppendChild(xmlele_root.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
+    parent.AppendChild(parent.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
   }
 }

@@ -44,24 +44,24 @@ internal sealed class ItemWithCounts : WebServiceClient
 	/// Layout: wrapper, then a name entry, then a counts entry holding count before total. Both
 	/// numbers are written with the current culture's ToString.
 	/// </summary>
-	public override void AppendBodyElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement parent)
 	{
-		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
-		tmplts.AppendChild(templates);
+		XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625490), Localizer.vx(-826633659));
+		parent.AppendChild(requestNode);
 
-		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-		templateEntry.InnerText = _name;
-		templates.AppendChild(templateEntry);
+		XmlElement nameEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+		nameEntry.InnerText = _name;
+		requestNode.AppendChild(nameEntry);
 
 		// The count and total elements are children of this entry, not of the wrapper.
-		XmlElement countsEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625520), Localizer.vx(-826633659));
-		templates.AppendChild(countsEntry);
+		XmlElement countsEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826625520), Localizer.vx(-826633659));
+		requestNode.AppendChild(countsEntry);
 
-		XmlElement countElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+		XmlElement countElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
 		countElem.InnerText = _count.ToString();
 		countsEntry.AppendChild(countElem);
 
-		XmlElement totalElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+		XmlElement totalElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
 		totalElem.InnerText = _total.ToString();
 		countsEntry.AppendChild(totalElem);
 	}

@@ -130,22 +130,22 @@ internal sealed class ItemWithFlag : WebServiceClient
 	}
 
 	/// <summary>
-	/// Adds a wrapper element to tmplts, holding the text entry followed by the flag entry, all in
+	/// Adds a wrapper element to parent, holding the text entry followed by the flag entry, all in
 	/// one namespace.
 	/// </summary>
-	public override void AppendBodyElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement parent)
 	{
-		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
-		tmplts.AppendChild(templates);
+		XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
+		parent.AppendChild(requestNode);
 
-		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-		templateEntry.InnerText = _label;
-		templates.AppendChild(templateEntry);
+		XmlElement entry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+		entry.InnerText = _label;
+		requestNode.AppendChild(entry);
 
-		templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
+		entry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
 		// Written as lowercase "true" or "false" rather than the "True"/"False" that bool.ToString
 		// gives.
-		templateEntry.InnerText = _isActive.ToString().ToLower();
-		templates.AppendChild(templateEntry);
+		entry.InnerText = _isActive.ToString().ToLower();
+		requestNode.AppendChild(entry);
 	}
 }

@@ -36,33 +36,33 @@ internal sealed class LinkedEntry : WebServiceClient
 	/// Layout: wrapper, key entry, then a measure entry holding whole, part, form and count in that
 	/// order. The fifth Measure value that LoadFromXml reads is never written here.
 	/// </summary>
-	public override void AppendBodyElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement parent)
 	{
-		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
-		tmplts.AppendChild(templates);
+		XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
+		parent.AppendChild(requestNode);
 
-		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-		templateEntry.InnerText = _key;
-		templates.AppendChild(templateEntry);
+		XmlElement keyEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+		keyEntry.InnerText = _key;
+		requestNode.AppendChild(keyEntry);
 
-		XmlElement measureEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625306), Localizer.vx(-826633659));
-		templates.AppendChild(measureEntry);
+		XmlElement measureEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826625306), Localizer.vx(-826633659));
+		requestNode.AppendChild(measureEntry);
 
 		// The first two element names are the same ones ItemWithCounts uses for its count and
 		// total.
-		XmlElement wholeElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+		XmlElement wholeElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
 		wholeElem.InnerText = _entry.GetWhole().ToString();
 		measureEntry.AppendChild(wholeElem);
 
-		XmlElement partElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+		XmlElement partElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
 		partElem.InnerText = _entry.GetPart().ToString();
 		measureEntry.AppendChild(partElem);
 
-		XmlElement formElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
+		XmlElement formElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
 		formElem.InnerText = _entry.GetForm().ToString();
 		measureEntry.AppendChild(formElem);
 
-		XmlElement countElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
+		XmlElement countElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
 		countElem.InnerText = _entry.GetCount().ToString();
 		measureEntry.AppendChild(countElem);
 	}

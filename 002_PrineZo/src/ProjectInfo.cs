@@ -112,34 +112,34 @@ internal sealed class ProjectInfo : WebServiceClient
   /// Layout as in ScanReport: wrapper, title, a list entry with the nine flags (lowercase "true" or
   /// "false", in setter order), then a list entry with the version and the comment.
   /// </summary>
-  public override void AppendBodyElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement parent)
   {
-    XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
-    tmplts.AppendChild(templates);
+    XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
+    parent.AppendChild(requestNode);
 
-    XmlElement titleEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623238), Localizer.vx(-826633659));
+    XmlElement titleEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826623238), Localizer.vx(-826633659));
     titleEntry.InnerText = title;
-    templates.AppendChild(titleEntry);
+    requestNode.AppendChild(titleEntry);
 
-    XmlElement flagsEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623280), Localizer.vx(-826633659));
-    templates.AppendChild(flagsEntry);
+    XmlElement flagsEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826623280), Localizer.vx(-826633659));
+    requestNode.AppendChild(flagsEntry);
 
     List<bool> flags = new List<bool> { enabled, visible, locked, archived, hidden, readOnly, shared, pinned, starred };
     for (int i = 0; i < flags.Count; i++)
     {
-      XmlElement flagElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623449), Localizer.vx(-826628148));
+      XmlElement flagElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826623449), Localizer.vx(-826628148));
       flagElem.InnerText = flags[i].ToString().ToLower();
       flagsEntry.AppendChild(flagElem);
     }
 
-    XmlElement textEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
-    templates.AppendChild(textEntry);
+    XmlElement textEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
+    requestNode.AppendChild(textEntry);
 
-    XmlElement versionElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
+    XmlElement versionElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
     versionElem.InnerText = version;
     textEntry.AppendChild(versionElem);
 
-    XmlElement commentElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
+    XmlElement commentElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
     commentElem.InnerText = comment;
     textEntry.AppendChild(commentElem);
   }

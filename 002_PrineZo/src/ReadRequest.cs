@@ -28,8 +28,8 @@ internal sealed class ReadRequest : WebServiceClient
     return list;
   }
 
-  public override void AppendBodyElement(XmlElement xmlele_root)
+  public override void AppendBodyElement(XmlElement parent)
   {
-    xmlele_root.AppendChild(xmlele_root.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
+    parent.AppendChild(parent.OwnerDocument.CreateElement("v2:requestType", "http://isds.czechpoint.cz/as/commontypes/v20"));
   }
 }

@@ -52,17 +52,17 @@ internal sealed class ReportBuilder : WebServiceClient
   /// <summary>
   /// Layout as in ItemWithFlag: wrapper, text entry, then comment entry, all in one namespace.
   /// </summary>
-  public override void AppendBodyElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement parent)
   {
-    XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
-    tmplts.AppendChild(templates);
+    XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826633626), Localizer.vx(-826633659));
+    parent.AppendChild(requestNode);
 
-    XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-    templateEntry.InnerText = text;
-    templates.AppendChild(templateEntry);
+    XmlElement entry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+    entry.InnerText = text;
+    requestNode.AppendChild(entry);
 
-    templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
-    templateEntry.InnerText = comment;
-    templates.AppendChild(templateEntry);
+    entry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626681), Localizer.vx(-826633659));
+    entry.InnerText = comment;
+    requestNode.AppendChild(entry);
   }
 }

@@ -152,36 +152,36 @@ internal sealed class ScanReport : WebServiceClient
 	/// Layout: wrapper, title, then two list entries, each possibly empty. Elements in the list
 	/// entries use a second namespace, unlike their parents.
 	/// </summary>
-	public override void AppendBodyElement(XmlElement tmplts)
+	public override void AppendBodyElement(XmlElement parent)
 	{
-		XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
-		tmplts.AppendChild(templates);
+		XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826623332), Localizer.vx(-826633659));
+		parent.AppendChild(requestNode);
 
-		XmlElement titleEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623238), Localizer.vx(-826633659));
+		XmlElement titleEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826623238), Localizer.vx(-826633659));
 		titleEntry.InnerText = _title;
-		templates.AppendChild(titleEntry);
+		requestNode.AppendChild(titleEntry);
 
-		XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623280), Localizer.vx(-826633659));
-		templates.AppendChild(templateEntry);
+		XmlElement listEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826623280), Localizer.vx(-826633659));
+		requestNode.AppendChild(listEntry);
 
-		XmlElement ticketHandlingOption;
+		XmlElement valueElem;
 		// List order is kept, one child per value. An empty list leaves an empty entry element.
 		for (int i = 0; i < _values.Count; i++)
 		{
-			ticketHandlingOption = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826623449), Localizer.vx(-826628148));
-			ticketHandlingOption.InnerText = _values[i].ToString();
-			templateEntry.AppendChild(ticketHandlingOption);
+			valueElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826623449), Localizer.vx(-826628148));
+			valueElem.InnerText = _values[i].ToString();
+			listEntry.AppendChild(valueElem);
 		}
 
-		templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
-		templates.AppendChild(templateEntry);
+		listEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
+		requestNode.AppendChild(listEntry);
 
-		XmlElement timeoutElem;
+		XmlElement longValueElem;
 		for (int i = 0; i < _longValues.Count; i++)
 		{
-			timeoutElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
-			timeoutElem.InnerText = _longValues[i].ToString();
-			templateEntry.AppendChild(timeoutElem);
+			longValueElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
+			longValueElem.InnerText = _longValues[i].ToString();
+			listEntry.AppendChild(longValueElem);
 		}
 	}
 }

@@ -70,31 +70,31 @@ internal sealed class TimingRecord : WebServiceClient
   /// Layout as in LinkedEntry: wrapper, name entry, then an entry holding the start hour, start
   /// minute, end hour and end minute in that order.
   /// </summary>
-  public override void AppendBodyElement(XmlElement tmplts)
+  public override void AppendBodyElement(XmlElement parent)
   {
-    XmlElement templates = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
-    tmplts.AppendChild(templates);
+    XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
+    parent.AppendChild(requestNode);
 
-    XmlElement templateEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-    templateEntry.InnerText = name;
-    templates.AppendChild(templateEntry);
+    XmlElement nameEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+    nameEntry.InnerText = name;
+    requestNode.AppendChild(nameEntry);
 
-    XmlElement slotEntry = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826625306), Localizer.vx(-826633659));
-    templates.AppendChild(slotEntry);
+    XmlElement slotEntry = parent.OwnerDocument.CreateElement(Localizer.vx(-826625306), Localizer.vx(-826633659));
+    requestNode.AppendChild(slotEntry);
 
-    XmlElement startHourElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+    XmlElement startHourElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
     startHourElem.InnerText = startHour.ToString();
     slotEntry.AppendChild(startHourElem);
 
-    XmlElement startMinuteElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+    XmlElement startMinuteElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
     startMinuteElem.InnerText = startMinute.ToString();
     slotEntry.AppendChild(startMinuteElem);
 
-    XmlElement endHourElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
+    XmlElement endHourElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
     endHourElem.InnerText = endHour.ToString();
     slotEntry.AppendChild(endHourElem);
 
-    XmlElement endMinuteElem = tmplts.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
+    XmlElement endMinuteElem = parent.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
     endMinuteElem.InnerText = endMinute.ToString();
     slotEntry.AppendChild(endMinuteElem);
   }
