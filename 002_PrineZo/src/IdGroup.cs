@@ -70,21 +70,21 @@ internal sealed class IdGroup : WebServiceClient
         XmlElement groupNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622472), Localizer.vx(-826633659));
         parent.AppendChild(groupNode);
 
-        XmlElement editorNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
-        editorNode.InnerText = name;
-        groupNode.AppendChild(editorNode);
+        XmlElement nameNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
+        nameNode.InnerText = name;
+        groupNode.AppendChild(nameNode);
 
-        XmlElement serverConnectionsNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
-        groupNode.AppendChild(serverConnectionsNode);
+        XmlElement idsNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622508), Localizer.vx(-826633659));
+        groupNode.AppendChild(idsNode);
 
         // Every id is written in insertion order, one element each, duplicates included. An empty
         // group still produces the empty container element.
         for (var i = 0; i < ids.Count; i++)
         {
             // Id elements use a different namespace from the surrounding group elements.
-            XmlElement serverConnectionRefNumNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
-            serverConnectionRefNumNode.InnerText = ids[i].ToString();
-            serverConnectionsNode.AppendChild(serverConnectionRefNumNode);
+            XmlElement idNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622676), Localizer.vx(-826628148));
+            idNode.InnerText = ids[i].ToString();
+            idsNode.AppendChild(idNode);
         }
     }
 }

@@ -56,39 +56,39 @@ internal sealed class ProfileSetting : WebServiceClient
     {
         // All elements are created in one shared namespace. The outer element is attached before
         // its children are filled.
-        XmlElement serverConnectionNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
-        parent.AppendChild(serverConnectionNode);
+        XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
+        parent.AppendChild(requestNode);
 
         // The name is written as the first child, ahead of the nested block of values.
         XmlElement nameNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
         nameNode.InnerText = name;
-        serverConnectionNode.AppendChild(nameNode);
+        requestNode.AppendChild(nameNode);
 
-        XmlElement territoryNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625283), Localizer.vx(-826633659));
-        serverConnectionNode.AppendChild(territoryNode);
+        XmlElement valuesNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625283), Localizer.vx(-826633659));
+        requestNode.AppendChild(valuesNode);
 
         // The five values are appended in fixed order: whole, part, form, count, surplus. A reader
         // that depends on position sees them in that sequence.
-        XmlElement x_pixelNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+        XmlElement wholeNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
         // ToString uses the current culture. For integral values this only matters for negative
         // signs.
-        x_pixelNode.InnerText = stats.GetWhole().ToString();
-        territoryNode.AppendChild(x_pixelNode);
+        wholeNode.InnerText = stats.GetWhole().ToString();
+        valuesNode.AppendChild(wholeNode);
 
-        XmlElement y_pixelNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
-        y_pixelNode.InnerText = stats.GetPart().ToString();
-        territoryNode.AppendChild(y_pixelNode);
+        XmlElement partNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622021), Localizer.vx(-826633659));
+        partNode.InnerText = stats.GetPart().ToString();
+        valuesNode.AppendChild(partNode);
 
-        XmlElement widthNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
-        widthNode.InnerText = stats.GetForm().ToString();
-        territoryNode.AppendChild(widthNode);
+        XmlElement formNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622066), Localizer.vx(-826633659));
+        formNode.InnerText = stats.GetForm().ToString();
+        valuesNode.AppendChild(formNode);
 
-        XmlElement heightNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
-        heightNode.InnerText = stats.GetCount().ToString();
-        territoryNode.AppendChild(heightNode);
+        XmlElement countNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622211), Localizer.vx(-826633659));
+        countNode.InnerText = stats.GetCount().ToString();
+        valuesNode.AppendChild(countNode);
 
-        XmlElement nameNode_2 = parent.OwnerDocument.CreateElement(Localizer.vx(-826625322), Localizer.vx(-826633659));
-        nameNode_2.InnerText = stats.GetSurplus().ToString();
-        territoryNode.AppendChild(nameNode_2);
+        XmlElement surplusNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625322), Localizer.vx(-826633659));
+        surplusNode.InnerText = stats.GetSurplus().ToString();
+        valuesNode.AppendChild(surplusNode);
     }
 }

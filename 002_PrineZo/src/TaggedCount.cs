@@ -74,26 +74,26 @@ internal sealed class TaggedCount : WebServiceClient
     {
         // This uses the same outer and name element names as ProfileSetting, but a different inner
         // element name.
-        XmlElement nameNode_2 = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
-        parent.AppendChild(nameNode_2);
+        XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625192), Localizer.vx(-826633659));
+        parent.AppendChild(requestNode);
 
         XmlElement nameNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826626637), Localizer.vx(-826633659));
         // The label is written first, before the nested pair of values.
         nameNode.InnerText = label;
-        nameNode_2.AppendChild(nameNode);
+        requestNode.AppendChild(nameNode);
 
-        XmlElement territoryNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625349), Localizer.vx(-826633659));
-        nameNode_2.AppendChild(territoryNode);
+        XmlElement valuesNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625349), Localizer.vx(-826633659));
+        requestNode.AppendChild(valuesNode);
 
         // This first value shares its element name with ProfileSetting's first value. The second
         // value uses its own element name.
-        XmlElement nameNode_5 = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
-        nameNode_5.InnerText = firstValue.ToString();
-        territoryNode.AppendChild(nameNode_5);
+        XmlElement firstValueNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826622793), Localizer.vx(-826633659));
+        firstValueNode.InnerText = firstValue.ToString();
+        valuesNode.AppendChild(firstValueNode);
 
-        XmlElement nameNode_6 = parent.OwnerDocument.CreateElement(Localizer.vx(-826625389), Localizer.vx(-826633659));
+        XmlElement secondValueNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826625389), Localizer.vx(-826633659));
         // Values are written in fixed order, first then second.
-        nameNode_6.InnerText = secondValue.ToString();
-        territoryNode.AppendChild(nameNode_6);
+        secondValueNode.InnerText = secondValue.ToString();
+        valuesNode.AppendChild(secondValueNode);
     }
 }
