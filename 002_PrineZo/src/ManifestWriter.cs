@@ -269,65 +269,65 @@ internal sealed class ManifestWriter : WebServiceClient
         }
     }
 
-    public override void AppendBodyElement(XmlElement a)
+    public override void AppendBodyElement(XmlElement parent)
     {
-        XmlElement xmlElement = a.OwnerDocument.CreateElement(Localizer.vx(-826624088), Localizer.vx(-826633659));
-        a.AppendChild(xmlElement);
+        XmlElement requestNode = parent.OwnerDocument.CreateElement(Localizer.vx(-826624088), Localizer.vx(-826633659));
+        parent.AppendChild(requestNode);
 
 
         // The manifest is built as text and parsed again, so the title, description, comment,
         // reference labels and file names are written escaped.
-        string OuterXml = this.BuildManifestXml();
+        string manifestXml = this.BuildManifestXml();
 
         // signature fonction de BuildManifestXml pour avoir un document XML
-        XmlDocument docxml = new XmlDocument();
-        docxml.LoadXml(OuterXml);
+        XmlDocument manifestDocument = new XmlDocument();
+        manifestDocument.LoadXml(manifestXml);
 
-        var uneSignature = this.CreateSignature(docxml);
+        var signature = this.CreateSignature(manifestDocument);
 
         // The signature is appended inside the root after signing; the enveloped-signature
         // transform excludes it from the digest, so the signed content stays the same. Any change
         // to the document after this line invalidates the signature.
-        docxml.DocumentElement.AppendChild(docxml.ImportNode(uneSignature, true));
+        manifestDocument.DocumentElement.AppendChild(manifestDocument.ImportNode(signature, true));
 
         // From here on the signed text is used for both the base64 payload and the hash, so both
         // describe exactly the same bytes the signature covers.
-        OuterXml = docxml.OuterXml;
+        manifestXml = manifestDocument.OuterXml;
 
-        XmlElement xmlElement2 = a.OwnerDocument.CreateElement(Localizer.vx(-826624122), Localizer.vx(-826633659));
-        xmlElement2.InnerText = Convert.ToBase64String(Encoding.UTF8.GetBytes(OuterXml));
-        xmlElement.AppendChild(xmlElement2);
+        XmlElement manifestElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624122), Localizer.vx(-826633659));
+        manifestElement.InnerText = Convert.ToBase64String(Encoding.UTF8.GetBytes(manifestXml));
+        requestNode.AppendChild(manifestElement);
 
-        XmlElement xmlElement7 = a.OwnerDocument.CreateElement(Localizer.vx(-826624103), Localizer.vx(-826633659));
+        XmlElement hashElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624103), Localizer.vx(-826633659));
         // The hash is taken over the UTF-8 bytes of the signed XML string, not over the base64
         // text, matching the bytes encoded just above.
-        xmlElement7.InnerText = this.ComputeSha256Hex(OuterXml);
-        xmlElement.AppendChild(xmlElement7);
+        hashElement.InnerText = this.ComputeSha256Hex(manifestXml);
+        requestNode.AppendChild(hashElement);
 
-        XmlElement xmlElement3 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        XmlElement primaryFileElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
         // The type numbers in these attributes must match the ones written into the manifest by
         // the Build*FileXml methods, because both come from the same three fields.
-        xmlElement3.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.primaryFileType));
-        xmlElement3.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
-        XmlElement xmlElement4 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
-        xmlElement4.InnerText = this.ReadFileCompressedBase64(this.primaryFile);
-        xmlElement3.AppendChild(xmlElement4);
-        xmlElement.AppendChild(xmlElement3);
-        XmlElement xmlElement5 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
-        xmlElement5.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.secondaryFileType));
-        XmlElement xmlElement6 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        primaryFileElement.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.primaryFileType));
+        primaryFileElement.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
+        XmlElement primaryContentElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        primaryContentElement.InnerText = this.ReadFileCompressedBase64(this.primaryFile);
+        primaryFileElement.AppendChild(primaryContentElement);
+        requestNode.AppendChild(primaryFileElement);
+        XmlElement secondaryFileElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        secondaryFileElement.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.secondaryFileType));
+        XmlElement secondaryContentElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
         // The secondary file is the only one sent uncompressed, and its element carries no
         // compression attribute.
-        xmlElement6.InnerText = this.ReadFileBase64(this.secondaryFile);
-        xmlElement5.AppendChild(xmlElement6);
-        xmlElement.AppendChild(xmlElement5);
-        XmlElement xmlElement8 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
-        xmlElement8.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.tertiaryFileType));
-        xmlElement8.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
-        XmlElement xmlElement9 = a.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
-        xmlElement9.InnerText = this.ReadFileCompressedBase64(this.tertiaryFile);
-        xmlElement8.AppendChild(xmlElement9);
-        xmlElement.AppendChild(xmlElement8);
+        secondaryContentElement.InnerText = this.ReadFileBase64(this.secondaryFile);
+        secondaryFileElement.AppendChild(secondaryContentElement);
+        requestNode.AppendChild(secondaryFileElement);
+        XmlElement tertiaryFileElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        tertiaryFileElement.SetAttribute(Localizer.vx(-826624060), string.Format(Localizer.vx(-826632910), this.tertiaryFileType));
+        tertiaryFileElement.SetAttribute(Localizer.vx(-826624044), this.GetCompressionName());
+        XmlElement tertiaryContentElement = parent.OwnerDocument.CreateElement(Localizer.vx(-826624019), Localizer.vx(-826633659));
+        tertiaryContentElement.InnerText = this.ReadFileCompressedBase64(this.tertiaryFile);
+        tertiaryFileElement.AppendChild(tertiaryContentElement);
+        requestNode.AppendChild(tertiaryFileElement);
     }
 
     private string BuildManifestXml()
@@ -415,18 +415,18 @@ internal sealed class ManifestWriter : WebServiceClient
     }
 
 
-    private string ComputeSha256Hex(string CertifInBase64)
+    private string ComputeSha256Hex(string text)
     {
         byte[] inputBytes;
         // Null or empty input yields an empty string instead of the hash of zero bytes.
-        if (string.IsNullOrEmpty(CertifInBase64))
+        if (string.IsNullOrEmpty(text))
         {
             return string.Empty;
         }
         byte[] bytes;
         using (SHA256Managed sha256Managed = new SHA256Managed())
         {
-            inputBytes = Encoding.UTF8.GetBytes(CertifInBase64);
+            inputBytes = Encoding.UTF8.GetBytes(text);
             bytes = sha256Managed.ComputeHash(inputBytes);
         }
         // BitConverter gives pairs separated by a character that is removed here, so 32 hash bytes
@@ -434,23 +434,23 @@ internal sealed class ManifestWriter : WebServiceClient
         return BitConverter.ToString(bytes).Replace(Localizer.vx(-826625045), string.Empty);
     }
 
-    private byte[] CompressFile(string FromFilePath)
+    private byte[] CompressFile(string filePath)
     {
         // The whole file is read into memory, so size is limited by available memory; a missing
         // file throws here while the package is being built.
-        return this.Compress(File.ReadAllBytes(FromFilePath));
+        return this.Compress(File.ReadAllBytes(filePath));
     }
 
-    private byte[] Compress(byte[] FromJustBytes)
+    private byte[] Compress(byte[] bytes)
     {
         byte[] result;
         using (MemoryStream memoryStream = new MemoryStream())
         {
             using (GZipStream gzipstream = new GZipStream(memoryStream, CompressionMode.Compress))
             {
-                using (MemoryStream memoryStream2 = new MemoryStream(FromJustBytes))
+                using (MemoryStream inputStream = new MemoryStream(bytes))
                 {
-                    memoryStream2.CopyTo(gzipstream);
+                    inputStream.CopyTo(gzipstream);
                 }
             }
             // The array is read only after the GZipStream is disposed, because disposal writes the
@@ -460,22 +460,22 @@ internal sealed class ManifestWriter : WebServiceClient
         return result;
     }
 
-    private string DecompressToString(byte[] c)
+    private string DecompressToString(byte[] compressed)
     {
         Encoding encoding = Encoding.GetEncoding(Localizer.vx(-826632991));
-        return encoding.GetString(this.Decompress(c));
+        return encoding.GetString(this.Decompress(compressed));
     }
 
-    private byte[] Decompress(byte[] j)
+    private byte[] Decompress(byte[] compressed)
     {
-        using (MemoryStream memoryStream = new MemoryStream(j))
+        using (MemoryStream memoryStream = new MemoryStream(compressed))
         {
             using (GZipStream gzipstream = new GZipStream(memoryStream, CompressionMode.Decompress))
             {
-                using (MemoryStream memoryStream2 = new MemoryStream())
+                using (MemoryStream outputStream = new MemoryStream())
                 {
-                    gzipstream.CopyTo(memoryStream2);
-                    return memoryStream2.ToArray();
+                    gzipstream.CopyTo(outputStream);
+                    return outputStream.ToArray();
                 }
             }
         }
@@ -494,14 +494,14 @@ internal sealed class ManifestWriter : WebServiceClient
         return text;
     }
 
-    private string GetCreationTimeText(string a)
+    private string GetCreationTimeText(string filePath)
     {
         // Uses the creation time in local time, so the same file can give a different text on
         // machines in different time zones.
-        return File.GetCreationTime(a).ToString(Localizer.vx(-826625037));
+        return File.GetCreationTime(filePath).ToString(Localizer.vx(-826625037));
     }
 
-    private XmlElement CreateSignature(XmlDocument d)
+    private XmlElement CreateSignature(XmlDocument document)
     {
         X509Certificate2 x509Certificate;
         try
@@ -548,7 +548,7 @@ internal sealed class ManifestWriter : WebServiceClient
             Reference reference = new Reference(string.Empty);
             reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
             reference.DigestMethod = Localizer.vx(-826625084);
-            SignedXml signedXml = new SignedXml(d);
+            SignedXml signedXml = new SignedXml(document);
             signedXml.SignedInfo.CanonicalizationMethod = Localizer.vx(-826625230);
             signedXml.SignedInfo.SignatureMethod = Localizer.vx(-826625184);
             signedXml.SigningKey = rsacryptoServiceProvider;
