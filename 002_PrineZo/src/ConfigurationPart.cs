@@ -38,14 +38,14 @@ internal abstract class ConfigurationPart
     /// <param name="node">Der Xml-Knoten.</param>
     public void LoadPart(XmlNode node)
     {
-        // If the expression finds nothing, errorNode is null and the next line throws.
-        var errorNode = node.SelectSingleNode(Localizer.vx(-826619846));
+        // If the expression finds nothing, recordNode is null and the next line throws.
+        var recordNode = node.SelectSingleNode(Localizer.vx(-826619846));
 
         // Any element name other than the one compared here produces a LabeledCommand. The
         // previous part is replaced before its fields are loaded.
-        part = errorNode.Name == Localizer.vx(-826619900) ? (RecordBase)new PersonName() : new LabeledCommand();
+        part = recordNode.Name == Localizer.vx(-826619900) ? (RecordBase)new PersonName() : new LabeledCommand();
         
-        part.LoadFields(errorNode);
+        part.LoadFields(recordNode);
     }
 
     /// <summary>

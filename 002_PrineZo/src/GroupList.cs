@@ -52,13 +52,13 @@ public sealed class GroupList
     {
         // Duplicate ids are accepted. FindItemById then returns only the first item added with
         // that id.
-        var product = new SortableRank();
+        var item = new SortableRank();
         // The id argument is stored as the rank, which FindItemById compares against.
-        product.SetRank(id);
-        product.SetTag(tag);
-        product.SetWeight(weight);
+        item.SetRank(id);
+        item.SetTag(tag);
+        item.SetWeight(weight);
 
-        items.Add(product);
+        items.Add(item);
     }
 
     /// <summary>
@@ -68,22 +68,22 @@ public sealed class GroupList
     /// <returns>Die Elemente der Liste, deren Namen mit einem spezifischen Muster beginnen.</returns>
     public List<SortableRank> FindItemsByPrefix(string prefix)
     {
-        var matchingProductsCollection = new List<SortableRank>();
+        var matchingItems = new List<SortableRank>();
         // Both sides are uppercased with the current culture, so the match ignores case. An empty
         // prefix matches every item, and a null prefix throws.
-        var characters = prefix.ToUpper();
+        var upperPrefix = prefix.ToUpper();
 
         for (var i = 0; i < items.Count; i++)
         {
             // An item with a null tag throws here.
-            if (items[i].GetTag().ToUpper().StartsWith(characters))
+            if (items[i].GetTag().ToUpper().StartsWith(upperPrefix))
             {
-                matchingProductsCollection.Add(items[i]);
+                matchingItems.Add(items[i]);
             }
         }
 
         // A new list is returned, but it holds the same item objects, not copies.
-        return matchingProductsCollection;
+        return matchingItems;
     }
 
     /// <summary>

@@ -20,7 +20,7 @@ public sealed class RecordFileReader
         // yield, this happens on the first enumeration and not on the call.
         var lines = File.ReadAllLines(path, Encoding.GetEncoding(Localizer.vx(-826634960)));
         var lineParts = default(string[]);
-        var positionId = default(string);
+        var title = default(string);
 
         // Starts at index 1 so the header line is skipped. A file holding only a header yields
         // nothing.
@@ -29,11 +29,11 @@ public sealed class RecordFileReader
             lineParts = Regex.Split(lines[i], Localizer.vx(-826635005), RegexOptions.Compiled);
             // Each line needs at least nine fields, or this throws. Surrounding quotes are
             // stripped from the ninth field only.
-            positionId = lineParts[8].Trim('\"');
+            title = lineParts[8].Trim('\"');
 
             // The first field must be an integer, or Convert throws and enumeration stops at that
             // line.
-            yield return new RankedItem(Convert.ToInt32(lineParts[0]), positionId);
+            yield return new RankedItem(Convert.ToInt32(lineParts[0]), title);
         }
     }
 }
