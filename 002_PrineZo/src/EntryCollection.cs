@@ -52,9 +52,7 @@ public sealed class EntryCollection
     public void AddEntry(long id, string label)
     {
         // Duplicate ids and labels are accepted. Each call appends a new entry.
-        var serverConnection = new NumberedEntry(id, label);
-
-        entries.Add(serverConnection);
+        entries.Add(new NumberedEntry(id, label));
     }
 
     /// <summary>

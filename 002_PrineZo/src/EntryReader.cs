@@ -18,11 +18,10 @@ internal sealed class EntryReader : WebServiceClient
     // parsed an envelope.
     foreach (XmlNode entryNode in this.GetResponseDocument().SelectNodes("/S:Envelope/S:Body/QueryResponse/MessagesDetails/MessageDetail", this.GetNamespaceManager()))
     {
-      XmlNode node = entryNode;
-      XmlNode idNode = node.SelectSingleNode("dmID", this.GetNamespaceManager());
-      XmlNode deliveryNode = node.SelectSingleNode("deliveryTime", this.GetNamespaceManager());
-      XmlNode acceptanceNode = node.SelectSingleNode("acceptanceTime", this.GetNamespaceManager());
-      XmlNode creationNode = node.SelectSingleNode("creationTime", this.GetNamespaceManager());
+      XmlNode idNode = entryNode.SelectSingleNode("dmID", this.GetNamespaceManager());
+      XmlNode deliveryNode = entryNode.SelectSingleNode("deliveryTime", this.GetNamespaceManager());
+      XmlNode acceptanceNode = entryNode.SelectSingleNode("acceptanceTime", this.GetNamespaceManager());
+      XmlNode creationNode = entryNode.SelectSingleNode("creationTime", this.GetNamespaceManager());
       // dmID and deliveryTime are required: if either is absent its node is null and this line
       // throws. Acceptance and creation times default to an empty string.
       string idText = idNode.InnerText;

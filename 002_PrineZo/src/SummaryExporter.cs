@@ -29,8 +29,6 @@ internal class SummaryExporter : ConfigurationPart
 
 	public override String GetDetail()
 	{
-		StringBuilder ret = new StringBuilder();
-		ret.Append(GetPart().ToLines());
-		return ret.ToString();
+		return GetPart().ToLines();
 	}
 }
