@@ -417,7 +417,6 @@ internal sealed class ManifestWriter : WebServiceClient
 
     private string ComputeSha256Hex(string text)
     {
-        byte[] inputBytes;
         // Null or empty input yields an empty string instead of the hash of zero bytes.
         if (string.IsNullOrEmpty(text))
         {
@@ -426,8 +425,7 @@ internal sealed class ManifestWriter : WebServiceClient
         byte[] bytes;
         using (SHA256Managed sha256Managed = new SHA256Managed())
         {
-            inputBytes = Encoding.UTF8.GetBytes(text);
-            bytes = sha256Managed.ComputeHash(inputBytes);
+            bytes = sha256Managed.ComputeHash(Encoding.UTF8.GetBytes(text));
         }
         // BitConverter gives pairs separated by a character that is removed here, so 32 hash bytes
         // become 64 uppercase hex characters.
@@ -483,15 +481,12 @@ internal sealed class ManifestWriter : WebServiceClient
 
     private string ReadFileCompressedBase64(string filePath)
     {
-        byte[] array = this.CompressFile(filePath);
-        string text = Convert.ToBase64String(array);
-        return text;
+        return Convert.ToBase64String(this.CompressFile(filePath));
     }
 
     private string ReadFileBase64(string filePath)
     {
-        string text = Convert.ToBase64String(File.ReadAllBytes(filePath));
-        return text;
+        return Convert.ToBase64String(File.ReadAllBytes(filePath));
     }
 
     private string GetCreationTimeText(string filePath)
@@ -515,8 +510,7 @@ internal sealed class ManifestWriter : WebServiceClient
                 // The message receives the password length, not the password itself.
                 throw new FailedStatusSource(ErrorCode.CertificateNotFound, string.Format(Messages.ResourceString12(), certificatePath, certificatePassword.Length));
             }
-            X509Certificate2 x509Certificate2 = collection[0];
-            x509Certificate = x509Certificate2;
+            x509Certificate = collection[0];
             if (x509Certificate == null)
             {
                 throw new FailedStatusSource(ErrorCode.CertificateMissing, string.Format(Messages.ResourceString12(), certificatePath, certificatePassword.Length));
@@ -534,15 +528,14 @@ internal sealed class ManifestWriter : WebServiceClient
             // signatures. The Exportable flag on import is what lets this export succeed; without
             // it ExportCspBlob throws a CryptographicException, which the catch below turns into a
             // FailedStatusSource.
-            byte[] array = ((RSACryptoServiceProvider)x509Certificate.PrivateKey).ExportCspBlob(true);
-            byte[] array2 = array;
-            if (array2 == null)
+            byte[] keyBlob = ((RSACryptoServiceProvider)x509Certificate.PrivateKey).ExportCspBlob(true);
+            if (keyBlob == null)
             {
                 throw new FailedStatusSource(ErrorCode.PrivateKeyExportFailed, string.Format(Messages.ResourceString13(), certificatePath, certificatePassword.Length, x509Certificate.HasPrivateKey));
             }
             CspParameters parameters = new CspParameters(24);
             RSACryptoServiceProvider rsacryptoServiceProvider = new RSACryptoServiceProvider(parameters);
-            rsacryptoServiceProvider.ImportCspBlob(array2);
+            rsacryptoServiceProvider.ImportCspBlob(keyBlob);
             // An empty URI references the whole document, so the signature covers every element
             // built by BuildManifestXml.
             Reference reference = new Reference(string.Empty);
