@@ -19,7 +19,7 @@ public sealed partial class MainForm : Form
         // step.
         if (listView14.SelectedItems.Count != 1)
             throw new FailedStatusSource(ErrorCode.NothingSelected, string.Format(Messages.ResourceString19(), new object[0]));
-        return rowItems[listView14.SelectedIndices[0]];
+        return caseSteps[listView14.SelectedIndices[0]];
     }
 
     /// <summary>

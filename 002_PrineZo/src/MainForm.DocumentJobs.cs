@@ -40,7 +40,7 @@ using System.Windows.Forms;
             this.contentHost.Controls.Remove(this.mainTabs);
 
             this.SwitchTab2(-1, 0);
-            this.backStack.Push(0);
+            this.documentHistory.Push(0);
             this.PopulateRecordList();
 
             // Each Load*Options method clears its combo box before adding, so calling
@@ -65,24 +65,24 @@ using System.Windows.Forms;
                 selected = i;
 
             bool loaded = this.activeDocument != null && this.activeDocument.IsLoaded();
-            this.recordEntries.Clear();
+            this.documentSteps.Clear();
             // Each array has 14 entries, one for each page of mainTabs; -1 skips the page, any other
             // value is the page itself. Every step starts at page 0 and ends at the log on page 13.
             // Steps that work on the active document are available only while one is loaded.
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.DataProvision, "Odeslání dat", false, new int[] { 0, -1, -1, 3, 4, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Connect, "Odpojení a nový dokument", false, new int[] { 0, 1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ServerAnnouncement, "Oznámení serveru", false, new int[] { 0, -1, -1, -1, -1, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Bind, "Připojení k požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, 6, 7, 8, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Unbind, "Lokální odpojení požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Results, "Odeslání výsledků", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, 9, 10, 11, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Disconnect, "Dokončení dokumentu", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ListRequest, "Seznam požadavků", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.DataProvision, "Odeslání dat", false, new int[] { 0, -1, -1, 3, 4, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Connect, "Odpojení a nový dokument", false, new int[] { 0, 1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.ServerAnnouncement, "Oznámení serveru", false, new int[] { 0, -1, -1, -1, -1, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Bind, "Připojení k požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, 6, 7, 8, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Unbind, "Lokální odpojení požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Results, "Odeslání výsledků", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, 9, 10, 11, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Disconnect, "Dokončení dokumentu", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.ListRequest, "Seznam požadavků", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
 
             this.listView04.Items.Clear();
-            for (int index = 0; index < this.recordEntries.Count; index++)
+            for (int index = 0; index < this.documentSteps.Count; index++)
             {
-                ListViewItem item = new ListViewItem(this.recordEntries[index].GetTitle());
-                item.ForeColor = this.recordEntries[index].GetColor();
+                ListViewItem item = new ListViewItem(this.documentSteps[index].GetTitle());
+                item.ForeColor = this.documentSteps[index].GetColor();
                 this.listView04.Items.Add(item);
             }
             // Keeps the restored selection visible after the list loses focus.
@@ -173,9 +173,9 @@ using System.Windows.Forms;
             if (this.listView04.SelectedItems.Count != 1)
                 throw new FailedStatusSource(ErrorCode.InvalidSelection, string.Format(Messages.ResourceString19()));
 
-            // The selected index is used directly as an index into recordEntries, so that list
+            // The selected index is used directly as an index into documentSteps, so that list
             // must stay in the same order and length as the rows of listView04.
-            return this.recordEntries[this.listView04.SelectedIndices[0]];
+            return this.documentSteps[this.listView04.SelectedIndices[0]];
         }
 
         private void ShowResultStatus(Label label, ValidationResult result)

@@ -168,8 +168,8 @@ public sealed partial class MainForm : Form
     private void ResetTabs(int prevIndexPanel)
     {
         this.SwitchTab2(prevIndexPanel, 0);
-        backStack.Clear();
-        backStack.Push(0);
+        documentHistory.Clear();
+        documentHistory.Push(0);
         this.backButton2.Text = "Log";
         this.backButton2.Visible = false;
         this.actionButton.Enabled = true;
@@ -258,10 +258,10 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int prevIndexPanel = this.backStack.Peek();
+            int prevIndexPanel = this.documentHistory.Peek();
             int actIndexPanel = i;
             this.SwitchTab2(prevIndexPanel, actIndexPanel);
-            this.backStack.Push(i);
+            this.documentHistory.Push(i);
             this.button32.Enabled = true;
             ActionStep step = this.GetSelectedRecord();
 
@@ -303,10 +303,10 @@ public sealed partial class MainForm : Form
         {
             if (this.HasHistory2())
             {
-                int peek = this.backStack.Pop();
-                if (this.backStack.Count > 0)
+                int peek = this.documentHistory.Pop();
+                if (this.documentHistory.Count > 0)
                 {
-                    int peek2 = this.backStack.Peek();
+                    int peek2 = this.documentHistory.Peek();
                     this.SwitchTab2(peek, peek2);
                     this.actionButton.Enabled = true;
                     if (peek2 == 0)
@@ -336,7 +336,7 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int num1 = this.backStack.Peek();
+            int num1 = this.documentHistory.Peek();
             this.ResetTabs( num1);
         }
         catch ( AppException appException )
@@ -351,8 +351,8 @@ public sealed partial class MainForm : Form
 
     private bool HasHistory2()
     {
-        var actIndexPanel = this.backStack.Peek();
-        return this.backStack.Count > 1;
+        var actIndexPanel = this.documentHistory.Peek();
+        return this.documentHistory.Count > 1;
     }
 
     private bool IsValidNumber(string value)
@@ -479,12 +479,12 @@ public sealed partial class MainForm : Form
     {
         message = string.Empty;
         // An empty stack means nothing to validate, so the wizard does not advance.
-        if (this.backStack.Count == 0)
+        if (this.documentHistory.Count == 0)
         {
             return false;
         }
 
-        switch (this.backStack.Peek())
+        switch (this.documentHistory.Peek())
         {
             case 0:
                 if (this.listView04.SelectedItems.Count != 1)
@@ -795,7 +795,7 @@ public sealed partial class MainForm : Form
 
     private int GetNextTab()
     {
-        int peek = this.backStack.Peek();
+        int peek = this.documentHistory.Peek();
         ActionStep step = this.GetSelectedRecord();
         return step.FindNextFilled(peek);
     }
@@ -809,7 +809,7 @@ public sealed partial class MainForm : Form
         var buttonText = "Pokračovat...";
 
         // With an empty stack the default text is returned without reading the selected record.
-        if (this.backStack.Count == 0)
+        if (this.documentHistory.Count == 0)
         {
             return buttonText;
         }

@@ -209,7 +209,7 @@ public sealed partial class MainForm : Form
 		// panel.
 		this.SwitchTabPage(-1, 0);
 		// Page 0, the action list, is always the bottom of the navigation stack.
-		this.forwardStack.Push(0);
+		this.settingsHistory.Push(0);
 		this.FillActionList();
 		string text = SettingsStore.GetSecondaryValue();
 		textBox23.Text = (primaryInputBox.Text = text);
@@ -253,11 +253,11 @@ public sealed partial class MainForm : Form
 				disposable.Dispose();
 			}
 		}
-		this.rowItemsOther.Clear();
+		this.settingsSteps.Clear();
 		// Each page array has 15 entries, one for each page index 0 to 14. -1 means the action
 		// skips that page, and any other value is the page number itself. Every action starts at
 		// page 0 and ends at page 14.
-		this.rowItemsOther.Add(new MainForm.ActionStep(1, Localizer.vx(-826644029), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(1, Localizer.vx(-826644029), false, new int[]
 		{
 			0,
 			1,
@@ -275,7 +275,7 @@ public sealed partial class MainForm : Form
 			-1,
 			14
 		}, Colors.Available));
-		this.rowItemsOther.Add(new MainForm.ActionStep(2, Localizer.vx(-826644110), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(2, Localizer.vx(-826644110), false, new int[]
 		{
 			0,
 			-1,
@@ -293,7 +293,7 @@ public sealed partial class MainForm : Form
 			-1,
 			14
 		}, Colors.Available));
-		this.rowItemsOther.Add(new MainForm.ActionStep(4, Localizer.vx(-826644335), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(4, Localizer.vx(-826644335), false, new int[]
 		{
 			0,
 			-1,
@@ -311,7 +311,7 @@ public sealed partial class MainForm : Form
 			-1,
 			14
 		}, Colors.ns));
-		this.rowItemsOther.Add(new MainForm.ActionStep(5, Localizer.vx(-826644225), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(5, Localizer.vx(-826644225), false, new int[]
 		{
 			0,
 			-1,
@@ -329,7 +329,7 @@ public sealed partial class MainForm : Form
 			-1,
 			14
 		}, Colors.ns));
-		this.rowItemsOther.Add(new MainForm.ActionStep(6, Localizer.vx(-826644378), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(6, Localizer.vx(-826644378), false, new int[]
 		{
 			0,
 			-1,
@@ -347,7 +347,7 @@ public sealed partial class MainForm : Form
 			-1,
 			14
 		}, Colors.ns));
-		this.rowItemsOther.Add(new MainForm.ActionStep(7, Localizer.vx(-826643541), false, new int[]
+		this.settingsSteps.Add(new MainForm.ActionStep(7, Localizer.vx(-826643541), false, new int[]
 		{
 			0,
 			-1,
@@ -366,10 +366,10 @@ public sealed partial class MainForm : Form
 			14
 		}, Colors.ns));
 		this.listView03.Items.Clear();
-		for (int i = 0; i < this.rowItemsOther.Count; i++)
+		for (int i = 0; i < this.settingsSteps.Count; i++)
 		{
-			ListViewItem listViewItem = new ListViewItem(this.rowItemsOther[i].GetTitle());
-			listViewItem.ForeColor = this.rowItemsOther[i].GetColor();
+			ListViewItem listViewItem = new ListViewItem(this.settingsSteps[i].GetTitle());
+			listViewItem.ForeColor = this.settingsSteps[i].GetColor();
 			this.listView03.Items.Add(listViewItem);
 		}
 		this.listView03.HideSelection = false;
@@ -390,14 +390,14 @@ public sealed partial class MainForm : Form
 		{
 			throw new FailedStatusSource(ErrorCode.eErrorBadFormatData, string.Format(Messages.ResourceString19(), new object[0]));
 		}
-		return this.rowItemsOther[this.listView03.SelectedIndices[0]];
+		return this.settingsSteps[this.listView03.SelectedIndices[0]];
 	}
 
 	private void ReturnToStart(int num)
 	{
 		this.SwitchTabPage(num, 0);
-		this.forwardStack.Clear();
-		this.forwardStack.Push(0);
+		this.settingsHistory.Clear();
+		this.settingsHistory.Push(0);
 		this.button07.Text = Localizer.vx(-826616268);
 		this.button07.Visible = false;
 		this.button06.Enabled = true;
@@ -449,9 +449,9 @@ public sealed partial class MainForm : Form
 				int num = this.ComputeNextStep();
 				if (num < this.tabControl01.TabCount)
 				{
-					int num2 = this.forwardStack.Peek();
+					int num2 = this.settingsHistory.Peek();
 					this.SwitchTabPage(num2, num);
-					this.forwardStack.Push(num);
+					this.settingsHistory.Push(num);
 					this.button08.Enabled = true;
 					MainForm.ActionStep step = this.GetSelectedStep2();
 					// On the final page, or when the action has no later pages, navigation is
@@ -495,10 +495,10 @@ public sealed partial class MainForm : Form
 			if (this.HasPreviousStep())
 			{
 				// Pops the current page. The new top of the stack is the page to go back to.
-				int num = this.forwardStack.Pop();
-				if (this.forwardStack.Count > 0)
+				int num = this.settingsHistory.Pop();
+				if (this.settingsHistory.Count > 0)
 				{
-					int num2 = this.forwardStack.Peek();
+					int num2 = this.settingsHistory.Peek();
 					this.SwitchTabPage(num, num2);
 					this.button06.Enabled = true;
 					if (num2 == 0)
@@ -530,7 +530,7 @@ public sealed partial class MainForm : Form
 			}
 			// The current page's controls are returned to it before the wizard goes back to page
 			// 0.
-			this.ReturnToStart(this.forwardStack.Peek());
+			this.ReturnToStart(this.settingsHistory.Peek());
 		}
 		catch (AppException appException)
 		{
@@ -544,7 +544,7 @@ public sealed partial class MainForm : Form
 
 	private bool HasPreviousStep()
 	{
-		this.forwardStack.Peek();
+		this.settingsHistory.Peek();
 		return true;
 	}
 
@@ -556,11 +556,11 @@ public sealed partial class MainForm : Form
 	private bool TryCommitStep(out string text)
 	{
 		text = string.Empty;
-		if (this.forwardStack.Count == 0)
+		if (this.settingsHistory.Count == 0)
 		{
 			return false;
 		}
-		int num = this.forwardStack.Peek();
+		int num = this.settingsHistory.Peek();
 		switch (num)
 		{
 		case 0:
@@ -859,7 +859,7 @@ public sealed partial class MainForm : Form
 	{
 		// The next page is the first nonnegative entry after the current one in the action's page
 		// array. Mode 5 then skips pages depending on the chosen options.
-		int num = this.forwardStack.Peek();
+		int num = this.settingsHistory.Peek();
 		MainForm.ActionStep step = this.GetSelectedStep2();
 		int num2 = step.FindNextFilled(num);
 

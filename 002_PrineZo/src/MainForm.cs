@@ -25,7 +25,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private ConfigBundle currentDetail;
 	private string[] itemKeys;
 	private OdbcDatabase dataService;
-	private System.Collections.Generic.List<ActionStep> rowItems = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.List<ActionStep> caseSteps = new System.Collections.Generic.List<ActionStep>();
 	private EntryCollection categoryCatalog = new EntryCollection();
 	private CodeCatalog entryCatalog = new CodeCatalog();
 	private ErrorHandler errorHandler = new ErrorHandler();
@@ -33,11 +33,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private RecordState session = new RecordState();
 	private string clientId;
 	private PageCursor activeDocument = new PageCursor();
-	private System.Collections.Generic.Stack<int> backStack = new System.Collections.Generic.Stack<int>();
+	private System.Collections.Generic.Stack<int> documentHistory = new System.Collections.Generic.Stack<int>();
 	private GroupList cache = new GroupList();
-	private System.Collections.Generic.List<ActionStep> recordEntries = new System.Collections.Generic.List<ActionStep>();
-	private System.Collections.Generic.Stack<int> forwardStack = new System.Collections.Generic.Stack<int>();
-	private System.Collections.Generic.List<ActionStep> rowItemsOther = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.List<ActionStep> documentSteps = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.Stack<int> settingsHistory = new System.Collections.Generic.Stack<int>();
+	private System.Collections.Generic.List<ActionStep> settingsSteps = new System.Collections.Generic.List<ActionStep>();
 	private static System.Net.Security.RemoteCertificateValidationCallback certificateCallback;
 	private static System.Net.Security.RemoteCertificateValidationCallback remoteCertCallback02;
 	private static System.Net.Security.RemoteCertificateValidationCallback remoteCertCallback03;
@@ -730,26 +730,26 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		{
 			selected = i;
 		}
-		rowItems.Clear ( );
+		caseSteps.Clear ( );
 		// Step 1 is shown as unavailable once a block is loaded and as available before that,
 		// which is the reverse of steps 3 and 4. In each eleven-entry array, a value is either -1
 		// or equal to its own position. For example, {0, 1, -1, 3, ...} enables positions 0, 1 and
 		// 3 but not 2.
-		rowItems.Add (new ActionStep (1, Localizer.GetString (-826616827), false, new int[]{0, 1, -1, 3, 4, 5, 6, 7, -1, 9, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Unavailable : Colors.Available));
+		caseSteps.Add (new ActionStep (1, Localizer.GetString (-826616827), false, new int[]{0, 1, -1, 3, 4, 5, 6, 7, -1, 9, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Unavailable : Colors.Available));
 		// Step 2 is available only when a block is loaded, a next block exists and no previous one
 		// does, that is, only on the first block of a report that has more than one block.
-		rowItems.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.CanMoveForward ( ) && ! cadastreReport.CanMoveBack ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.CanMoveForward ( ) && ! cadastreReport.CanMoveBack ( ) ? Colors.Available : Colors.Unavailable));
 		// Steps 3 and 4 only need a loaded block. Each enables positions 0 and 10 only.
-		rowItems.Add (new ActionStep (3, Localizer.GetString (-826615853), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
-		rowItems.Add (new ActionStep (4, Localizer.GetString (-826615968), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (3, Localizer.GetString (-826615853), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (4, Localizer.GetString (-826615968), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
 		// Step 5 is always available, whatever the cursor state, and enables positions 0 and 2.
-		rowItems.Add (new ActionStep (5, Localizer.GetString (-826616181), false, new int[]{0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1}, Colors.Available));
+		caseSteps.Add (new ActionStep (5, Localizer.GetString (-826616181), false, new int[]{0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1}, Colors.Available));
 		listView14.Items.Clear ( );
 		index = 0;
-		while (index < rowItems.Count)
+		while (index < caseSteps.Count)
 		{
-			System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem (rowItems [ index ].GetTitle ( ));
-			item.ForeColor = rowItems [ index ].GetColor ( );
+			System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem (caseSteps [ index ].GetTitle ( ));
+			item.ForeColor = caseSteps [ index ].GetColor ( );
 			listView14.Items.Add (item);
 			index = index + 1;
 		}

@@ -35,7 +35,7 @@ public class DocumentWizardTests
 
   private static int Page(FormHost host)
   {
-    return host.Get<Stack<int>>("backStack").Peek();
+    return host.Get<Stack<int>>("documentHistory").Peek();
   }
 
   private static object Call(FormHost host, string method, params object[] args)

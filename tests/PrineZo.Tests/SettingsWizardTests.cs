@@ -24,7 +24,7 @@ public class SettingsWizardTests
 
   private static int Page(FormHost host)
   {
-    return host.Get<Stack<int>>("forwardStack").Peek();
+    return host.Get<Stack<int>>("settingsHistory").Peek();
   }
 
   private static void Pick(FormHost host, string combo, int index)
