@@ -33,18 +33,18 @@ using System.Windows.Forms;
             this.Enabled = !busy;
         }
 
-        private void InitializeView()
+        private void InitializeDocumentWizard()
         {
-            // The tab control is taken out of the host here and SwitchTab2 decides what is shown;
+            // The tab control is taken out of the host here and SwitchDocumentTab decides what is shown;
             // the initial page index 0 is pushed so the back stack never starts empty.
             this.contentHost.Controls.Remove(this.mainTabs);
 
-            this.SwitchTab2(-1, 0);
+            this.SwitchDocumentTab(-1, 0);
             this.documentHistory.Push(0);
             this.PopulateRecordList();
 
             // Each Load*Options method clears its combo box before adding, so calling
-            // InitializeView again does not duplicate entries; each one selects index 0 so a value
+            // InitializeDocumentWizard again does not duplicate entries; each one selects index 0 so a value
             // is always selected.
             this.LoadTypeOptions();
             this.LoadLevelOptions();
@@ -55,7 +55,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Rebuilds the document wizard's step list, one step per transfer mode that RunAction,
         /// GetNextTab and ShowStep handle. The selected row is kept by its index, so
-        /// GetSelectedRecord still finds the same step after a rebuild.
+        /// GetSelectedDocumentStep still finds the same step after a rebuild.
         /// </summary>
         private void PopulateRecordList()
         {
@@ -166,7 +166,7 @@ using System.Windows.Forms;
             this.comboBox05.SelectedIndex = 0;
         }
 
-        private MainForm.ActionStep GetSelectedRecord()
+        private MainForm.ActionStep GetSelectedDocumentStep()
         {
             // Exactly one selected row is required; zero or multiple selections raise
             // FailedStatusSource instead of picking the first.

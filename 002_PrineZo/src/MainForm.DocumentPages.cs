@@ -30,7 +30,7 @@ public sealed partial class MainForm : Form
             case 2: /* read the list from the service */
                 try
                 {
-                    ActionStep current = GetSelectedRecord();
+                    ActionStep current = GetSelectedDocumentStep();
                     checkBox01.Visible = current.GetMode() == 9;
                     listView05.Items.Clear();
                     SetBusy(true);
@@ -124,7 +124,7 @@ public sealed partial class MainForm : Form
                 break;
             case 5: /* sources of the rules */
                 comboBox07.Items.Clear();
-                ActionStep sourceStep = GetSelectedRecord();
+                ActionStep sourceStep = GetSelectedDocumentStep();
                 // In mode 3 the sources are the document's pages found in the cache, and the rule
                 // list is reset first. Otherwise they are the attachments gathered earlier.
                 if (sourceStep.GetMode() == 3)
@@ -239,7 +239,7 @@ public sealed partial class MainForm : Form
                 break;
             case 12: /* export */
                 outputRichTextBox.Clear();
-                ActionStep exportStep = GetSelectedRecord();
+                ActionStep exportStep = GetSelectedDocumentStep();
                 // Modes other than 1, 7 and 3 leave the output cleared and empty.
                 if (exportStep.GetMode() == 1)
                     ExportPreview();
@@ -249,7 +249,7 @@ public sealed partial class MainForm : Form
                     ExportAttachmentList();
                 break;
             case 13: /* finish */
-                ActionStep finalStep = GetSelectedRecord();
+                ActionStep finalStep = GetSelectedDocumentStep();
                 // Only mode 8 clears the detail box and finalizes. Other modes leave this step
                 // unchanged.
                 if (finalStep.GetMode() == 8)
@@ -269,7 +269,7 @@ public sealed partial class MainForm : Form
     {
         if (step == 5)
         {
-            ActionStep current = GetSelectedRecord();
+            ActionStep current = GetSelectedDocumentStep();
             if (current.GetMode() == 3)
                 headerBox.Text = Localizer.GetString(-826649029);
         }

@@ -167,7 +167,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void ResetTabs(int prevIndexPanel)
     {
-        this.SwitchTab2(prevIndexPanel, 0);
+        this.SwitchDocumentTab(prevIndexPanel, 0);
         documentHistory.Clear();
         documentHistory.Push(0);
         this.backButton2.Text = "Log";
@@ -181,7 +181,7 @@ public sealed partial class MainForm : Form
     /// controls to their tab page, so the TabControl serves only as storage. Children are moved
     /// from the last index down because removing a control shrinks the collection.
     /// </summary>
-    private void SwitchTab2(int prevIndexPanel, int actIndexPanel)
+    private void SwitchDocumentTab(int prevIndexPanel, int actIndexPanel)
     {
         int index;
         Control control;
@@ -205,7 +205,7 @@ public sealed partial class MainForm : Form
         {
             this.headerBox.Text = this.mainTabs.TabPages[actIndexPanel].Tag.ToString();
         }
-        this.actionButton.Text = this.GetBackButtonText(actIndexPanel);
+        this.actionButton.Text = this.GetNextButtonText(actIndexPanel);
         for (int i = count - 1; i >= 0; i--)
         {
             control2 = this.mainTabs.TabPages[actIndexPanel].Controls[i];
@@ -222,7 +222,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private bool CanAdvance()
     {
-        WsgpTransferType n = (WsgpTransferType)GetSelectedRecord().GetMode();
+        WsgpTransferType n = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
         if (n == WsgpTransferType.Disconnect)
         {
             if (this.activeDocument.GetLabel() != null)
@@ -260,10 +260,10 @@ public sealed partial class MainForm : Form
             }
             int prevIndexPanel = this.documentHistory.Peek();
             int actIndexPanel = i;
-            this.SwitchTab2(prevIndexPanel, actIndexPanel);
+            this.SwitchDocumentTab(prevIndexPanel, actIndexPanel);
             this.documentHistory.Push(i);
             this.button32.Enabled = true;
-            ActionStep step = this.GetSelectedRecord();
+            ActionStep step = this.GetSelectedDocumentStep();
 
             // On the last page, or on a page with nothing to fill for the selected mode, forward
             // and back are hidden. Forward stays enabled only when CanAdvance is false.
@@ -295,19 +295,19 @@ public sealed partial class MainForm : Form
     }
 
     /// <summary>
-    /// HasHistory2 is false on the root page, so the root page is never popped.
+    /// HasDocumentHistory is false on the root page, so the root page is never popped.
     /// </summary>
     private void BackClick(object sender, EventArgs eventArgs)
     {
         try
         {
-            if (this.HasHistory2())
+            if (this.HasDocumentHistory())
             {
                 int peek = this.documentHistory.Pop();
                 if (this.documentHistory.Count > 0)
                 {
                     int peek2 = this.documentHistory.Peek();
-                    this.SwitchTab2(peek, peek2);
+                    this.SwitchDocumentTab(peek, peek2);
                     this.actionButton.Enabled = true;
                     if (peek2 == 0)
                     {
@@ -349,7 +349,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private bool HasHistory2()
+    private bool HasDocumentHistory()
     {
         var actIndexPanel = this.documentHistory.Peek();
         return this.documentHistory.Count > 1;
@@ -502,7 +502,7 @@ public sealed partial class MainForm : Form
                     message = "Není vyplněn login nebo heslo.";
                     return false;
                 }
-                ActionStep connectStep = this.GetSelectedRecord();
+                ActionStep connectStep = this.GetSelectedDocumentStep();
                 // In Connect mode the user must confirm before the active document's local data is
                 // cleared and reset.
                 if ((WsgpTransferType)connectStep.GetMode() == WsgpTransferType.Connect)
@@ -585,7 +585,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 2:
-                ActionStep selectStep = this.GetSelectedRecord();
+                ActionStep selectStep = this.GetSelectedDocumentStep();
                 if ((WsgpTransferType)selectStep.GetMode() == WsgpTransferType.Bind)
                 {
                     if (this.listView05.SelectedItems.Count == 0)
@@ -693,7 +693,7 @@ public sealed partial class MainForm : Form
                         return false;
                     }
 
-                    ActionStep checkStep = this.GetSelectedRecord();
+                    ActionStep checkStep = this.GetSelectedDocumentStep();
                     if ((WsgpTransferType)checkStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     {
                         this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
@@ -754,7 +754,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 12:
-                ActionStep sendStep = this.GetSelectedRecord();
+                ActionStep sendStep = this.GetSelectedDocumentStep();
                 if ((WsgpTransferType)sendStep.GetMode() == WsgpTransferType.DataProvision)
                 {
                     this.SendEntries();
@@ -772,7 +772,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 13:
-                ActionStep finalStep = this.GetSelectedRecord();
+                ActionStep finalStep = this.GetSelectedDocumentStep();
                 // The label is opened as a URL only when the document has a title that is not null
                 // or empty.
                 if ((WsgpTransferType)finalStep.GetMode() == WsgpTransferType.Disconnect && this.activeDocument.GetTitle() != null && this.activeDocument.GetTitle().Length > 0 && this.activeDocument.GetLabel() != null)
@@ -796,7 +796,7 @@ public sealed partial class MainForm : Form
     private int GetNextTab()
     {
         int peek = this.documentHistory.Peek();
-        ActionStep step = this.GetSelectedRecord();
+        ActionStep step = this.GetSelectedDocumentStep();
         return step.FindNextFilled(peek);
     }
 
@@ -804,7 +804,7 @@ public sealed partial class MainForm : Form
     /// Every page returns the default text, except page 2 in Bind mode ("Start...") and page 12 in
     /// Results mode ("Připojit...").
     /// </summary>
-    private string GetBackButtonText(int nIndexPanel)
+    private string GetNextButtonText(int nIndexPanel)
     {
         var buttonText = "Pokračovat...";
 
@@ -825,7 +825,7 @@ public sealed partial class MainForm : Form
                 buttonText = "Pokračovat...";
                 return buttonText;
             case 2:
-                var transferType = (WsgpTransferType)GetSelectedRecord().GetMode();
+                var transferType = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
                 if (transferType != WsgpTransferType.Bind)
                     return buttonText;
                 buttonText = "Start...";
@@ -850,7 +850,7 @@ public sealed partial class MainForm : Form
             case 8:
                 return buttonText;
             case 12:
-                WsgpTransferType transType3 = (WsgpTransferType)this.GetSelectedRecord().GetMode();
+                WsgpTransferType transType3 = (WsgpTransferType)this.GetSelectedDocumentStep().GetMode();
                 buttonText = "Pokračovat...";
                 if (transType3 == WsgpTransferType.Results)
                 {
@@ -864,7 +864,7 @@ public sealed partial class MainForm : Form
 
     private bool IsDetailPage()
     {
-        WsgpTransferType transferType = (WsgpTransferType)this.GetSelectedRecord().GetMode();
+        WsgpTransferType transferType = (WsgpTransferType)this.GetSelectedDocumentStep().GetMode();
         if (WsgpTransferType.Bind == transferType)
         {
             return true;

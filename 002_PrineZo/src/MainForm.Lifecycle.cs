@@ -56,15 +56,16 @@ public sealed partial class MainForm : Form
 
     /// <summary>
     /// The start, run once the form loads. Each part reports its own failure through errorHandler
-    /// and the next one still runs, so the form opens even without a database. ClearForm runs
-    /// before InitializeDocument, whose checks read the settings wizard's combos.
+    /// and the next one still runs, so the form opens even without a database.
+    /// InitializeSettingsWizard runs before InitializeCaseWizard, whose checks read the settings
+    /// wizard's combos.
     /// </summary>
     private void OnFormLoad(object sender, EventArgs e)
     {
         RunStartStep(ConnectDatabase);
-        RunStartStep(ClearForm);
-        RunStartStep(InitializeDocument);
-        RunStartStep(InitializeView);
+        RunStartStep(InitializeSettingsWizard);
+        RunStartStep(InitializeCaseWizard);
+        RunStartStep(InitializeDocumentWizard);
         RunStartStep(RefreshTitle);
     }
 

@@ -480,7 +480,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                MainForm.ActionStep step = this.GetSelectedStep2();
+                MainForm.ActionStep step = this.GetSelectedSettingsStep();
                 // Save mode 6 uses the same filter as the open dialog. Every other mode uses the
                 // other filter and title.
                 saveFileDialog.Filter = step.GetMode() != 6 ? Localizer.vx(-826613699) : Localizer.vx(-826645811);

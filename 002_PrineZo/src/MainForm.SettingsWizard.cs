@@ -202,7 +202,7 @@ public sealed partial class MainForm : Form
 	/// Resets the wizard to the action list and reloads every setting. The tab control is taken out
 	/// of the panel first, so the panel only ever hosts the controls of the current page.
 	/// </summary>
-	private void ClearForm()
+	private void InitializeSettingsWizard()
 	{
 		panel04.Controls.Remove(tabControl01);
 		// With -1 nothing is moved back into a tab page. Only page 0's controls are moved into the
@@ -384,7 +384,7 @@ public sealed partial class MainForm : Form
 	/// <summary>
 	/// Throws unless exactly one action is selected. Callers past page 0 rely on this.
 	/// </summary>
-	private MainForm.ActionStep GetSelectedStep2()
+	private MainForm.ActionStep GetSelectedSettingsStep()
 	{
 		if (this.listView03.SelectedItems.Count != 1)
 		{
@@ -453,7 +453,7 @@ public sealed partial class MainForm : Form
 					this.SwitchTabPage(num2, num);
 					this.settingsHistory.Push(num);
 					this.button08.Enabled = true;
-					MainForm.ActionStep step = this.GetSelectedStep2();
+					MainForm.ActionStep step = this.GetSelectedSettingsStep();
 					// On the final page, or when the action has no later pages, navigation is
 					// disabled and hidden, and the cancel button takes the finish text.
 					if (num == this.tabControl01.TabCount - 1 || step.CountFilled(num) == 0)
@@ -468,7 +468,7 @@ public sealed partial class MainForm : Form
 					{
 						this.button07.Visible = true;
 					}
-					this.OnStepChanged2(num);
+					this.OnSettingsStepChanged(num);
 					return;
 				}
 			}
@@ -577,7 +577,7 @@ public sealed partial class MainForm : Form
 			}
 			this.button07.Visible = true;
 			this.button08.Enabled = true;
-			MainForm.ActionStep step = this.GetSelectedStep2();
+			MainForm.ActionStep step = this.GetSelectedSettingsStep();
 			if (step.GetMode() != 3)
 			{
 				break;
@@ -809,7 +809,7 @@ public sealed partial class MainForm : Form
 					text = Localizer.vx(-826644651);
 					return false;
 				}
-				MainForm.ActionStep step = this.GetSelectedStep2();
+				MainForm.ActionStep step = this.GetSelectedSettingsStep();
 				ConfigBundle record = this.BuildRecordFromForm();
 				XmlDocument xmlDocument = new XmlDocument();
 				// With no resolver, loading does not fetch external entities or DTDs.
@@ -860,7 +860,7 @@ public sealed partial class MainForm : Form
 		// The next page is the first nonnegative entry after the current one in the action's page
 		// array. Mode 5 then skips pages depending on the chosen options.
 		int num = this.settingsHistory.Peek();
-		MainForm.ActionStep step = this.GetSelectedStep2();
+		MainForm.ActionStep step = this.GetSelectedSettingsStep();
 		int num2 = step.FindNextFilled(num);
 
 		if (step.GetMode() == 5)
@@ -908,7 +908,7 @@ public sealed partial class MainForm : Form
 				break;
 			case 4:
 			{
-				MainForm.ActionStep step = this.GetSelectedStep2();
+				MainForm.ActionStep step = this.GetSelectedSettingsStep();
 				this.textBox19.Text = ((step.GetMode() == 6) ? Localizer.vx(-826609557) : Localizer.vx(-826644955));
 				this.button06.Text = Messages.ResourceString24();
 				break;
@@ -935,7 +935,7 @@ public sealed partial class MainForm : Form
 		this.button08.Enabled = false;
 	}
 
-	private void OnStepChanged2(int num)
+	private void OnSettingsStepChanged(int num)
 	{
 		switch (num)
 		{

@@ -633,12 +633,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		this.Enabled = !busy;
 	}
 	/// <summary>
-	/// Sets up the form for a document, in a fixed order. The second tab control is taken off its
+	/// Sets up the case wizard, in a fixed order. The second tab control is taken off its
 	/// panel and the first tab is shown. The record cursor is opened and loaded before the step
 	/// list is built, because the step colours depend on whether the cursor is loaded. The combo
 	/// and list fillers run after that, and the text boxes are filled from the session at the end.
 	/// </summary>
-	private void InitializeDocument ()
+	private void InitializeCaseWizard ()
 	{
 		panel06.Controls.Remove (mainTabs2);
 		// -1 is passed as the previous tab, meaning no tab was shown before. Tab 0 is then pushed
