@@ -463,7 +463,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
     }
 
-    private void LookupParcel()
+    private void LookupProceeding()
     {
         try
         {
@@ -778,7 +778,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         return new System.ServiceModel.Channels.CustomBinding(elements);
     }
 
-    private void ShowPreviewPage()
+    private void ShowLogPage()
     {
 
         // The page is shown only when the file from errorHandler exists, so the browser is never
@@ -797,7 +797,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             // The data service is disposed before the base OnClosed so it is released even if
             // closing handlers throw.
-            DisposeCodeLookup();
+            DisposeDataService();
 
             base.OnClosed(e);
         }
@@ -811,7 +811,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
     }
 
-    private void DisposeCodeLookup()
+    private void DisposeDataService()
     {
 
         try

@@ -462,7 +462,7 @@ public sealed partial class MainForm : Form
                 if (lookupStep.GetMode() == 2)
                 {
                     outputText.Clear();
-                    LookupParcel();
+                    LookupProceeding();
                 }
                 break;
             case 9:
@@ -501,7 +501,7 @@ public sealed partial class MainForm : Form
     private void PopulateLanguages()
     {
         comboBox32.Items.Clear();
-        foreach (RankedItem record in RecordFileReader.ReadRecords(GetLogDirectory()))
+        foreach (RankedItem record in RecordFileReader.ReadRecords(GetDeployInfoPath()))
             comboBox32.Items.Add(new LanguageOption(record.GetTitle(), record.GetRank()));
         // FindStringExact returns -1 when the session text is not in the list, which leaves
         // nothing selected and makes step 1 fail validation.
@@ -826,7 +826,7 @@ public sealed partial class MainForm : Form
     }
     #endregion
 
-    private void RunOperation(object sender, EventArgs e)
+    private void OnPrintSummaryClick(object sender, EventArgs e)
     {
         try
         {

@@ -904,7 +904,7 @@ public sealed partial class MainForm
 		this.button54.Text = "Tisk...";
 		this.button54.Name = "button54";
 		this.button54.TabIndex = 1;
-		this.button54.Click += new System.EventHandler(this.RunOperation);
+		this.button54.Click += new System.EventHandler(this.OnPrintSummaryClick);
 		// 
 		// tabPage48
 		// 
@@ -2346,7 +2346,7 @@ public sealed partial class MainForm
 		this.button27.Text = "Vymazat";
 		this.button27.Name = "button27";
 		this.button27.TabIndex = 1;
-		this.button27.Click += new System.EventHandler(this.ClearLinks);
+		this.button27.Click += new System.EventHandler(this.ClearCoordinates);
 		// 
 		// tabPage29
 		// 

@@ -109,7 +109,7 @@ using System.Windows.Forms;
         /// <summary>
         /// The check always covers the same two fields; its message goes to the given box.
         /// </summary>
-        private bool ValidateInputs(TextBox textBox)
+        private bool ValidateLogin(TextBox textBox)
         {
             bool valid = this.HasRequiredInputs();
 

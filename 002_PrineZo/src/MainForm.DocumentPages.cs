@@ -606,7 +606,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void ClearLinks(object sender, EventArgs e)
+    private void ClearCoordinates(object sender, EventArgs e)
     {
         try
         {

@@ -20,9 +20,8 @@ public sealed partial class MainForm : Form
         return Path.Combine(GetBaseDirectory(), "Deployment");
     }
 
-    private string GetLogDirectory()
+    private string GetDeployInfoPath()
     {
-        // Despite the name, this returns the deployment info file path, not a folder.
         return Path.Combine(GetDataDirectory(), "DeployInfo.xml");
     }
 
@@ -103,8 +102,8 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // Runs before Close so the lookup is released even if closing is cancelled or throws.
-            DisposeCodeLookup();
+            // Runs before Close so the data service is released even if closing is cancelled or throws.
+            DisposeDataService();
             Close();
         }
         catch (AppException appEx)
@@ -147,7 +146,7 @@ public sealed partial class MainForm : Form
                 default:
                     break;
                 case 3:
-                    ShowPreviewPage();
+                    ShowLogPage();
                     break;
             }
         }

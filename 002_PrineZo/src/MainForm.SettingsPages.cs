@@ -53,7 +53,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // The delegate is created once and cached in the field, so repeated password
                 // changes assign the same callback instance.
                 if (remoteCertCallback04 == null)
-                    remoteCertCallback04 = new RemoteCertificateValidationCallback(AcceptAllCertificatesFourth);
+                    remoteCertCallback04 = new RemoteCertificateValidationCallback(AcceptValidCertificatesFourth);
                 RemoteCertificateValidationCallback callback = remoteCertCallback04;
                 // This sets a process-wide static on ServicePointManager. It affects every later
                 // HTTPS request in the application, not only this client.
@@ -535,17 +535,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// <summary>
     /// Same rule as the other three callbacks: true only when there are no SSL policy errors.
     /// </summary>
-    private static bool AcceptAllCertificatesFirst(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesFirst(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
     {
         return A_3 == SslPolicyErrors.None;
     }
 
-    private static bool AcceptAllCertificatesSecond(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesSecond(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
     {
         return A_3 == SslPolicyErrors.None;
     }
 
-    private static bool AcceptAllCertificatesThird(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesThird(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
     {
         return A_3 == SslPolicyErrors.None;
     }
@@ -554,7 +554,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// Accepts the server certificate only when SslPolicyErrors reports no problems at all. Any
     /// name mismatch, untrusted chain or missing certificate makes the handshake fail.
     /// </summary>
-    private static bool AcceptAllCertificatesFourth(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesFourth(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
     {
         return A_3 == SslPolicyErrors.None;
     }

@@ -672,7 +672,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// hidden first and shown again only on failure, so an old message does not stay up after the
 	/// input is corrected.
 	/// </summary>
-	private bool ValidateInput ()
+	private bool ValidateDefaultCertificatePath ()
 	{
 		bool isValid = !string.IsNullOrEmpty (defaultSourceBox.Text);
 		textBox93.Visible = false;
@@ -688,7 +688,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// incomplete one. This uses the same shared message box as the other checks, so only the
 	/// latest failure is shown.
 	/// </summary>
-	private bool ValidateSelection ()
+	private bool ValidatePartyBundle ()
 	{
 		ConfigBundle bundle = BuildRecordFromForm ();
 		bool isValid = bundle != null && bundle.IsComplete ( );
@@ -706,11 +706,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ValidateForm ()
 	{
-		if (! ValidateInputs (textBox93))
+		if (! ValidateLogin (textBox93))
 			return;
-		if (! ValidateInput ())
+		if (! ValidateDefaultCertificatePath ())
 			return;
-		ValidateSelection ();
+		ValidatePartyBundle ();
 	}
 
 
