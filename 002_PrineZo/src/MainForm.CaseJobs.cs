@@ -17,11 +17,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             // Splitting on '\n' alone leaves the '\r' of each Windows line break at the end of
             // every piece, which the loop below trims.
-            itemLabels = outputBox.SelectedText.Split(lineSeparators);
+            summaryPrintLines = outputBox.SelectedText.Split(lineSeparators);
         }
         else
         {
-            itemLabels = outputBox.Text.Split(lineSeparators);
+            summaryPrintLines = outputBox.Text.Split(lineSeparators);
         }
 
         int lineIndex = 0;
@@ -31,9 +31,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         trimChars = carriageReturn;
         // Writing back into the array being enumerated is allowed here because only elements are
         // replaced, not the array itself; lineIndex follows the foreach position.
-        foreach (System.String line in itemLabels)
+        foreach (System.String line in summaryPrintLines)
         {
-            itemLabels[lineIndex++] = line.TrimEnd(trimChars);
+            summaryPrintLines[lineIndex++] = line.TrimEnd(trimChars);
         }
 
     }
@@ -51,30 +51,30 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         System.Drawing.Rectangle topBounds = e.MarginBounds;
         top = topBounds.Top;
 
-        // pageCount persists across PrintPage calls, so each page resumes at the first line not
+        // summaryPrintIndex persists across PrintPage calls, so each page resumes at the first line not
         // yet drawn; it is reset to 0 only after the last line so a later print job starts from
         // the top.
-        while (pageCount < itemLabels.Length)
+        while (summaryPrintIndex < summaryPrintLines.Length)
         {
-            graphics.DrawString(itemLabels[pageCount++], outputBox.Font, brush, left, top);
+            graphics.DrawString(summaryPrintLines[summaryPrintIndex++], outputBox.Font, brush, left, top);
             top += 15;
 
             // Lines are drawn at a fixed 15-unit step, so a margin height of 900 fits 60 lines per
             // page; the check runs after drawing, so the last line on a page may start just above
             // the bottom margin.
-            if (top >= e.MarginBounds.Bottom && pageCount < itemLabels.Length)
+            if (top >= e.MarginBounds.Bottom && summaryPrintIndex < summaryPrintLines.Length)
             {
                 // Returning with HasMorePages set makes the print system call this handler again
-                // for the next page, continuing from pageCount.
+                // for the next page, continuing from summaryPrintIndex.
                 brush.Dispose();
                 e.HasMorePages = true;
                 return;
             }
         }
-        // Reached only when every line is drawn, including when itemLabels is empty, which still
+        // Reached only when every line is drawn, including when summaryPrintLines is empty, which still
         // prints one blank page.
         brush.Dispose();
-        pageCount = 0;
+        summaryPrintIndex = 0;
         e.HasMorePages = false;
     }
 
@@ -319,9 +319,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             writer.SetRequestUser(GetUserName());
             writer.SetRequestKey(GetPassword());
             writer.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
-            // The writer gets the same clientId proxy value that ApplyProxy uses for the search
+            // The writer gets the same proxyUrl value that ApplyProxy uses for the search
             // client.
-            writer.ParseProxy(clientId);
+            writer.ParseProxy(proxyUrl);
 
             writer.SetTitle(courtBox.Text);
             // The selected item is assumed to be a LanguageOption; any other selection makes the
@@ -622,14 +622,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         System.Drawing.Rectangle topBounds = e.MarginBounds;
         top = topBounds.Top;
 
-        // Same paging scheme as PrintOutputPage but over itemNames and pageIndex, which are
+        // Same paging scheme as PrintOutputPage but over previewPrintLines and previewPrintIndex, which are
         // separate fields so the two documents can page independently.
-        while (pageIndex < itemNames.Length)
+        while (previewPrintIndex < previewPrintLines.Length)
         {
-            graphics.DrawString(itemNames[pageIndex++], outputText.Font, brush, left, top);
+            graphics.DrawString(previewPrintLines[previewPrintIndex++], outputText.Font, brush, left, top);
             top += 15;
 
-            if (top >= e.MarginBounds.Bottom && pageIndex < itemNames.Length)
+            if (top >= e.MarginBounds.Bottom && previewPrintIndex < previewPrintLines.Length)
             {
                 brush.Dispose();
                 e.HasMorePages = true;
@@ -639,12 +639,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         // Reset only after the final line so the next preview print job starts from the first line
         // again.
         brush.Dispose();
-        pageIndex = 0;
+        previewPrintIndex = 0;
         e.HasMorePages = false;
     }
 
     /// <summary>
-    /// BeginPrint handler for the preview document; it fills itemNames from outputText, not
+    /// BeginPrint handler for the preview document; it fills previewPrintLines from outputText, not
     /// outputBox, and trims the '\r' left by splitting on '\n'.
     /// </summary>
     private void PrepareOutputPreviewLines(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -657,11 +657,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
         if (previewPrintDialog.PrinterSettings.PrintRange == System.Drawing.Printing.PrintRange.Selection)
         {
-            itemNames = outputText.SelectedText.Split(lineSeparators);
+            previewPrintLines = outputText.SelectedText.Split(lineSeparators);
         }
         else
         {
-            itemNames = outputText.Text.Split(lineSeparators);
+            previewPrintLines = outputText.Text.Split(lineSeparators);
         }
 
         int lineIndex = 0;
@@ -669,9 +669,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         char[] carriageReturn = new char[1];
         carriageReturn[0] = '\r';
         trimChars = carriageReturn;
-        foreach (System.String line in itemNames)
+        foreach (System.String line in previewPrintLines)
         {
-            itemNames[lineIndex++] = line.TrimEnd(trimChars);
+            previewPrintLines[lineIndex++] = line.TrimEnd(trimChars);
         }
     }
 
@@ -735,7 +735,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     {
         // With no proxy configured the binding is returned untouched and the default system proxy
         // settings stay in force.
-        if ((clientId == null) || (clientId.Length == 0))
+        if ((proxyUrl == null) || (proxyUrl.Length == 0))
         {
             return binding;
         }
@@ -746,16 +746,16 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
         string proxyAddress;
 
-        // The comparison lowercases clientId, so a prefix in any case is found; when it is absent
+        // The comparison lowercases proxyUrl, so a prefix in any case is found; when it is absent
         // the prefix is prepended to form the proxy URI.
-        int prefixIndex = clientId.ToLower().IndexOf(Localizer.vx(-826628645));
+        int prefixIndex = proxyUrl.ToLower().IndexOf(Localizer.vx(-826628645));
         if (prefixIndex < 0)
         {
-            proxyAddress = string.Format(Localizer.vx(-826634973), Localizer.vx(-826628645), clientId);
+            proxyAddress = string.Format(Localizer.vx(-826634973), Localizer.vx(-826628645), proxyUrl);
         }
         else
         {
-            proxyAddress = clientId;
+            proxyAddress = proxyUrl;
         }
 
 

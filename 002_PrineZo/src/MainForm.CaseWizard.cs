@@ -387,7 +387,7 @@ public sealed partial class MainForm : Form
                         EntryReader reader = new EntryReader();
                         reader.SetRequestUser(GetUserName());
                         reader.SetRequestKey(GetPassword());
-                        reader.ParseProxy(clientId);
+                        reader.ParseProxy(proxyUrl);
                         reader.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                         ValidationResult result = reader.Send();
                         ShowResultStatus(statusLabel, result);

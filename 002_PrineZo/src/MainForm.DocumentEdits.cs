@@ -44,7 +44,7 @@ public sealed partial class MainForm : Form
         TimingRecord request = new TimingRecord();
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
-        request.ParseProxy(this.clientId);
+        request.ParseProxy(this.proxyUrl);
         request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
         request.SetName(this.activeDocument.GetToken().GetFirst());
         request.SetStartHour(area.GetItem().GetRank());
@@ -99,7 +99,7 @@ public sealed partial class MainForm : Form
         PropertySearchRequest request = new PropertySearchRequest();
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
-        request.ParseProxy(this.clientId);
+        request.ParseProxy(this.proxyUrl);
         request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
         request.SetName(this.activeDocument.GetToken().GetFirst());
         request.SetRank(area.GetItem().GetRank());
@@ -170,7 +170,7 @@ public sealed partial class MainForm : Form
           LinkedEntry request = new LinkedEntry();
           request.SetRequestUser(this.GetUserName());
           request.SetRequestKey(this.GetPassword());
-          request.ParseProxy(this.clientId);
+          request.ParseProxy(this.proxyUrl);
           request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
           request.SetKey(this.activeDocument.GetToken().GetFirst());
           request.SetEntry(measure);
@@ -204,7 +204,7 @@ public sealed partial class MainForm : Form
           ProfileSetting request = new ProfileSetting();
           request.SetRequestUser(this.GetUserName());
           request.SetRequestKey(this.GetPassword());
-          request.ParseProxy(this.clientId);
+          request.ParseProxy(this.proxyUrl);
           request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
           request.SetName(this.activeDocument.GetToken().GetFirst());
           request.SetStats(measure);
@@ -282,7 +282,7 @@ public sealed partial class MainForm : Form
       EntryListRequest request = new EntryListRequest();
       request.SetRequestUser(this.GetUserName());
       request.SetRequestKey(this.GetPassword());
-      request.ParseProxy(this.clientId);
+      request.ParseProxy(this.proxyUrl);
       request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
       request.SetName(this.activeDocument.GetToken().GetFirst());
       request.SetRank(source.GetRank());
@@ -347,7 +347,7 @@ public sealed partial class MainForm : Form
         TaggedCount request = new TaggedCount();
         request.SetRequestUser(this.GetUserName());
         request.SetRequestKey(this.GetPassword());
-        request.ParseProxy(this.clientId);
+        request.ParseProxy(this.proxyUrl);
         request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
         request.SetLabel(this.activeDocument.GetToken().GetFirst());
         request.SetFirstValue(pair.GetFirst());
@@ -413,21 +413,21 @@ public sealed partial class MainForm : Form
   {
     // Tisk.
     int left, top, index; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.detailRichTextBox.ForeColor);
-    while (this.pageTotal < this.pageKeys.Length)
+    while (this.detailPrintIndex < this.detailPrintLines.Length)
     {
-      // pageTotal is advanced before drawing so the counter survives across PrintPage calls; each
+      // detailPrintIndex is advanced before drawing so the counter survives across PrintPage calls; each
       // call continues from the line after the last one drawn on the previous page.
-      Graphics graphics = e.Graphics; String[] lines = this.pageKeys; index = this.pageTotal; this.pageTotal++; graphics.DrawString(lines[index], this.detailRichTextBox.Font, brush, left, top);
+      Graphics graphics = e.Graphics; String[] lines = this.detailPrintLines; index = this.detailPrintIndex; this.detailPrintIndex++; graphics.DrawString(lines[index], this.detailRichTextBox.Font, brush, left, top);
       top += 15;
       // Lines are 15 units apart regardless of the font; once the next line would start at or
       // below the bottom margin, the page ends and, while lines remain, HasMorePages asks for
       // another PrintPage call.
-      if (top >= e.MarginBounds.Bottom && this.pageTotal < this.pageKeys.Length) { brush.Dispose(); e.HasMorePages = true; return; }
+      if (top >= e.MarginBounds.Bottom && this.detailPrintIndex < this.detailPrintLines.Length) { brush.Dispose(); e.HasMorePages = true; return; }
     }
     // Reset to 0 after the last line so the next print job of this document starts from the first
-    // line again; without it a second print would find pageTotal at the end and print an empty
+    // line again; without it a second print would find detailPrintIndex at the end and print an empty
     // page.
-    brush.Dispose(); this.pageTotal = 0; e.HasMorePages = false;
+    brush.Dispose(); this.detailPrintIndex = 0; e.HasMorePages = false;
   }
 
   // Tisk dávky stat.
@@ -438,15 +438,15 @@ public sealed partial class MainForm : Form
     // With a selection range only the selected text is printed; any other range prints the whole
     // text.
     if (this.printDialog01.PrinterSettings.PrintRange == PrintRange.Selection)
-      this.pageKeys = this.detailRichTextBox.SelectedText.Split(newLine);
+      this.detailPrintLines = this.detailRichTextBox.SelectedText.Split(newLine);
     else
-      this.pageKeys = this.detailRichTextBox.Text.Split(newLine);
+      this.detailPrintLines = this.detailRichTextBox.Text.Split(newLine);
     // Text is split on '\n' only, so a trailing '\r' from CRLF line ends is trimmed from each line
     // in place, e.g. "abc\r" becomes "abc".
     Int32 position = 0;
     var carriageReturn = new Char[] { '\r' };
-    foreach (String line in this.pageKeys)
-      this.pageKeys[position++] = line.TrimEnd(carriageReturn);
+    foreach (String line in this.detailPrintLines)
+      this.detailPrintLines[position++] = line.TrimEnd(carriageReturn);
   }
 
   // Tisk dávky stat.
@@ -461,17 +461,17 @@ public sealed partial class MainForm : Form
   {
     // Tisk.
     int left, top, index; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.outputRichTextBox.ForeColor);
-    while (this.pageOffset < this.pageNames.Length)
+    while (this.exportPrintIndex < this.exportPrintLines.Length)
     {
-      // pageOffset keeps its value between PrintPage calls, so each page continues where the
+      // exportPrintIndex keeps its value between PrintPage calls, so each page continues where the
       // previous one stopped.
-      Graphics graphics = e.Graphics; String[] lines = this.pageNames; index = this.pageOffset; this.pageOffset++; graphics.DrawString(lines[index], this.outputRichTextBox.Font, brush, left, top);
+      Graphics graphics = e.Graphics; String[] lines = this.exportPrintLines; index = this.exportPrintIndex; this.exportPrintIndex++; graphics.DrawString(lines[index], this.outputRichTextBox.Font, brush, left, top);
       top += 15;
-      if (top >= e.MarginBounds.Bottom && this.pageOffset < this.pageNames.Length) { brush.Dispose(); e.HasMorePages = true; return; }
+      if (top >= e.MarginBounds.Bottom && this.exportPrintIndex < this.exportPrintLines.Length) { brush.Dispose(); e.HasMorePages = true; return; }
     }
     // Reset to 0 after the last line so the next print of the results starts from the first line
     // again.
-    brush.Dispose(); this.pageOffset = 0; e.HasMorePages = false;
+    brush.Dispose(); this.exportPrintIndex = 0; e.HasMorePages = false;
   }
 
   // Tisk mapování PSČ.
@@ -482,14 +482,14 @@ public sealed partial class MainForm : Form
     // With a selection range only the selected text is printed; any other range prints the whole
     // text.
     if (this.printDialog02.PrinterSettings.PrintRange == PrintRange.Selection)
-      this.pageNames = this.outputRichTextBox.SelectedText.Split(newLine);
+      this.exportPrintLines = this.outputRichTextBox.SelectedText.Split(newLine);
     else
-      this.pageNames = this.outputRichTextBox.Text.Split(newLine);
+      this.exportPrintLines = this.outputRichTextBox.Text.Split(newLine);
     // The '\r' of CRLF line ends is trimmed from each line in place.
     Int32 position = 0;
     var carriageReturn = new Char[] { '\r' };
-    foreach (String line in this.pageNames)
-      this.pageNames[position++] = line.TrimEnd(carriageReturn);
+    foreach (String line in this.exportPrintLines)
+      this.exportPrintLines[position++] = line.TrimEnd(carriageReturn);
   }
 
   // Tisk mapování PSČ.

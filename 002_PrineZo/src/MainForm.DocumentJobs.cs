@@ -215,7 +215,7 @@ using System.Windows.Forms;
                 request = new ItemWithFlag();
                 request.SetRequestUser(this.GetUserName());
                 request.SetRequestKey(this.GetPassword());
-                request.ParseProxy(this.clientId);
+                request.ParseProxy(this.proxyUrl);
                 request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 request.SetLabel(itemLabel);
                 request.SetIsActive(true);
@@ -292,7 +292,7 @@ using System.Windows.Forms;
                 ScanReport report = new ScanReport();
                 report.SetRequestUser(this.GetUserName());
                 report.SetRequestKey(this.GetPassword());
-                report.ParseProxy(this.clientId);
+                report.ParseProxy(this.proxyUrl);
                 report.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 report.SetTitle(this.filterBox.Text);
 
@@ -325,7 +325,7 @@ using System.Windows.Forms;
                     ItemWithFlag request = new ItemWithFlag();
                     request.SetRequestUser(this.GetUserName());
                     request.SetRequestKey(this.GetPassword());
-                    request.ParseProxy(this.clientId);
+                    request.ParseProxy(this.proxyUrl);
                     request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                     // The label comes from the first element of the report's result token; this
                     // runs only after the report was accepted.
@@ -389,7 +389,7 @@ using System.Windows.Forms;
                 IdGroup group = new IdGroup();
                 group.SetRequestUser(this.GetUserName());
                 group.SetRequestKey(this.GetPassword());
-                group.ParseProxy(this.clientId);
+                group.ParseProxy(this.proxyUrl);
                 group.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 // This requires an active document; with none loaded this throws and is handled by
                 // the catch blocks.
@@ -472,7 +472,7 @@ using System.Windows.Forms;
                 ProjectInfo project = new ProjectInfo();
                 project.SetRequestUser(this.GetUserName());
                 project.SetRequestKey(this.GetPassword());
-                project.ParseProxy(this.clientId);
+                project.ParseProxy(this.proxyUrl);
                 project.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 project.SetTitle(this.activeDocument.GetToken().GetFirst());
                 // The title, version and all nine flags are taken straight from the form's
@@ -622,7 +622,7 @@ using System.Windows.Forms;
                 ReportNote note = new ReportNote();
                 note.SetRequestUser(this.GetUserName());
                 note.SetRequestKey(this.GetPassword());
-                note.ParseProxy(this.clientId);
+                note.ParseProxy(this.proxyUrl);
                 note.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 // The note is built from the document's title, and the document's label is cleared
                 // before sending so an older label does not survive a failed send.

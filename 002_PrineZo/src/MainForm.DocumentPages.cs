@@ -42,7 +42,7 @@ public sealed partial class MainForm : Form
                     ReadRequest request = new ReadRequest();
                     request.SetRequestUser(GetUserName());
                     request.SetRequestKey(GetPassword());
-                    request.ParseProxy(clientId);
+                    request.ParseProxy(proxyUrl);
                     request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                     ValidationResult result = request.Send();
                     ShowResultStatus(statusLabel, result);
@@ -635,7 +635,7 @@ public sealed partial class MainForm : Form
             CodeEntry entry = new CodeEntry();
             entry.SetRequestUser(GetUserName());
             entry.SetRequestKey(GetPassword());
-            entry.ParseProxy(clientId);
+            entry.ParseProxy(proxyUrl);
             entry.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
             entry.SetCode(activeDocument.GetToken().GetFirst());
             // The level sent is the rank of the chosen page source.
@@ -693,7 +693,7 @@ public sealed partial class MainForm : Form
                 ItemWithCounts request = new ItemWithCounts();
                 request.SetRequestUser(GetUserName());
                 request.SetRequestKey(GetPassword());
-                request.ParseProxy(clientId);
+                request.ParseProxy(proxyUrl);
                 request.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                 request.SetName(activeDocument.GetToken().GetFirst());
                 request.SetCount(range.GetStart());

@@ -34,7 +34,7 @@ public sealed partial class MainForm : Form
 
             wSGPAdmClient.SetRequestUser( GetUserName() );
             wSGPAdmClient.SetRequestKey( GetPassword() );
-            wSGPAdmClient.ParseProxy( this.clientId );
+            wSGPAdmClient.ParseProxy( this.proxyUrl );
             wSGPAdmClient.SetEndpointUrl( SettingsStore.GetDefaultHeaderText() );
             wSGPAdmClient.SetLabel( requestId );
             wSGPAdmClient.SetIsActive( true );
@@ -547,7 +547,7 @@ public sealed partial class MainForm : Form
                     ReportBuilder reportBuilder = new ReportBuilder();
                     reportBuilder.SetRequestUser(GetUserName());
                     reportBuilder.SetRequestKey(GetPassword());
-                    reportBuilder.ParseProxy(this.clientId);
+                    reportBuilder.ParseProxy(this.proxyUrl);
                     reportBuilder.SetEndpointUrl(SettingsStore.GetDefaultHeaderText());
                     reportBuilder.qq(this.primaryTextBox.Text);
                     reportBuilder.qs(this.commentBox.Text);

@@ -15,13 +15,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 {
 	private BlockCursor cadastreReport;
 	private System.Collections.Generic.Stack<int> stepHistory = new System.Collections.Generic.Stack<int>();
-	private int pageIndex;
-	private int pageTotal;
-	private string[] itemNames;
-	private int pageCount;
-	private string[] pageKeys;
-	private int pageOffset;
-	private string[] itemLabels;
+	private int previewPrintIndex;
+	private int detailPrintIndex;
+	private string[] previewPrintLines;
+	private int summaryPrintIndex;
+	private string[] detailPrintLines;
+	private int exportPrintIndex;
+	private string[] summaryPrintLines;
 	private ConfigBundle currentDetail;
 	private string[] itemKeys;
 	private OdbcDatabase dataService;
@@ -29,9 +29,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private EntryCollection categoryCatalog = new EntryCollection();
 	private CodeCatalog entryCatalog = new CodeCatalog();
 	private ErrorHandler errorHandler = new ErrorHandler();
-	private string[] pageNames;
+	private string[] exportPrintLines;
 	private RecordState session = new RecordState();
-	private string clientId;
+	private string proxyUrl;
 	private PageCursor activeDocument = new PageCursor();
 	private System.Collections.Generic.Stack<int> documentHistory = new System.Collections.Generic.Stack<int>();
 	private GroupList cache = new GroupList();
