@@ -278,13 +278,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         outputBox.AppendText(string.Format(Localizer.vx(-826611798), System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611823), System.Environment.NewLine));
 
-        outputBox.AppendText(string.Format(Localizer.vx(-826611720), caseNumberBox.Text, System.Environment.NewLine));
+        outputBox.AppendText(string.Format(Localizer.vx(-826611720), sourceFileBox.Text, System.Environment.NewLine));
 
         outputBox.AppendText(string.Format(Localizer.vx(-826632910), System.Environment.NewLine));
 
         outputBox.AppendText(string.Format(Localizer.vx(-826611757), System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611950), System.Environment.NewLine));
-        outputBox.AppendText(string.Format(Localizer.vx(-826611720), fileNumberBox.Text, System.Environment.NewLine));
+        outputBox.AppendText(string.Format(Localizer.vx(-826611720), targetFileBox.Text, System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611851), purposeBox.Text, System.Environment.NewLine));
         // The cast yields null when nothing or a non-ActionItem is selected, and the next line
         // calls a method on it.
@@ -356,8 +356,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
             }
 
-            writer.SetPrimaryFile(caseNumberBox.Text);
-            writer.SetSecondaryFile(fileNumberBox.Text);
+            writer.SetPrimaryFile(sourceFileBox.Text);
+            writer.SetSecondaryFile(targetFileBox.Text);
             writer.SetComment(purposeBox.Text);
 
             ActionItem selectedAction = actionCombo.SelectedItem as ActionItem;
@@ -365,14 +365,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             writer.SetRevision(selectedAction.GetSourceCount());
             writer.SetTertiaryFile(configFileBox.Text);
 
-            writer.SetCertificatePath(remarkBox.Text);
-            writer.SetCertificatePassword(descriptionBox2.Text);
+            writer.SetCertificatePath(certificatePathBox.Text);
+            writer.SetCertificatePassword(certificatePasswordBox.Text);
 
 
             // Send is the single network call; everything before it only fills the writer.
             ValidationResult result = writer.Send();
 
-            ShowResultStatus(label145, result);
+            ShowResultStatus(caseStatusLabel, result);
 
             // Warning and Informace results count as accepted, so the case is stored locally for
             // them as well as for Ok.
@@ -785,9 +785,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         // pointed at a missing file.
         if (System.IO.File.Exists(errorHandler.io()))
         {
-            previewBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.io()));
-            previewBrowser.Navigate(Localizer.vx(-826613640));
-            previewBrowser.Refresh(); //refresh - musi se znovu natahnout ze souboru na disku
+            logBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.io()));
+            logBrowser.Navigate(Localizer.vx(-826613640));
+            logBrowser.Refresh(); //refresh - musi se znovu natahnout ze souboru na disku
         }
     }
 

@@ -286,12 +286,12 @@ public sealed partial class MainForm : Form
                 }
                 break;
             case 6:
-                if (caseNumberBox.Text.Length == 0)
+                if (sourceFileBox.Text.Length == 0)
                 {
                     message = Localizer.vx(-826616880);
                     return false;
                 }
-                if (fileNumberBox.Text.Length == 0)
+                if (targetFileBox.Text.Length == 0)
                 {
                     message = Localizer.vx(-826617069);
                     return false;
@@ -303,12 +303,12 @@ public sealed partial class MainForm : Form
                 }
                 // Existence is checked only after all three boxes are non-empty, so an empty box
                 // is reported with its own message first.
-                if (!File.Exists(caseNumberBox.Text))
+                if (!File.Exists(sourceFileBox.Text))
                 {
                     message = Localizer.vx(-826617219);
                     return false;
                 }
-                if (!File.Exists(fileNumberBox.Text))
+                if (!File.Exists(targetFileBox.Text))
                 {
                     message = Localizer.vx(-826610302);
                     return false;
@@ -320,7 +320,7 @@ public sealed partial class MainForm : Form
                 }
                 break;
             case 7:
-                if (string.IsNullOrEmpty(descriptionBox2.Text))
+                if (string.IsNullOrEmpty(certificatePasswordBox.Text))
                 {
                     message = Localizer.vx(-826610444);
                     return false;
@@ -346,9 +346,9 @@ public sealed partial class MainForm : Form
         int next = step.FindNextFilled(current);
         if (step.GetMode() == 1)
         {
-            // In mode 1, step 7 is skipped when its description is already filled, because that
+            // In mode 1, step 7 is skipped when its certificate password is already filled, as that
             // box is the only thing step 7 checks.
-            if (next == 7 && !string.IsNullOrEmpty(descriptionBox2.Text))
+            if (next == 7 && !string.IsNullOrEmpty(certificatePasswordBox.Text))
                 next = step.FindNextFilled(next);
         }
         return next;
@@ -454,8 +454,8 @@ public sealed partial class MainForm : Form
             case 6:
                 // These boxes are refilled from the defaults each time the tab is shown, which
                 // replaces any earlier edits.
-                remarkBox.Text = defaultSourceBox.Text;
-                descriptionBox2.Text = defaultTargetNameBox.Text;
+                certificatePathBox.Text = defaultSourceBox.Text;
+                certificatePasswordBox.Text = defaultTargetNameBox.Text;
                 break;
             case 8:
                 ActionStep lookupStep = GetSelectedStep();
@@ -768,7 +768,7 @@ public sealed partial class MainForm : Form
                 dialog.Filter = Localizer.vx(-826611612);
                 dialog.FilterIndex = 1;
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    caseNumberBox.Text = dialog.FileName;
+                    sourceFileBox.Text = dialog.FileName;
             }
         }
         catch (AppException ex)
@@ -790,7 +790,7 @@ public sealed partial class MainForm : Form
                 dialog.Filter = Localizer.vx(-826611625);
                 dialog.FilterIndex = 1;
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    fileNumberBox.Text = dialog.FileName;
+                    targetFileBox.Text = dialog.FileName;
             }
         }
         catch (AppException ex)

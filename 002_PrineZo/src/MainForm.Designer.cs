@@ -22,20 +22,20 @@ public sealed partial class MainForm
 		this.tabPage10 = new System.Windows.Forms.TabPage();
 		this.tabPage17 = new System.Windows.Forms.TabPage();
 		this.tabPage09 = new System.Windows.Forms.TabPage();
-		this.previewBrowser = new System.Windows.Forms.WebBrowser();
+		this.logBrowser = new System.Windows.Forms.WebBrowser();
 		this.panel06 = new System.Windows.Forms.Panel();
 		this.panel07 = new System.Windows.Forms.Panel();
 		this.descriptionBox = new System.Windows.Forms.TextBox();
 		this.button11 = new System.Windows.Forms.Button();
 		this.button09 = new System.Windows.Forms.Button();
 		this.backButton = new System.Windows.Forms.Button();
-		this.label145 = new System.Windows.Forms.Label();
-		this.label166 = new System.Windows.Forms.Label();
+		this.caseStatusLabel = new System.Windows.Forms.Label();
+		this.caseProgressLabel = new System.Windows.Forms.Label();
 		this.checkProgress = new System.Windows.Forms.ProgressBar();
 		this.mainTabs2 = new System.Windows.Forms.TabControl();
 		this.tabPage42 = new System.Windows.Forms.TabPage();
 		this.listView14 = new System.Windows.Forms.ListView();
-		this.textBox93 = new System.Windows.Forms.TextBox();
+		this.validationMessageBox = new System.Windows.Forms.TextBox();
 		this.tabPage43 = new System.Windows.Forms.TabPage();
 		this.courtBox = new System.Windows.Forms.TextBox();
 		this.referenceBox = new System.Windows.Forms.TextBox();
@@ -60,17 +60,17 @@ public sealed partial class MainForm
 		this.richTextBox05 = new System.Windows.Forms.RichTextBox();
 		this.descriptionText = new System.Windows.Forms.RichTextBox();
 		this.tabPage46 = new System.Windows.Forms.TabPage();
-		this.caseNumberBox = new System.Windows.Forms.TextBox();
+		this.sourceFileBox = new System.Windows.Forms.TextBox();
 		this.button51 = new System.Windows.Forms.Button();
-		this.fileNumberBox = new System.Windows.Forms.TextBox();
+		this.targetFileBox = new System.Windows.Forms.TextBox();
 		this.button52 = new System.Windows.Forms.Button();
 		this.configFileBox = new System.Windows.Forms.TextBox();
 		this.button53 = new System.Windows.Forms.Button();
 		this.purposeBox = new System.Windows.Forms.TextBox();
 		this.actionCombo = new System.Windows.Forms.ComboBox();
 		this.tabPage50 = new System.Windows.Forms.TabPage();
-		this.remarkBox = new System.Windows.Forms.TextBox();
-		this.descriptionBox2 = new System.Windows.Forms.TextBox();
+		this.certificatePathBox = new System.Windows.Forms.TextBox();
+		this.certificatePasswordBox = new System.Windows.Forms.TextBox();
 		this.tabPage49 = new System.Windows.Forms.TabPage();
 		this.resultBox = new System.Windows.Forms.TextBox();
 		this.tabPage47 = new System.Windows.Forms.TabPage();
@@ -91,7 +91,7 @@ public sealed partial class MainForm
 		this.columnHeader29 = new System.Windows.Forms.ColumnHeader();
 		this.panel04 = new System.Windows.Forms.Panel();
 		this.panel02 = new System.Windows.Forms.Panel();
-		this.textBox19 = new System.Windows.Forms.TextBox();
+		this.settingsHeaderBox = new System.Windows.Forms.TextBox();
 		this.button08 = new System.Windows.Forms.Button();
 		this.button06 = new System.Windows.Forms.Button();
 		this.button07 = new System.Windows.Forms.Button();
@@ -199,7 +199,7 @@ public sealed partial class MainForm
 		this.actionButton = new System.Windows.Forms.Button();
 		this.backButton2 = new System.Windows.Forms.Button();
 		this.statusLabel = new System.Windows.Forms.Label();
-		this.label38 = new System.Windows.Forms.Label();
+		this.progressLabel = new System.Windows.Forms.Label();
 		this.progressBar = new System.Windows.Forms.ProgressBar();
 		this.mainTabs = new System.Windows.Forms.TabControl();
 		this.tabPage18 = new System.Windows.Forms.TabPage();
@@ -411,7 +411,7 @@ public sealed partial class MainForm
 		// 
 		this.tabPage10.Controls.Add(this.panel04);
 		this.tabPage10.Controls.Add(this.panel02);
-		this.tabPage10.Controls.Add(this.textBox19);
+		this.tabPage10.Controls.Add(this.settingsHeaderBox);
 		this.tabPage10.Text = "Nastavení";
 		this.tabPage10.Name = "tabPage10";
 		this.tabPage10.TabIndex = 1;
@@ -427,16 +427,16 @@ public sealed partial class MainForm
 		// 
 		// tabPage09
 		// 
-		this.tabPage09.Controls.Add(this.previewBrowser);
+		this.tabPage09.Controls.Add(this.logBrowser);
 		this.tabPage09.Text = "Protokol";
 		this.tabPage09.Name = "tabPage09";
 		this.tabPage09.TabIndex = 3;
 		// 
-		// previewBrowser
+		// logBrowser
 		// 
-		this.previewBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.previewBrowser.Name = "previewBrowser";
-		this.previewBrowser.TabIndex = 0;
+		this.logBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.logBrowser.Name = "logBrowser";
+		this.logBrowser.TabIndex = 0;
 		// 
 		// panel06
 		// 
@@ -451,8 +451,8 @@ public sealed partial class MainForm
 		this.panel07.Controls.Add(this.button11);
 		this.panel07.Controls.Add(this.button09);
 		this.panel07.Controls.Add(this.backButton);
-		this.panel07.Controls.Add(this.label145);
-		this.panel07.Controls.Add(this.label166);
+		this.panel07.Controls.Add(this.caseStatusLabel);
+		this.panel07.Controls.Add(this.caseProgressLabel);
 		this.panel07.Controls.Add(this.checkProgress);
 		this.panel07.Dock = System.Windows.Forms.DockStyle.Bottom;
 		this.panel07.Size = new System.Drawing.Size(1000, 64);
@@ -492,21 +492,21 @@ public sealed partial class MainForm
 		this.backButton.TabIndex = 2;
 		this.backButton.Click += new System.EventHandler(this.ConfirmRestart);
 		// 
-		// label145
+		// caseStatusLabel
 		// 
-		this.label145.Location = new System.Drawing.Point(8, 37);
-		this.label145.Size = new System.Drawing.Size(300, 20);
-		this.label145.Visible = false;
-		this.label145.Name = "label145";
-		this.label145.TabIndex = 3;
+		this.caseStatusLabel.Location = new System.Drawing.Point(8, 37);
+		this.caseStatusLabel.Size = new System.Drawing.Size(300, 20);
+		this.caseStatusLabel.Visible = false;
+		this.caseStatusLabel.Name = "caseStatusLabel";
+		this.caseStatusLabel.TabIndex = 3;
 		// 
-		// label166
+		// caseProgressLabel
 		// 
-		this.label166.Location = new System.Drawing.Point(314, 37);
-		this.label166.Size = new System.Drawing.Size(300, 20);
-		this.label166.Visible = false;
-		this.label166.Name = "label166";
-		this.label166.TabIndex = 4;
+		this.caseProgressLabel.Location = new System.Drawing.Point(314, 37);
+		this.caseProgressLabel.Size = new System.Drawing.Size(300, 20);
+		this.caseProgressLabel.Visible = false;
+		this.caseProgressLabel.Name = "caseProgressLabel";
+		this.caseProgressLabel.TabIndex = 4;
 		// 
 		// checkProgress
 		// 
@@ -536,7 +536,7 @@ public sealed partial class MainForm
 		// tabPage42
 		// 
 		this.tabPage42.Controls.Add(this.listView14);
-		this.tabPage42.Controls.Add(this.textBox93);
+		this.tabPage42.Controls.Add(this.validationMessageBox);
 		this.tabPage42.Name = "tabPage42";
 		this.tabPage42.TabIndex = 0;
 		// 
@@ -553,13 +553,13 @@ public sealed partial class MainForm
 		this.listView14.Name = "listView14";
 		this.listView14.TabIndex = 0;
 		// 
-		// textBox93
+		// validationMessageBox
 		// 
-		this.textBox93.Location = new System.Drawing.Point(8, 214);
-		this.textBox93.Size = new System.Drawing.Size(700, 40);
-		this.textBox93.Multiline = true;
-		this.textBox93.Name = "textBox93";
-		this.textBox93.TabIndex = 1;
+		this.validationMessageBox.Location = new System.Drawing.Point(8, 214);
+		this.validationMessageBox.Size = new System.Drawing.Size(700, 40);
+		this.validationMessageBox.Multiline = true;
+		this.validationMessageBox.Name = "validationMessageBox";
+		this.validationMessageBox.TabIndex = 1;
 		// 
 		// tabPage43
 		// 
@@ -773,9 +773,9 @@ public sealed partial class MainForm
 		// 
 		// tabPage46
 		// 
-		this.tabPage46.Controls.Add(this.caseNumberBox);
+		this.tabPage46.Controls.Add(this.sourceFileBox);
 		this.tabPage46.Controls.Add(this.button51);
-		this.tabPage46.Controls.Add(this.fileNumberBox);
+		this.tabPage46.Controls.Add(this.targetFileBox);
 		this.tabPage46.Controls.Add(this.button52);
 		this.tabPage46.Controls.Add(this.configFileBox);
 		this.tabPage46.Controls.Add(this.button53);
@@ -784,12 +784,12 @@ public sealed partial class MainForm
 		this.tabPage46.Name = "tabPage46";
 		this.tabPage46.TabIndex = 6;
 		// 
-		// caseNumberBox
+		// sourceFileBox
 		// 
-		this.caseNumberBox.Location = new System.Drawing.Point(8, 8);
-		this.caseNumberBox.Size = new System.Drawing.Size(360, 20);
-		this.caseNumberBox.Name = "caseNumberBox";
-		this.caseNumberBox.TabIndex = 0;
+		this.sourceFileBox.Location = new System.Drawing.Point(8, 8);
+		this.sourceFileBox.Size = new System.Drawing.Size(360, 20);
+		this.sourceFileBox.Name = "sourceFileBox";
+		this.sourceFileBox.TabIndex = 0;
 		// 
 		// button51
 		// 
@@ -800,12 +800,12 @@ public sealed partial class MainForm
 		this.button51.TabIndex = 1;
 		this.button51.Click += new System.EventHandler(this.BrowseSourceFile);
 		// 
-		// fileNumberBox
+		// targetFileBox
 		// 
-		this.fileNumberBox.Location = new System.Drawing.Point(8, 37);
-		this.fileNumberBox.Size = new System.Drawing.Size(360, 20);
-		this.fileNumberBox.Name = "fileNumberBox";
-		this.fileNumberBox.TabIndex = 2;
+		this.targetFileBox.Location = new System.Drawing.Point(8, 37);
+		this.targetFileBox.Size = new System.Drawing.Size(360, 20);
+		this.targetFileBox.Name = "targetFileBox";
+		this.targetFileBox.TabIndex = 2;
 		// 
 		// button52
 		// 
@@ -849,25 +849,25 @@ public sealed partial class MainForm
 		// 
 		// tabPage50
 		// 
-		this.tabPage50.Controls.Add(this.remarkBox);
-		this.tabPage50.Controls.Add(this.descriptionBox2);
+		this.tabPage50.Controls.Add(this.certificatePathBox);
+		this.tabPage50.Controls.Add(this.certificatePasswordBox);
 		this.tabPage50.Name = "tabPage50";
 		this.tabPage50.TabIndex = 7;
 		// 
-		// remarkBox
+		// certificatePathBox
 		// 
-		this.remarkBox.Location = new System.Drawing.Point(8, 8);
-		this.remarkBox.Size = new System.Drawing.Size(360, 20);
-		this.remarkBox.Name = "remarkBox";
-		this.remarkBox.TabIndex = 0;
+		this.certificatePathBox.Location = new System.Drawing.Point(8, 8);
+		this.certificatePathBox.Size = new System.Drawing.Size(360, 20);
+		this.certificatePathBox.Name = "certificatePathBox";
+		this.certificatePathBox.TabIndex = 0;
 		// 
-		// descriptionBox2
+		// certificatePasswordBox
 		// 
-		this.descriptionBox2.Location = new System.Drawing.Point(8, 34);
-		this.descriptionBox2.Size = new System.Drawing.Size(360, 20);
-		this.descriptionBox2.UseSystemPasswordChar = true;
-		this.descriptionBox2.Name = "descriptionBox2";
-		this.descriptionBox2.TabIndex = 1;
+		this.certificatePasswordBox.Location = new System.Drawing.Point(8, 34);
+		this.certificatePasswordBox.Size = new System.Drawing.Size(360, 20);
+		this.certificatePasswordBox.UseSystemPasswordChar = true;
+		this.certificatePasswordBox.Name = "certificatePasswordBox";
+		this.certificatePasswordBox.TabIndex = 1;
 		// 
 		// tabPage49
 		// 
@@ -997,12 +997,12 @@ public sealed partial class MainForm
 		this.panel02.Name = "panel02";
 		this.panel02.TabIndex = 1;
 		// 
-		// textBox19
+		// settingsHeaderBox
 		// 
-		this.textBox19.Dock = System.Windows.Forms.DockStyle.Top;
-		this.textBox19.ReadOnly = true;
-		this.textBox19.Name = "textBox19";
-		this.textBox19.TabIndex = 2;
+		this.settingsHeaderBox.Dock = System.Windows.Forms.DockStyle.Top;
+		this.settingsHeaderBox.ReadOnly = true;
+		this.settingsHeaderBox.Name = "settingsHeaderBox";
+		this.settingsHeaderBox.TabIndex = 2;
 		// 
 		// button08
 		// 
@@ -1812,7 +1812,7 @@ public sealed partial class MainForm
 		this.panel11.Controls.Add(this.actionButton);
 		this.panel11.Controls.Add(this.backButton2);
 		this.panel11.Controls.Add(this.statusLabel);
-		this.panel11.Controls.Add(this.label38);
+		this.panel11.Controls.Add(this.progressLabel);
 		this.panel11.Controls.Add(this.progressBar);
 		this.panel11.Dock = System.Windows.Forms.DockStyle.Bottom;
 		this.panel11.Size = new System.Drawing.Size(1000, 64);
@@ -1860,13 +1860,13 @@ public sealed partial class MainForm
 		this.statusLabel.Name = "statusLabel";
 		this.statusLabel.TabIndex = 3;
 		// 
-		// label38
+		// progressLabel
 		// 
-		this.label38.Location = new System.Drawing.Point(314, 37);
-		this.label38.Size = new System.Drawing.Size(300, 20);
-		this.label38.Visible = false;
-		this.label38.Name = "label38";
-		this.label38.TabIndex = 4;
+		this.progressLabel.Location = new System.Drawing.Point(314, 37);
+		this.progressLabel.Size = new System.Drawing.Size(300, 20);
+		this.progressLabel.Visible = false;
+		this.progressLabel.Name = "progressLabel";
+		this.progressLabel.TabIndex = 4;
 		// 
 		// progressBar
 		// 

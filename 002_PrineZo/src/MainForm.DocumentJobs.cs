@@ -15,17 +15,17 @@ using System.Windows.Forms;
             // Application.DoEvents lets the form repaint the new status text while a long
             // operation runs on the UI thread; without it the label would only update once the
             // operation ends.
-            this.label38.Text = text;
+            this.progressLabel.Text = text;
             Application.DoEvents();
             this.Refresh();
         }
 
         private void SetBusy(bool busy)
         {
-            this.label38.Text = string.Empty;
+            this.progressLabel.Text = string.Empty;
 
             this.progressBar.Visible = busy;
-            this.label38.Visible = busy;
+            this.progressLabel.Visible = busy;
 
             // Disabling the whole form blocks re-entrant clicks while DoEvents pumps messages
             // during a send; the finally blocks always call SetBusy(false) so the form is

@@ -423,7 +423,7 @@ public sealed partial class MainForm : Form
 		if (this.tabControl01.TabPages[num2].Tag != null)
 		{
 			// A page's Tag, when set, is shown as its caption.
-			this.textBox19.Text = this.tabControl01.TabPages[num2].Tag.ToString();
+			this.settingsHeaderBox.Text = this.tabControl01.TabPages[num2].Tag.ToString();
 		}
 		this.button06.Text = this.GetStepHint(num2);
 		for (int j = count - 1; j >= 0; j--)
@@ -909,7 +909,7 @@ public sealed partial class MainForm : Form
 			case 4:
 			{
 				MainForm.ActionStep step = this.GetSelectedSettingsStep();
-				this.textBox19.Text = ((step.GetMode() == 6) ? Localizer.vx(-826609557) : Localizer.vx(-826644955));
+				this.settingsHeaderBox.Text = ((step.GetMode() == 6) ? Localizer.vx(-826609557) : Localizer.vx(-826644955));
 				this.button06.Text = Messages.ResourceString24();
 				break;
 			}

@@ -119,13 +119,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.TextBox textBox18;
 	private System.Windows.Forms.Label label28;
 	private System.Windows.Forms.TabPage tabPage09;
-	private System.Windows.Forms.WebBrowser previewBrowser;
+	private System.Windows.Forms.WebBrowser logBrowser;
 	private System.Windows.Forms.Button button05;
 	private System.Windows.Forms.TabPage tabPage10;
 	private System.Windows.Forms.Panel panel01;
 	private System.Windows.Forms.Panel panel02;
 	private System.Windows.Forms.Panel panel03;
-	private System.Windows.Forms.TextBox textBox19;
+	private System.Windows.Forms.TextBox settingsHeaderBox;
 	private System.Windows.Forms.Panel panel04;
 	private System.Windows.Forms.TabControl tabControl01;
 	private System.Windows.Forms.TabPage tabPage11;
@@ -164,7 +164,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Panel panel08;
 	private System.Windows.Forms.TextBox descriptionBox;
 	private System.Windows.Forms.TabPage tabPage17;
-	private System.Windows.Forms.Label label38;
+	private System.Windows.Forms.Label progressLabel;
 	private System.Windows.Forms.ProgressBar progressBar;
 	private System.Windows.Forms.Panel contentHost;
 	private System.Windows.Forms.TabControl mainTabs;
@@ -478,8 +478,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Drawing.Printing.PrintDocument printDocument;
 	private System.Windows.Forms.TabControl mainTabs2;
 	private System.Windows.Forms.TabPage tabPage42;
-	private System.Windows.Forms.Label label145;
-	private System.Windows.Forms.TextBox textBox93;
+	private System.Windows.Forms.Label caseStatusLabel;
+	private System.Windows.Forms.TextBox validationMessageBox;
 	private System.Windows.Forms.ListView listView14;
 	private System.Windows.Forms.ColumnHeader columnHeader26;
 	private System.Windows.Forms.Label label146;
@@ -521,8 +521,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Label label158;
 	private System.Windows.Forms.Button button51;
 	private System.Windows.Forms.TextBox configFileBox;
-	private System.Windows.Forms.TextBox fileNumberBox;
-	private System.Windows.Forms.TextBox caseNumberBox;
+	private System.Windows.Forms.TextBox targetFileBox;
+	private System.Windows.Forms.TextBox sourceFileBox;
 	private System.Windows.Forms.Label label159;
 	private System.Windows.Forms.Button button52;
 	private System.Windows.Forms.Label label160;
@@ -549,13 +549,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.TextBox resultBox;
 	private System.Windows.Forms.Label label165;
 	private System.Windows.Forms.TextBox errorBox;
-	private System.Windows.Forms.Label label166;
+	private System.Windows.Forms.Label caseProgressLabel;
 	private System.Windows.Forms.ProgressBar checkProgress;
 	private System.Windows.Forms.TabPage tabPage50;
-	private System.Windows.Forms.TextBox descriptionBox2;
+	private System.Windows.Forms.TextBox certificatePasswordBox;
 	private System.Windows.Forms.Label label167;
 	private System.Windows.Forms.Label label168;
-	private System.Windows.Forms.TextBox remarkBox;
+	private System.Windows.Forms.TextBox certificatePathBox;
 	private System.Windows.Forms.Label label169;
 	private System.Windows.Forms.Label label170;
 	private System.Windows.Forms.Label label171;
@@ -615,7 +615,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ShowStatus (string message)
 	{
-		label166.Text = message;
+		caseProgressLabel.Text = message;
 		System.Windows.Forms.Application.DoEvents();
 		this.Refresh();
 	}
@@ -627,9 +627,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void SetBusyState (bool busy)
 	{
-		label166.Text = string.Empty;
+		caseProgressLabel.Text = string.Empty;
 		checkProgress.Visible = busy;
-		label166.Visible = busy;
+		caseProgressLabel.Visible = busy;
 		this.Enabled = !busy;
 	}
 	/// <summary>
@@ -675,11 +675,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private bool ValidateDefaultCertificatePath ()
 	{
 		bool isValid = !string.IsNullOrEmpty (defaultSourceBox.Text);
-		textBox93.Visible = false;
+		validationMessageBox.Visible = false;
 		if (! isValid)
 		{
-			textBox93.Visible = true;
-			textBox93.Text = Localizer.GetString (-826615074);
+			validationMessageBox.Visible = true;
+			validationMessageBox.Text = Localizer.GetString (-826615074);
 		}
 		return isValid;
 	}
@@ -692,11 +692,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	{
 		ConfigBundle bundle = BuildRecordFromForm ();
 		bool isValid = bundle != null && bundle.IsComplete ( );
-		textBox93.Visible = false;
+		validationMessageBox.Visible = false;
 		if (! isValid)
 		{
-			textBox93.Visible = true;
-			textBox93.Text = Localizer.GetString (-826616571);
+			validationMessageBox.Visible = true;
+			validationMessageBox.Text = Localizer.GetString (-826616571);
 		}
 		return isValid;
 	}
@@ -706,7 +706,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ValidateForm ()
 	{
-		if (! ValidateLogin (textBox93))
+		if (! ValidateLogin (validationMessageBox))
 			return;
 		if (! ValidateDefaultCertificatePath ())
 			return;
