@@ -32,8 +32,8 @@ public sealed partial class MainForm : Form
         // The history always starts with tab 0, so Peek matches the tab shown after a reset.
         stepHistory.Clear();
         stepHistory.Push(0);
-        backButton.Text = Localizer.vx(-826616268);
-        backButton.Visible = false;
+        caseCancelButton.Text = Localizer.vx(-826616268);
+        caseCancelButton.Visible = false;
         button09.Enabled = true;
     }
 
@@ -100,20 +100,20 @@ public sealed partial class MainForm : Form
             button11.Enabled = true;
             ActionStep step = GetSelectedStep();
             // The last tab, or a step with nothing filled for the next tab, ends the wizard. Both
-            // forward buttons are disabled and hidden, and the back button gets the text that
+            // navigation buttons are disabled and hidden, and the cancel button gets the text that
             // ConfirmRestart accepts without asking.
             if (next == mainTabs2.TabCount - 1 || step.CountFilled(next) == 0)
             {
                 button09.Enabled = false;
                 button11.Enabled = false;
-                backButton.Text = Messages.ResourceString1();
+                caseCancelButton.Text = Messages.ResourceString1();
                 // Visibility follows the Enabled flags, which are both false at this point.
                 button11.Visible = button11.Enabled;
                 button09.Visible = button09.Enabled;
             }
             else if (next > 0)
             {
-                backButton.Visible = true;
+                caseCancelButton.Visible = true;
             }
             OnStepChanged(next);
         }
@@ -167,9 +167,9 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // The user is asked to confirm only while the back button shows neither of the two
+            // The user is asked to confirm only while the cancel button shows neither of the two
             // finishing texts; answering No keeps the current state.
-            if (backButton.Text != Messages.ResourceString1() && backButton.Text != Messages.ResourceString33()
+            if (caseCancelButton.Text != Messages.ResourceString1() && caseCancelButton.Text != Messages.ResourceString33()
                 && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 return;
             // Peek gives the tab whose controls are in the panel, so ResetWizard can return them
@@ -225,7 +225,7 @@ public sealed partial class MainForm : Form
                 }
                 // The navigation buttons are enabled here, before GoNext switches tabs, so they
                 // are already active when the next page shows.
-                backButton.Visible = true;
+                caseCancelButton.Visible = true;
                 button11.Enabled = true;
                 break;
             case 1:
@@ -368,7 +368,7 @@ public sealed partial class MainForm : Form
         switch (step)
         {
             case 0:
-                backButton.Visible = false;
+                caseCancelButton.Visible = false;
                 button11.Visible = true;
                 button09.Visible = true;
                 button11.Enabled = false;
@@ -454,8 +454,8 @@ public sealed partial class MainForm : Form
             case 6:
                 // These boxes are refilled from the defaults each time the tab is shown, which
                 // replaces any earlier edits.
-                certificatePathBox.Text = defaultSourceBox.Text;
-                certificatePasswordBox.Text = defaultTargetNameBox.Text;
+                certificatePathBox.Text = certificatePathDefaultBox.Text;
+                certificatePasswordBox.Text = certificatePasswordDefaultBox.Text;
                 break;
             case 8:
                 ActionStep lookupStep = GetSelectedStep();

@@ -28,7 +28,7 @@ public sealed partial class MainForm
 		this.descriptionBox = new System.Windows.Forms.TextBox();
 		this.button11 = new System.Windows.Forms.Button();
 		this.button09 = new System.Windows.Forms.Button();
-		this.backButton = new System.Windows.Forms.Button();
+		this.caseCancelButton = new System.Windows.Forms.Button();
 		this.caseStatusLabel = new System.Windows.Forms.Label();
 		this.caseProgressLabel = new System.Windows.Forms.Label();
 		this.checkProgress = new System.Windows.Forms.ProgressBar();
@@ -107,8 +107,8 @@ public sealed partial class MainForm
 		this.textBox25 = new System.Windows.Forms.TextBox();
 		this.textBox24 = new System.Windows.Forms.TextBox();
 		this.tabPage14 = new System.Windows.Forms.TabPage();
-		this.defaultSourceBox = new System.Windows.Forms.TextBox();
-		this.defaultTargetNameBox = new System.Windows.Forms.TextBox();
+		this.certificatePathDefaultBox = new System.Windows.Forms.TextBox();
+		this.certificatePasswordDefaultBox = new System.Windows.Forms.TextBox();
 		this.checkBox11 = new System.Windows.Forms.CheckBox();
 		this.tabPage41 = new System.Windows.Forms.TabPage();
 		this.textBox89 = new System.Windows.Forms.TextBox();
@@ -197,7 +197,7 @@ public sealed partial class MainForm
 		this.headerBox = new System.Windows.Forms.TextBox();
 		this.button32 = new System.Windows.Forms.Button();
 		this.actionButton = new System.Windows.Forms.Button();
-		this.backButton2 = new System.Windows.Forms.Button();
+		this.documentCancelButton = new System.Windows.Forms.Button();
 		this.statusLabel = new System.Windows.Forms.Label();
 		this.progressLabel = new System.Windows.Forms.Label();
 		this.progressBar = new System.Windows.Forms.ProgressBar();
@@ -450,7 +450,7 @@ public sealed partial class MainForm
 		// 
 		this.panel07.Controls.Add(this.button11);
 		this.panel07.Controls.Add(this.button09);
-		this.panel07.Controls.Add(this.backButton);
+		this.panel07.Controls.Add(this.caseCancelButton);
 		this.panel07.Controls.Add(this.caseStatusLabel);
 		this.panel07.Controls.Add(this.caseProgressLabel);
 		this.panel07.Controls.Add(this.checkProgress);
@@ -483,14 +483,14 @@ public sealed partial class MainForm
 		this.button09.TabIndex = 1;
 		this.button09.Click += new System.EventHandler(this.GoNext);
 		// 
-		// backButton
+		// caseCancelButton
 		// 
-		this.backButton.Location = new System.Drawing.Point(240, 8);
-		this.backButton.Size = new System.Drawing.Size(110, 23);
-		this.backButton.Text = "Storno";
-		this.backButton.Name = "backButton";
-		this.backButton.TabIndex = 2;
-		this.backButton.Click += new System.EventHandler(this.ConfirmRestart);
+		this.caseCancelButton.Location = new System.Drawing.Point(240, 8);
+		this.caseCancelButton.Size = new System.Drawing.Size(110, 23);
+		this.caseCancelButton.Text = "Storno";
+		this.caseCancelButton.Name = "caseCancelButton";
+		this.caseCancelButton.TabIndex = 2;
+		this.caseCancelButton.Click += new System.EventHandler(this.ConfirmRestart);
 		// 
 		// caseStatusLabel
 		// 
@@ -1134,26 +1134,26 @@ public sealed partial class MainForm
 		// 
 		// tabPage14
 		// 
-		this.tabPage14.Controls.Add(this.defaultSourceBox);
-		this.tabPage14.Controls.Add(this.defaultTargetNameBox);
+		this.tabPage14.Controls.Add(this.certificatePathDefaultBox);
+		this.tabPage14.Controls.Add(this.certificatePasswordDefaultBox);
 		this.tabPage14.Controls.Add(this.checkBox11);
 		this.tabPage14.Name = "tabPage14";
 		this.tabPage14.TabIndex = 3;
 		// 
-		// defaultSourceBox
+		// certificatePathDefaultBox
 		// 
-		this.defaultSourceBox.Location = new System.Drawing.Point(8, 8);
-		this.defaultSourceBox.Size = new System.Drawing.Size(360, 20);
-		this.defaultSourceBox.Name = "defaultSourceBox";
-		this.defaultSourceBox.TabIndex = 0;
+		this.certificatePathDefaultBox.Location = new System.Drawing.Point(8, 8);
+		this.certificatePathDefaultBox.Size = new System.Drawing.Size(360, 20);
+		this.certificatePathDefaultBox.Name = "certificatePathDefaultBox";
+		this.certificatePathDefaultBox.TabIndex = 0;
 		// 
-		// defaultTargetNameBox
+		// certificatePasswordDefaultBox
 		// 
-		this.defaultTargetNameBox.Location = new System.Drawing.Point(8, 34);
-		this.defaultTargetNameBox.Size = new System.Drawing.Size(360, 20);
-		this.defaultTargetNameBox.UseSystemPasswordChar = true;
-		this.defaultTargetNameBox.Name = "defaultTargetNameBox";
-		this.defaultTargetNameBox.TabIndex = 1;
+		this.certificatePasswordDefaultBox.Location = new System.Drawing.Point(8, 34);
+		this.certificatePasswordDefaultBox.Size = new System.Drawing.Size(360, 20);
+		this.certificatePasswordDefaultBox.UseSystemPasswordChar = true;
+		this.certificatePasswordDefaultBox.Name = "certificatePasswordDefaultBox";
+		this.certificatePasswordDefaultBox.TabIndex = 1;
 		// 
 		// checkBox11
 		// 
@@ -1810,7 +1810,7 @@ public sealed partial class MainForm
 		// 
 		this.panel11.Controls.Add(this.button32);
 		this.panel11.Controls.Add(this.actionButton);
-		this.panel11.Controls.Add(this.backButton2);
+		this.panel11.Controls.Add(this.documentCancelButton);
 		this.panel11.Controls.Add(this.statusLabel);
 		this.panel11.Controls.Add(this.progressLabel);
 		this.panel11.Controls.Add(this.progressBar);
@@ -1843,14 +1843,14 @@ public sealed partial class MainForm
 		this.actionButton.TabIndex = 1;
 		this.actionButton.Click += new System.EventHandler(this.NextClick);
 		// 
-		// backButton2
+		// documentCancelButton
 		// 
-		this.backButton2.Location = new System.Drawing.Point(240, 8);
-		this.backButton2.Size = new System.Drawing.Size(110, 23);
-		this.backButton2.Text = "Storno";
-		this.backButton2.Name = "backButton2";
-		this.backButton2.TabIndex = 2;
-		this.backButton2.Click += new System.EventHandler(this.CancelClick);
+		this.documentCancelButton.Location = new System.Drawing.Point(240, 8);
+		this.documentCancelButton.Size = new System.Drawing.Size(110, 23);
+		this.documentCancelButton.Text = "Storno";
+		this.documentCancelButton.Name = "documentCancelButton";
+		this.documentCancelButton.TabIndex = 2;
+		this.documentCancelButton.Click += new System.EventHandler(this.CancelClick);
 		// 
 		// statusLabel
 		// 

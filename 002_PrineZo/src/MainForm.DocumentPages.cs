@@ -16,7 +16,7 @@ public sealed partial class MainForm : Form
         switch (step)
         {
             case 0: /* start page */
-                backButton2.Visible = false;
+                documentCancelButton.Visible = false;
                 button32.Visible = true;
                 actionButton.Visible = true;
                 button32.Enabled = false;

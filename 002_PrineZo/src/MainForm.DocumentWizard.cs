@@ -170,8 +170,8 @@ public sealed partial class MainForm : Form
         this.SwitchDocumentTab(prevIndexPanel, 0);
         documentHistory.Clear();
         documentHistory.Push(0);
-        this.backButton2.Text = "Log";
-        this.backButton2.Visible = false;
+        this.documentCancelButton.Text = "Log";
+        this.documentCancelButton.Visible = false;
         this.actionButton.Enabled = true;
 
     }
@@ -271,7 +271,7 @@ public sealed partial class MainForm : Form
             {
                 this.actionButton.Enabled = !this.CanAdvance();
                 this.button32.Enabled = false;
-                this.backButton2.Text = Messages.ResourceString1();
+                this.documentCancelButton.Text = Messages.ResourceString1();
                 this.button32.Visible = this.button32.Enabled;
                 this.actionButton.Visible = this.actionButton.Enabled;
             }
@@ -279,7 +279,7 @@ public sealed partial class MainForm : Form
             {
                 if (i > 0)
                 {
-                    this.backButton2.Visible = true;
+                    this.documentCancelButton.Visible = true;
                 }
             }
             this.UpdateMessage(i);
@@ -330,9 +330,9 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // The confirmation is skipped when the back button already shows the end-of-wizard
+            // The confirmation is skipped when the cancel button already shows the end-of-wizard
             // text.
-            if (this.backButton2.Text != Messages.ResourceString1() && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+            if (this.documentCancelButton.Text != Messages.ResourceString1() && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
             }
@@ -526,7 +526,7 @@ public sealed partial class MainForm : Form
                 {
                     this.dataService.LoadEntries(this.cache);
                 }
-                this.backButton2.Visible = true;
+                this.documentCancelButton.Visible = true;
                 this.button32.Enabled = true;
                 break;
 

@@ -214,8 +214,8 @@ public sealed partial class MainForm : Form
 		string text = SettingsStore.GetSecondaryValue();
 		textBox23.Text = (primaryInputBox.Text = text);
 		passwordBox.Text = (textBox22.Text = SettingsStore.GetSecondaryDecoded());
-		defaultSourceBox.Text = SettingsStore.GetTertiaryValue();
-		defaultTargetNameBox.Text = SettingsStore.GetTertiaryDecoded();
+		certificatePathDefaultBox.Text = SettingsStore.GetTertiaryValue();
+		certificatePasswordDefaultBox.Text = SettingsStore.GetTertiaryDecoded();
 		checkBox11.Checked = SettingsStore.GetTertiaryFlag();
 		this.PopulatePrimaryOptions();
 		this.PopulateSecondaryOptions();
@@ -634,14 +634,14 @@ public sealed partial class MainForm : Form
 			}
 			break;
 		case 3:
-			if (string.IsNullOrEmpty(this.defaultSourceBox.Text))
+			if (string.IsNullOrEmpty(this.certificatePathDefaultBox.Text))
 			{
 				text = Localizer.vx(-826643909);
 				return false;
 			}
-			SettingsStore.SetTertiaryValue(this.defaultSourceBox.Text);
-			// The target name is stored only when the check box is on. Otherwise it is cleared.
-			SettingsStore.SetTertiaryDecoded(this.checkBox11.Checked ? this.defaultTargetNameBox.Text : string.Empty);
+			SettingsStore.SetTertiaryValue(this.certificatePathDefaultBox.Text);
+			// The certificate password is stored only when the check box is on. Otherwise it is cleared.
+			SettingsStore.SetTertiaryDecoded(this.checkBox11.Checked ? this.certificatePasswordDefaultBox.Text : string.Empty);
 			SettingsStore.SetTertiaryFlag(this.checkBox11.Checked);
 			SettingsStore.SaveConfig();
 			this.RebuildReport();

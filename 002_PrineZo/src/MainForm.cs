@@ -159,7 +159,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Panel panel06;
 	private System.Windows.Forms.Panel panel07;
 	private System.Windows.Forms.Button button09;
-	private System.Windows.Forms.Button backButton;
+	private System.Windows.Forms.Button caseCancelButton;
 	private System.Windows.Forms.Button button11;
 	private System.Windows.Forms.Panel panel08;
 	private System.Windows.Forms.TextBox descriptionBox;
@@ -290,15 +290,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Button actionButton;
 	private System.Windows.Forms.Panel panel12;
 	private System.Windows.Forms.TextBox headerBox;
-	private System.Windows.Forms.Button backButton2;
+	private System.Windows.Forms.Button documentCancelButton;
 	private System.Windows.Forms.Button button32;
 	private System.Windows.Forms.TabControl tabControl03;
 	private System.Windows.Forms.CheckBox checkBox11;
-	private System.Windows.Forms.TextBox defaultTargetNameBox;
+	private System.Windows.Forms.TextBox certificatePasswordDefaultBox;
 	private System.Windows.Forms.Label label68;
 	private System.Windows.Forms.Label label69;
 	private System.Windows.Forms.Button button33;
-	private System.Windows.Forms.TextBox defaultSourceBox;
+	private System.Windows.Forms.TextBox certificatePathDefaultBox;
 	private System.Windows.Forms.TabPage tabPage32;
 	private System.Windows.Forms.TabPage tabPage33;
 	private System.Windows.Forms.TabPage tabPage34;
@@ -668,13 +668,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		courtBox.Text = session.GetCode ( );
 	}
 	/// <summary>
-	/// Requires a non-empty default source. Both null and "" count as missing. The message box is
+	/// Requires a non-empty default certificate path. Both null and "" count as missing. The message box is
 	/// hidden first and shown again only on failure, so an old message does not stay up after the
 	/// input is corrected.
 	/// </summary>
 	private bool ValidateDefaultCertificatePath ()
 	{
-		bool isValid = !string.IsNullOrEmpty (defaultSourceBox.Text);
+		bool isValid = !string.IsNullOrEmpty (certificatePathDefaultBox.Text);
 		validationMessageBox.Visible = false;
 		if (! isValid)
 		{

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// The case wizard (mainTabs2 in panel06: steps in listView14, button09 next, backButton restart)
+// The case wizard (mainTabs2 in panel06: steps in listView14, button09 next, caseCancelButton restart)
 // run from its own controls against the service stand-in, logged in as the stand-in's account.
 public class CaseWizardTests
 {
@@ -67,7 +67,7 @@ public class CaseWizardTests
       // The list is the last page of its step: Next is gone and restarting asks nothing.
       Assert.False(host.Get<Button>("button09").Visible);
       int dialogs = host.Dialogs.Count;
-      host.Click("backButton");
+      host.Click("caseCancelButton");
       Assert.Equal(0, host.Get<Stack<int>>("stepHistory").Peek());
       Assert.Equal(dialogs, host.Dialogs.Count);
     });
@@ -137,7 +137,7 @@ public class CaseWizardTests
       Assert.Equal("5001", stored.GetName());
       Assert.Equal("V-1234/2023-701", stored.GetEmail());
 
-      host.Click("backButton");
+      host.Click("caseCancelButton");
       StoreCase(host, "5999");
       RunStep(host, 1);
       Assert.Equal("#-826613516", host.Text("resultBox"));

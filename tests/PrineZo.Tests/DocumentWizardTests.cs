@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 // The document (WSGP) wizard run from its step list (listView04) and its buttons (actionButton next,
-// button32 back, backButton2 cancel) with the service stand-in: the local reset, the list of
+// button32 back, documentCancelButton cancel) with the service stand-in: the local reset, the list of
 // requests, the parcel check of the data send (najdiParcelu) and the two print jobs. The login is
 // the stand-in's account tester/heslo123; the settings are put back afterwards.
 public class DocumentWizardTests
@@ -79,12 +79,12 @@ public class DocumentWizardTests
       // wizard goes on to the log page, where the detail log is printed.
       host.Click("actionButton");
       Assert.Equal(13, Page(host));
-      Assert.Equal("#ResourceString1", host.Text("backButton2"));
+      Assert.Equal("#ResourceString1", host.Text("documentCancelButton"));
       string line = "BEGIN: Odpojení od portálu INSPIRE";
       Assert.Contains(line, FormHost.PrintedPdf(line, () => host.Click("button29")));
 
       // On the last page cancel asks nothing and returns to the step list.
-      host.Click("backButton2");
+      host.Click("documentCancelButton");
       Assert.Equal(0, Page(host));
     });
   }

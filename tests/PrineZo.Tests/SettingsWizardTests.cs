@@ -129,13 +129,13 @@ public class SettingsWizardTests
       {
         CheckBox check = host.Get<CheckBox>("checkBox11");
         Begin(host, Certificate);
-        host.SetText("defaultSourceBox", string.Empty);
+        host.SetText("certificatePathDefaultBox", string.Empty);
         host.Click("button06");
         Assert.Equal(3, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826643909)));
 
-        host.SetText("defaultSourceBox", "/tmp/podpis.pfx");
-        host.SetText("defaultTargetNameBox", "pfxheslo");
+        host.SetText("certificatePathDefaultBox", "/tmp/podpis.pfx");
+        host.SetText("certificatePasswordDefaultBox", "pfxheslo");
         host.Run(f => check.Checked = true);
         host.Click("button06");
         Assert.Equal(14, Page(host));
