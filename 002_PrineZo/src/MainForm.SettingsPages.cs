@@ -15,32 +15,32 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// is logged and counts as Error. A reply with no message array counts as Success and logs
     /// nothing.
     /// </summary>
-    private ResultStatus ProcessPasswordResponse(ZmenHesloResponseType A_0)
+    private ResultStatus ProcessPasswordResponse(ZmenHesloResponseType response)
     {
-        if (A_0 == null)
+        if (response == null)
         {
               this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826644975), new object[0]));
               return ResultStatus.Error;
         }
-        if (A_0.vysledek == null)
+        if (response.vysledek == null)
         {
               return ResultStatus.Success;
         }
         // The overall status is worked out before logging, from the most severe level among the
         // messages.
-        ResultStatus type = this.GetWorstSeverity(A_0.vysledek);
+        ResultStatus status = this.GetWorstSeverity(response.vysledek);
         this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826646132), new object[0]));
         this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826628901), new object[0]));
-        foreach (ZpravaServeruType serverovaZprava in A_0.vysledek)
+        foreach (ZpravaServeruType serverovaZprava in response.vysledek)
         {
             // The code and level are padded to 20 characters so the message texts line up in the
             // list box.
             this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826634973), TextHelpers.PadWithChar(string.Format(Localizer.vx(-826628776), serverovaZprava.kod, serverovaZprava.uroven.ToString()), 20, ' '), serverovaZprava.Value));
         }
-        return type;
+        return status;
     }
 
-    private void ChangePassword(string A_0, string A_1, bool A_2)
+    private void ChangePassword(string currentPassword, string newPassword, bool writeSummary)
     {
         ucetClient ucetClient = new ucetClient();
         try
@@ -73,24 +73,24 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 ucetClient.Endpoint.Binding = this.ApplyProxy(ucetClient.Endpoint.Binding);
                 ZmenHesloRequestType input = new ZmenHesloRequestType()
                 {
-                    noveHeslo = A_1
+                    noveHeslo = newPassword
                 };
-                ResultStatus type1 = this.ProcessPasswordResponse(ucetClient.zmenHeslo(input));
+                ResultStatus status = this.ProcessPasswordResponse(ucetClient.zmenHeslo(input));
                 // Warning counts as success here. The new password is stored whenever the server
                 // did not report an error, even if it attached warnings.
-                if (type1 == ResultStatus.Success || type1 == ResultStatus.Warning)
+                if (status == ResultStatus.Success || status == ResultStatus.Warning)
                 {
                     // The password box, the settings store and the saved config are all updated
                     // only after the server accepted the change. Writing them earlier would leave
                     // the locally stored password different from the server's if the call failed.
-                    this.passwordBox.Text = A_1;
-                    SettingsStore.SetSecondaryDecoded(A_1);
+                    this.passwordBox.Text = newPassword;
+                    SettingsStore.SetSecondaryDecoded(newPassword);
                     SettingsStore.SaveConfig();
                 }
                 // The summary is written only when the caller asks for it. It clears the message
                 // list first, so any server messages logged just above are replaced by the
                 // summary.
-                if (A_2)
+                if (writeSummary)
                 {
                     this.listBox03.Items.Clear();
                     this.AddListItem(this.listBox03, string.Format(string.Empty, new object[0]));
@@ -100,7 +100,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                     string m;
                     // Every status other than Success and Warning, including Error, falls to the
                     // default message.
-                    switch (type1)
+                    switch (status)
                     {
                         case ResultStatus.Warning:
                               m = Localizer.vx(-826646158);
@@ -187,118 +187,118 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// Selects the first item whose key equals the given value. If no item matches, or the value is
     /// null and no key is null, the first item is selected.
     /// </summary>
-    private void SelectOptionByKey(System.Windows.Forms.ComboBox A_0, string A_1)
+    private void SelectOptionByKey(System.Windows.Forms.ComboBox combo, string key)
     {
-        int num1 = 0;
+        int selected = 0;
         int index = 0;
         // Every item in the combo must be a ComboOption. Any other item type makes this cast
         // throw.
-        foreach (MainForm.ComboOption option in A_0.Items)
+        foreach (MainForm.ComboOption option in combo.Items)
         {
-            if (option.GetKey() == A_1)
+            if (option.GetKey() == key)
             {
-                num1 = index;
+                selected = index;
                 break;
             }
             ++index;
         }
-        A_0.SelectedIndex = num1;
+        combo.SelectedIndex = selected;
     }
 
     /// <summary>
     /// Rebuilds the list with two options and selects the first one, so the combo always has a
     /// selection afterwards.
     /// </summary>
-    private void PopulateTitleOptions(System.Windows.Forms.ComboBox A_0)
+    private void PopulateTitleOptions(System.Windows.Forms.ComboBox combo)
     {
-        A_0.Items.Clear();
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645593), Localizer.vx(-826620713)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645624), Localizer.vx(-826626403)));
-        A_0.SelectedIndex = 0;
+        combo.Items.Clear();
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645593), Localizer.vx(-826620713)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645624), Localizer.vx(-826626403)));
+        combo.SelectedIndex = 0;
     }
 
-    private void SelectTitleOption(System.Windows.Forms.ComboBox A_0, string A_1)
+    private void SelectTitleOption(System.Windows.Forms.ComboBox combo, string key)
     {
-        int num1 = 0;
+        int selected = 0;
         int index = 0;
-        foreach (MainForm.ComboOption option in A_0.Items)
+        foreach (MainForm.ComboOption option in combo.Items)
         {
-            if (option.GetKey() == A_1)
+            if (option.GetKey() == key)
             {
-                num1 = index;
+                selected = index;
                 break;
             }
             ++index;
         }
-        A_0.SelectedIndex = num1;
+        combo.SelectedIndex = selected;
     }
 
-    private void PopulateRegionOptions(System.Windows.Forms.ComboBox A_0)
+    private void PopulateRegionOptions(System.Windows.Forms.ComboBox combo)
     {
-        A_0.Items.Clear();
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645523), Localizer.vx(-826627644)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645560), Localizer.vx(-826645721)));
-        A_0.SelectedIndex = 0;
+        combo.Items.Clear();
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645523), Localizer.vx(-826627644)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645560), Localizer.vx(-826645721)));
+        combo.SelectedIndex = 0;
     }
 
-    private void SelectStatusOption(System.Windows.Forms.ComboBox A_0, string A_1)
+    private void SelectStatusOption(System.Windows.Forms.ComboBox combo, string key)
     {
-        int num1 = 0;
+        int selected = 0;
         int index = 0;
-        foreach (MainForm.ComboOption option in A_0.Items)
+        foreach (MainForm.ComboOption option in combo.Items)
         {
-            if (option.GetKey() == A_1)
+            if (option.GetKey() == key)
             {
-                num1 = index;
+                selected = index;
                 break;
             }
             ++index;
         }
-        A_0.SelectedIndex = num1;
+        combo.SelectedIndex = selected;
     }
 
     /// <summary>
     /// Two of these options share a key, so a key lookup on this combo always lands on the first of
     /// them.
     /// </summary>
-    private void PopulateContactOptions(System.Windows.Forms.ComboBox A_0)
+    private void PopulateContactOptions(System.Windows.Forms.ComboBox combo)
     {
-        A_0.Items.Clear();
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645713), Localizer.vx(-826626403)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645736), Localizer.vx(-826620713)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645648), Localizer.vx(-826626403)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645681), Localizer.vx(-826645832)));
-        A_0.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645888), Localizer.vx(-826645819)));
-        A_0.SelectedIndex = 0;
+        combo.Items.Clear();
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645713), Localizer.vx(-826626403)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645736), Localizer.vx(-826620713)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645648), Localizer.vx(-826626403)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645681), Localizer.vx(-826645832)));
+        combo.Items.Add(new MainForm.ComboOption(Localizer.vx(-826645888), Localizer.vx(-826645819)));
+        combo.SelectedIndex = 0;
     }
 
-    private void SelectSuffixOption(System.Windows.Forms.ComboBox A_0, string A_1)
+    private void SelectSuffixOption(System.Windows.Forms.ComboBox combo, string key)
     {
-        int num1 = 0;
+        int selected = 0;
         int index = 0;
-        foreach (MainForm.ComboOption option in A_0.Items)
+        foreach (MainForm.ComboOption option in combo.Items)
         {
-            if (option.GetKey() == A_1)
+            if (option.GetKey() == key)
             {
-                num1 = index;
+                selected = index;
                 break;
             }
             ++index;
         }
-        A_0.SelectedIndex = num1;
+        combo.SelectedIndex = selected;
     }
 
-    private void FillFormFromRecord(ConfigBundle A_0)
+    private void FillFormFromRecord(ConfigBundle bundle)
     {
         // The secondary part goes to comboBox13 and the first block of fields. The primary part
         // goes to comboBox14 and the second block. BuildRecordFromForm reverses this mapping, so
         // both methods must change together.
-        this.SelectOptionByKey(this.comboBox13, A_0.GetSecondaryConfig().GetPart().GetCategory());
+        this.SelectOptionByKey(this.comboBox13, bundle.GetSecondaryConfig().GetPart().GetCategory());
         // The category key decides which concrete type the part holds. The cast that follows
         // relies on that, and a mismatch would give a null reference.
-        if (A_0.GetSecondaryConfig().GetPart().GetCategory() == Localizer.vx(-826626403))
+        if (bundle.GetSecondaryConfig().GetPart().GetCategory() == Localizer.vx(-826626403))
         {
-            PersonName personName = A_0.GetSecondaryConfig().GetPart() as PersonName;
+            PersonName personName = bundle.GetSecondaryConfig().GetPart() as PersonName;
             this.textBox42.Text = personName.GetAlias();
             this.textBox41.Text = personName.GetFirstName();
             this.textBox40.Text = personName.GetLastName();
@@ -321,7 +321,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            LabeledCommand command = A_0.GetSecondaryConfig().GetPart() as LabeledCommand;
+            LabeledCommand command = bundle.GetSecondaryConfig().GetPart() as LabeledCommand;
             this.textBox55.Text = command.GetTitle2();
             this.textBox54.Text = command.GetCommand();
             this.textBox53.Text = command.GetArgument();
@@ -338,10 +338,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         // The primary part is filled from the second field block, mirroring how
         // BuildRecordFromForm builds SummaryNode from these controls.
-        this.SelectOptionByKey(this.comboBox14, A_0.GetPrimaryConfig().GetPart().GetCategory());
-        if (A_0.GetPrimaryConfig().GetPart().GetCategory() == Localizer.vx(-826626403))
+        this.SelectOptionByKey(this.comboBox14, bundle.GetPrimaryConfig().GetPart().GetCategory());
+        if (bundle.GetPrimaryConfig().GetPart().GetCategory() == Localizer.vx(-826626403))
         {
-            PersonName personName = A_0.GetPrimaryConfig().GetPart() as PersonName;
+            PersonName personName = bundle.GetPrimaryConfig().GetPart() as PersonName;
             this.textBox72.Text = personName.GetAlias();
             this.textBox71.Text = personName.GetFirstName();
             this.textBox70.Text = personName.GetLastName();
@@ -361,7 +361,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            LabeledCommand command = A_0.GetPrimaryConfig().GetPart() as LabeledCommand;
+            LabeledCommand command = bundle.GetPrimaryConfig().GetPart() as LabeledCommand;
             this.textBox75.Text = command.GetTitle2();
             this.textBox74.Text = command.GetCommand();
             this.textBox73.Text = command.GetArgument();
@@ -376,10 +376,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             this.textBox76.Text = command.GetOwner();
             this.SelectSuffixOption(this.comboBox21, command.GetDate());
         }
-        this.SelectStatusOption(this.comboBox23, A_0.GetTertiaryConfig().kt());
-        this.textBox81.Text = A_0.GetTertiaryConfig().ku();
-        this.textBox82.Text = A_0.GetTertiaryConfig().kv();
-        this.textBox83.Text = A_0.GetTertiaryConfig().kw();
+        this.SelectStatusOption(this.comboBox23, bundle.GetTertiaryConfig().kt());
+        this.textBox81.Text = bundle.GetTertiaryConfig().ku();
+        this.textBox82.Text = bundle.GetTertiaryConfig().kv();
+        this.textBox83.Text = bundle.GetTertiaryConfig().kw();
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     private ConfigBundle BuildRecordFromForm()
     {
         DateTime dateTime;
-        RecordBase A_1 = null;
+        RecordBase secondaryPart = null;
         if ((this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
         {
             string A_1_1 = this.textBox42.Text;
@@ -413,12 +413,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             string A_18 = this.textBox46.Text;
             // The constructor takes the region and reference fields last, even though the form
             // shows them between other fields.
-            A_1 = new PersonName(A_1_1, A_1_2, A_1_3, A_1_4, A_7, A_8, A_9, A_10, A_11_1, A_12, A_13, A_14, A_15, A_16_1, A_17, A_18);
+            secondaryPart = new PersonName(A_1_1, A_1_2, A_1_3, A_1_4, A_7, A_8, A_9, A_10, A_11_1, A_12, A_13, A_14, A_15, A_16_1, A_17, A_18);
         }
         else
-            A_1 = new LabeledCommand(this.textBox55.Text, this.textBox54.Text, this.textBox53.Text, this.textBox60.Text, this.textBox59.Text, (this.comboBox18.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox85.Text, this.textBox58.Text, this.textBox57.Text, this.textBox56.Text, (this.comboBox17.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox101.Text, this.textBox100.Text);
-        SummaryExporter A_0 = new SummaryExporter(A_1);
-        RecordBase A_1_1_1 = null;
+            secondaryPart = new LabeledCommand(this.textBox55.Text, this.textBox54.Text, this.textBox53.Text, this.textBox60.Text, this.textBox59.Text, (this.comboBox18.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox85.Text, this.textBox58.Text, this.textBox57.Text, this.textBox56.Text, (this.comboBox17.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox101.Text, this.textBox100.Text);
+        SummaryExporter exporter = new SummaryExporter(secondaryPart);
+        RecordBase primaryPart = null;
         if ((this.comboBox14.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
         {
             string A_2_1 = this.textBox72.Text;
@@ -438,15 +438,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             string A_16 = (this.comboBox19.SelectedItem as MainForm.ComboOption).GetKey();
             string A_17 = this.textBox67.Text;
             string A_18 = this.textBox66.Text;
-            A_1_1_1 = new PersonName(A_2_1, A_2_2, A_2_3, A_2_4, A_7, A_8, A_9, A_10, A_11, A_12, A_13, A_14, A_15, A_16, A_17, A_18);
+            primaryPart = new PersonName(A_2_1, A_2_2, A_2_3, A_2_4, A_7, A_8, A_9, A_10, A_11, A_12, A_13, A_14, A_15, A_16, A_17, A_18);
         }
         else
-            A_1_1_1 = new LabeledCommand(this.textBox75.Text, this.textBox74.Text, this.textBox73.Text, this.textBox80.Text, this.textBox79.Text, (this.comboBox22.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox87.Text, this.textBox78.Text, this.textBox77.Text, this.textBox76.Text, (this.comboBox21.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox103.Text, this.textBox102.Text);
-        SummaryNode A_5 = new SummaryNode(A_1_1_1);
-        ContactInfo A_6 = new ContactInfo((this.comboBox23.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox81.Text, this.textBox82.Text, this.textBox83.Text);
+            primaryPart = new LabeledCommand(this.textBox75.Text, this.textBox74.Text, this.textBox73.Text, this.textBox80.Text, this.textBox79.Text, (this.comboBox22.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox87.Text, this.textBox78.Text, this.textBox77.Text, this.textBox76.Text, (this.comboBox21.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox103.Text, this.textBox102.Text);
+        SummaryNode node = new SummaryNode(primaryPart);
+        ContactInfo contact = new ContactInfo((this.comboBox23.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox81.Text, this.textBox82.Text, this.textBox83.Text);
         // The argument order is node, exporter, contact. FillFormFromRecord reads these back as
         // the primary, secondary and tertiary parts.
-        return new ConfigBundle(A_5, A_0, A_6);
+        return new ConfigBundle(node, exporter, contact);
     }
 
     private void OnBrowseOpenClick(object sender, EventArgs e)
@@ -500,72 +500,72 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
     }
 
-    private bool IsValidIdentificationNumber(string A_0)
+    private bool IsValidIdentificationNumber(string value)
     {
         // Only lengths 9 and 10 can pass. A 9-character value is accepted with no further check,
         // not even that it is all digits. A null argument throws on Length.
-        if (A_0.Length != 9 && A_0.Length != 10)
+        if (value.Length != 9 && value.Length != 10)
             return false;
         // A 10-character value passes only if it reads as a whole number divisible by 11. For
         // example, 7801011235 leaves remainder 0 when divided by 11 and passes, while 7801011234
         // leaves remainder 10 and fails, and so does text that is not a number.
         long number;
-        if (A_0.Length == 10 && (!long.TryParse(A_0, out number) || number % 11L != 0L))
+        if (value.Length == 10 && (!long.TryParse(value, out number) || number % 11L != 0L))
             return false;
         return true;
     }
 
-    private bool IsValidPostalCode(string A_0)
+    private bool IsValidPostalCode(string value)
     {
         // Exactly five characters, and every one must be a digit.
-        if (A_0.Length != 5)
+        if (value.Length != 5)
             return false;
         // char.IsDigit also accepts Unicode decimal digits from other scripts, not only 0 to 9.
-        return A_0.All<char>(new Func<char, bool>(char.IsDigit));
+        return value.All<char>(new Func<char, bool>(char.IsDigit));
     }
 
-    private bool IsValidNumericUpTo8(string A_0)
+    private bool IsValidNumericUpTo8(string value)
     {
         // An empty string passes: it is no longer than 8 characters and contains no non-digit.
-        if (A_0.Length > 8)
+        if (value.Length > 8)
             return false;
-        return A_0.All<char>(new Func<char, bool>(char.IsDigit));
+        return value.All<char>(new Func<char, bool>(char.IsDigit));
     }
 
     /// <summary>
     /// Same rule as the other three callbacks: true only when there are no SSL policy errors.
     /// </summary>
-    private static bool AcceptValidCertificatesFirst(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesFirst(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
     {
-        return A_3 == SslPolicyErrors.None;
+        return errors == SslPolicyErrors.None;
     }
 
-    private static bool AcceptValidCertificatesSecond(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesSecond(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
     {
-        return A_3 == SslPolicyErrors.None;
+        return errors == SslPolicyErrors.None;
     }
 
-    private static bool AcceptValidCertificatesThird(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesThird(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
     {
-        return A_3 == SslPolicyErrors.None;
+        return errors == SslPolicyErrors.None;
     }
 
     /// <summary>
     /// Accepts the server certificate only when SslPolicyErrors reports no problems at all. Any
     /// name mismatch, untrusted chain or missing certificate makes the handshake fail.
     /// </summary>
-    private static bool AcceptValidCertificatesFourth(object A_0, X509Certificate A_1, X509Chain A_2, SslPolicyErrors A_3)
+    private static bool AcceptValidCertificatesFourth(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
     {
-        return A_3 == SslPolicyErrors.None;
+        return errors == SslPolicyErrors.None;
     }
 
     internal sealed class ActionItem
     {
         private SortableRank source;
 
-        public ActionItem(SortableRank A_1)
+        public ActionItem(SortableRank source)
         {
-            this.source = A_1;
+            this.source = source;
         }
 
         public string GetSourceText()
@@ -599,10 +599,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string name;
         private int count;
 
-        public KindOption(string A_1, int A_2)
+        public KindOption(string name, int count)
         {
-            this.name = A_1;
-            this.count = A_2;
+            this.name = name;
+            this.count = count;
         }
 
         public string GetName()
@@ -610,9 +610,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.name;
         }
 
-        public void SetName(string A_1)
+        public void SetName(string name)
         {
-            this.name = A_1;
+            this.name = name;
         }
 
         public int GetCount()
@@ -620,9 +620,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.count;
         }
 
-        public void SetCount(int A_1)
+        public void SetCount(int count)
         {
-            this.count = A_1;
+            this.count = count;
         }
 
         public override string ToString()
@@ -643,13 +643,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private int[] Slots;
         private System.Drawing.Color Color = Colors.Available;
 
-        public ActionStep(int A_1, string A_2, bool A_3, int[] A_4, System.Drawing.Color A_5)
+        public ActionStep(int mode, string title, bool enabled, int[] slots, System.Drawing.Color color)
         {
-            this.Mode = A_1;
-            this.Title = A_2;
-            this.Enabled = A_3;
-            this.Slots = A_4;
-            this.Color = A_5;
+            this.Mode = mode;
+            this.Title = title;
+            this.Enabled = enabled;
+            this.Slots = slots;
+            this.Color = color;
         }
 
         public int GetMode()
@@ -657,9 +657,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.Mode;
         }
 
-        public void SetMode(int A_1)
+        public void SetMode(int mode)
         {
-            this.Mode = A_1;
+            this.Mode = mode;
         }
 
         public string GetTitle()
@@ -667,9 +667,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.Title;
         }
 
-        public void SetTitle(string A_1)
+        public void SetTitle(string title)
         {
-            this.Title = A_1;
+            this.Title = title;
         }
 
         public bool IsEnabled()
@@ -677,9 +677,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.Enabled;
         }
 
-        public void SetEnabled(bool A_1)
+        public void SetEnabled(bool enabled)
         {
-            this.Enabled = A_1;
+            this.Enabled = enabled;
         }
 
         public int[] GetSlots()
@@ -687,9 +687,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.Slots;
         }
 
-        public void SetSlots(int[] A_1)
+        public void SetSlots(int[] slots)
         {
-            this.Slots = A_1;
+            this.Slots = slots;
         }
 
         public System.Drawing.Color GetColor()
@@ -697,38 +697,38 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.Color;
         }
 
-        public void SetColor(System.Drawing.Color A_1)
+        public void SetColor(System.Drawing.Color color)
         {
-            this.Color = A_1;
+            this.Color = color;
         }
 
         /// <summary>
-        /// Returns the first slot value that is not -1 after position A_1. If there is none, it
-        /// returns A_1 itself, which is a position rather than a slot value.
+        /// Returns the first slot value that is not -1 after the given position. If there is none, it
+        /// returns the position itself, which is a position rather than a slot value.
         /// </summary>
-        public int FindNextFilled(int A_1)
+        public int FindNextFilled(int position)
         {
-            for (int index = A_1 + 1; index < this.Slots.Length; ++index)
+            for (int index = position + 1; index < this.Slots.Length; ++index)
             {
                 if (this.Slots[index] != -1)
                     return this.Slots[index];
             }
-            return A_1;
+            return position;
         }
 
         /// <summary>
-        /// Counts the filled slots (those not -1) after position A_1. A start position at or beyond
+        /// Counts the filled slots (those not -1) after the given position. A start position at or beyond
         /// the last slot gives 0.
         /// </summary>
-        public int CountFilled(int A_1)
+        public int CountFilled(int position)
         {
-            int num1 = 0;
-            for (int index = A_1 + 1; index < this.Slots.Length; ++index)
+            int count = 0;
+            for (int index = position + 1; index < this.Slots.Length; ++index)
             {
                 if (this.Slots[index] != -1)
-                    ++num1;
+                    ++count;
             }
-            return num1;
+            return count;
         }
     }
 
@@ -740,9 +740,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         /// Matches only when the value equals the target's timestamp. Target must be set first, or
         /// this throws.
         /// </summary>
-        public bool MatchesValue(long A_0)
+        public bool MatchesValue(long value)
         {
-            return A_0 == this.Target.GetTimestamp();
+            return value == this.Target.GetTimestamp();
         }
     }
 
@@ -751,10 +751,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string label;
         private int id;
 
-        public LanguageOption(string A_1, int A_2)
+        public LanguageOption(string label, int id)
         {
-            this.label = A_1;
-            this.id = A_2;
+            this.label = label;
+            this.id = id;
         }
 
         public string GetLabel()
@@ -762,9 +762,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.label;
         }
 
-        public void SetLabel(string A_1)
+        public void SetLabel(string label)
         {
-            this.label = A_1;
+            this.label = label;
         }
 
         public int GetId()
@@ -772,9 +772,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.id;
         }
 
-        public void SetId(int A_1)
+        public void SetId(int id)
         {
-            this.id = A_1;
+            this.id = id;
         }
 
         public override string ToString()
@@ -788,10 +788,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string caption;
         private int code;
 
-        public LevelOption(string A_1, int A_2)
+        public LevelOption(string caption, int code)
         {
-            this.caption = A_1;
-            this.code = A_2;
+            this.caption = caption;
+            this.code = code;
         }
 
         public string GetCaption()
@@ -799,9 +799,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.caption;
         }
 
-        public void SetCaption(string A_1)
+        public void SetCaption(string caption)
         {
-            this.caption = A_1;
+            this.caption = caption;
         }
 
         public int GetCode()
@@ -809,9 +809,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.code;
         }
 
-        public void SetCode(int A_1)
+        public void SetCode(int code)
         {
-            this.code = A_1;
+            this.code = code;
         }
 
         public override string ToString()
@@ -825,10 +825,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private int index;
         private SortableRank item;
 
-        public CadastralArea(int A_1, SortableRank A_2)
+        public CadastralArea(int index, SortableRank item)
         {
-            this.index = A_1;
-            this.item = A_2;
+            this.index = index;
+            this.item = item;
         }
 
         public int GetIndex()
@@ -836,9 +836,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.index;
         }
 
-        public void SetIndex(int A_1)
+        public void SetIndex(int index)
         {
-            this.index = A_1;
+            this.index = index;
         }
 
         public SortableRank GetItem()
@@ -846,9 +846,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.item;
         }
 
-        public void SetItem(SortableRank A_1)
+        public void SetItem(SortableRank item)
         {
-            this.item = A_1;
+            this.item = item;
         }
 
         /// <summary>
@@ -865,10 +865,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string description;
         private int level;
 
-        public CodeOption(string A_1, int A_2)
+        public CodeOption(string description, int level)
         {
-            this.description = A_1;
-            this.level = A_2;
+            this.description = description;
+            this.level = level;
         }
 
         public string GetDescription()
@@ -876,9 +876,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.description;
         }
 
-        public void SetDescription(string A_1)
+        public void SetDescription(string description)
         {
-            this.description = A_1;
+            this.description = description;
         }
 
         public int GetLevel()
@@ -886,9 +886,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.level;
         }
 
-        public void SetLevel(int A_1)
+        public void SetLevel(int level)
         {
-            this.level = A_1;
+            this.level = level;
         }
 
         public override string ToString()
@@ -902,10 +902,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         private string display;
         private string key;
 
-        public ComboOption(string A_1, string A_2)
+        public ComboOption(string display, string key)
         {
-            this.display = A_1;
-            this.key = A_2;
+            this.display = display;
+            this.key = key;
         }
 
         public string GetDisplay()
@@ -913,9 +913,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.display;
         }
 
-        public void SetDisplay(string A_1)
+        public void SetDisplay(string display)
         {
-            this.display = A_1;
+            this.display = display;
         }
 
         public string GetKey()
@@ -923,9 +923,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             return this.key;
         }
 
-        public void SetKey(string A_1)
+        public void SetKey(string key)
         {
-            this.key = A_1;
+            this.key = key;
         }
     }
 }
