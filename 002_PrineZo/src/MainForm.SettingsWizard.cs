@@ -122,7 +122,7 @@ public sealed partial class MainForm : Form
 	/// Fills parcel from the first entry returned for the given parcel id and returns true. It
 	/// returns false when the list is empty. parcel is never null on return, even on false.
 	/// </summary>
-	private bool TryLoadParcel(long num, out ResultState parcel)
+	private bool TryLoadParcel(long parcelId, out ResultState parcel)
 	{
 		parcel = new ResultState();
 		vyhledatClient vyhledatClient = new vyhledatClient();
@@ -141,13 +141,13 @@ public sealed partial class MainForm : Form
 			};
 			najdiParceluRequestType.Items = new string[]
 			{
-				num.ToString()
+				parcelId.ToString()
 			};
 			najdiParceluResponseType = vyhledatClient.najdiParcelu(najdiParceluRequestType);
 			ResultStatus resultStatus = this.GetOverallStatus(najdiParceluResponseType.vysledek);
 			if (resultStatus != ResultStatus.Success)
 			{
-				throw new FailedStatusSource(ErrorCode.eErrorResultSearching, string.Format(Messages.ResourceString17(), num, resultStatus.ToString()));
+				throw new FailedStatusSource(ErrorCode.eErrorResultSearching, string.Format(Messages.ResourceString17(), parcelId, resultStatus.ToString()));
 			}
 			ParcelaType[] parcelaList = najdiParceluResponseType.ParcelaList;
 			for (int i = 0; i < parcelaList.Length; i++)
@@ -235,14 +235,14 @@ public sealed partial class MainForm : Form
 	private void FillActionList()
 	{
 		// Remembers the last selected index so the selection survives the rebuild below.
-		int num = -1;
+		int selected = -1;
 		IEnumerator enumerator = this.listView03.SelectedIndices.GetEnumerator();
 		try
 		{
 			while (enumerator.MoveNext())
 			{
 				int num2 = (int)enumerator.Current;
-				num = num2;
+				selected = num2;
 			}
 		}
 		finally
@@ -375,9 +375,9 @@ public sealed partial class MainForm : Form
 		this.listView03.HideSelection = false;
 		// Every rebuild adds the same six rows, so an index taken from the previous list stays in
 		// range.
-		if (num >= 0)
+		if (selected >= 0)
 		{
-			this.listView03.Items[num].Selected = true;
+			this.listView03.Items[selected].Selected = true;
 		}
 	}
 
@@ -393,9 +393,9 @@ public sealed partial class MainForm : Form
 		return this.settingsSteps[this.listView03.SelectedIndices[0]];
 	}
 
-	private void ReturnToStart(int num)
+	private void ReturnToStart(int current)
 	{
-		this.SwitchTabPage(num, 0);
+		this.SwitchTabPage(current, 0);
 		this.settingsHistory.Clear();
 		this.settingsHistory.Push(0);
 		this.button07.Text = Localizer.vx(-826616268);
@@ -404,36 +404,36 @@ public sealed partial class MainForm : Form
 	}
 
 	/// <summary>
-	/// Moves the controls of page num from the panel back into that tab page, then moves page
-	/// num2's controls into the panel. Both loops run backwards, because removing a control shifts
-	/// the indices of the ones after it.
+	/// Moves the panel's controls back into tab page <paramref name="from"/>, then moves the
+	/// controls of page <paramref name="to"/> into the panel. Both loops run backwards, because
+	/// removing a control shifts the indices of the ones after it.
 	/// </summary>
-	private void SwitchTabPage(int num, int num2)
+	private void SwitchTabPage(int from, int to)
 	{
-		if (num > -1)
+		if (from > -1)
 		{
 			for (int i = this.panel04.Controls.Count - 1; i >= 0; i--)
 			{
 				Control control = this.panel04.Controls[i];
 				this.panel04.Controls.Remove(control);
-				this.tabControl01.TabPages[num].Controls.Add(control);
+				this.tabControl01.TabPages[from].Controls.Add(control);
 			}
 		}
-		int count = this.tabControl01.TabPages[num2].Controls.Count;
-		if (this.tabControl01.TabPages[num2].Tag != null)
+		int count = this.tabControl01.TabPages[to].Controls.Count;
+		if (this.tabControl01.TabPages[to].Tag != null)
 		{
 			// A page's Tag, when set, is shown as its caption.
-			this.settingsHeaderBox.Text = this.tabControl01.TabPages[num2].Tag.ToString();
+			this.settingsHeaderBox.Text = this.tabControl01.TabPages[to].Tag.ToString();
 		}
-		this.button06.Text = this.GetStepHint(num2);
+		this.button06.Text = this.GetStepHint(to);
 		for (int j = count - 1; j >= 0; j--)
 		{
-			Control control2 = this.tabControl01.TabPages[num2].Controls[j];
-			this.tabControl01.TabPages[num2].Controls.Remove(control2);
+			Control control2 = this.tabControl01.TabPages[to].Controls[j];
+			this.tabControl01.TabPages[to].Controls.Remove(control2);
 			this.panel04.Controls.Add(control2);
 		}
 		// Runs last so it can override the button text set from GetStepHint.
-		this.ApplyStepUi(num2);
+		this.ApplyStepUi(to);
 	}
 
 	// Next click.
@@ -441,22 +441,22 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			string text = string.Empty;
-			// False with an empty text blocks the move silently. False with a message shows that
+			string message = string.Empty;
+			// False with an empty message blocks the move silently. False with a message shows that
 			// message.
-			if (this.TryCommitStep(out text))
+			if (this.TryCommitStep(out message))
 			{
-				int num = this.ComputeNextStep();
-				if (num < this.tabControl01.TabCount)
+				int next = this.ComputeNextStep();
+				if (next < this.tabControl01.TabCount)
 				{
 					int num2 = this.settingsHistory.Peek();
-					this.SwitchTabPage(num2, num);
-					this.settingsHistory.Push(num);
+					this.SwitchTabPage(num2, next);
+					this.settingsHistory.Push(next);
 					this.button08.Enabled = true;
 					MainForm.ActionStep step = this.GetSelectedSettingsStep();
 					// On the final page, or when the action has no later pages, navigation is
 					// disabled and hidden, and the cancel button takes the finish text.
-					if (num == this.tabControl01.TabCount - 1 || step.CountFilled(num) == 0)
+					if (next == this.tabControl01.TabCount - 1 || step.CountFilled(next) == 0)
 					{
 						this.button06.Enabled = false;
 						this.button08.Enabled = false;
@@ -464,17 +464,17 @@ public sealed partial class MainForm : Form
 						this.button08.Visible = this.button08.Enabled;
 						this.button06.Visible = this.button06.Enabled;
 					}
-					else if (num > 0)
+					else if (next > 0)
 					{
 						this.button07.Visible = true;
 					}
-					this.OnSettingsStepChanged(num);
+					this.OnSettingsStepChanged(next);
 					return;
 				}
 			}
-			else if (text.Length > 0)
+			else if (message.Length > 0)
 			{
-				MessageBox.Show(text, Localizer.vx(-826627781), MessageBoxButtons.OK);
+				MessageBox.Show(message, Localizer.vx(-826627781), MessageBoxButtons.OK);
 			}
 		}
 		catch (AppException appException)
@@ -495,13 +495,13 @@ public sealed partial class MainForm : Form
 			if (this.HasPreviousStep())
 			{
 				// Pops the current page. The new top of the stack is the page to go back to.
-				int num = this.settingsHistory.Pop();
+				int current = this.settingsHistory.Pop();
 				if (this.settingsHistory.Count > 0)
 				{
-					int num2 = this.settingsHistory.Peek();
-					this.SwitchTabPage(num, num2);
+					int previous = this.settingsHistory.Peek();
+					this.SwitchTabPage(current, previous);
 					this.button06.Enabled = true;
-					if (num2 == 0)
+					if (previous == 0)
 					{
 						this.button08.Enabled = false;
 					}
@@ -553,9 +553,9 @@ public sealed partial class MainForm : Form
 	/// that page. Cases that catch their own errors report them and still return true, so the
 	/// wizard advances after a failed action.
 	/// </summary>
-	private bool TryCommitStep(out string text)
+	private bool TryCommitStep(out string message)
 	{
-		text = string.Empty;
+		message = string.Empty;
 		if (this.settingsHistory.Count == 0)
 		{
 			return false;
@@ -567,12 +567,12 @@ public sealed partial class MainForm : Form
 		{
 			if (this.listView03.SelectedItems.Count != 1)
 			{
-				text = string.Format(Messages.ResourceString19(), new object[0]);
+				message = string.Format(Messages.ResourceString19(), new object[0]);
 				return false;
 			}
 			if (this.listView03.SelectedItems[0].ForeColor == Colors.Unavailable)
 			{
-				text = string.Format(Messages.ResourceString6(), new object[0]);
+				message = string.Format(Messages.ResourceString6(), new object[0]);
 				return false;
 			}
 			this.button07.Visible = true;
@@ -602,22 +602,22 @@ public sealed partial class MainForm : Form
 			{
 				if (this.textBox23.Text.Length == 0)
 				{
-					text = Localizer.vx(-826643653);
+					message = Localizer.vx(-826643653);
 					return false;
 				}
 				if (this.textBox22.Text.Length == 0)
 				{
-					text = Localizer.vx(-826643638);
+					message = Localizer.vx(-826643638);
 					return false;
 				}
 				if (this.textBox25.Text.Length == 0)
 				{
-					text = Localizer.vx(-826643823);
+					message = Localizer.vx(-826643823);
 					return false;
 				}
 				if (this.textBox25.Text != this.textBox24.Text)
 				{
-					text = Localizer.vx(-826643758);
+					message = Localizer.vx(-826643758);
 					return false;
 				}
 				// The new password must be non-empty and typed identically in both boxes before
@@ -636,7 +636,7 @@ public sealed partial class MainForm : Form
 		case 3:
 			if (string.IsNullOrEmpty(this.certificatePathDefaultBox.Text))
 			{
-				text = Localizer.vx(-826643909);
+				message = Localizer.vx(-826643909);
 				return false;
 			}
 			SettingsStore.SetTertiaryValue(this.certificatePathDefaultBox.Text);
@@ -650,12 +650,12 @@ public sealed partial class MainForm : Form
 			break;
 		case 6:
 		{
-			bool flag2 = false;
+			bool imported = false;
 			try
 			{
 				if (!File.Exists(this.textBox88.Text))
 				{
-					text = Localizer.vx(-826644993);
+					message = Localizer.vx(-826644993);
 					return false;
 				}
 				// The file is parsed before anything is saved, so a parse failure leaves the
@@ -665,7 +665,7 @@ public sealed partial class MainForm : Form
 				SettingsStore.SaveBundle(this.BuildRecordFromForm());
 				SettingsStore.SaveConfig();
 				this.FillFormFromRecord(bundle);
-				flag2 = true;
+				imported = true;
 				this.RebuildReport();
 			}
 			catch (AppException appException)
@@ -677,88 +677,88 @@ public sealed partial class MainForm : Form
 				errorHandler.HandleException(ex2, true);
 			}
 			this.listBox03.Items.Clear();
-			this.AddListItem(this.listBox03, flag2 ? string.Format(Localizer.vx(-826645167), new object[0]) : string.Format(Localizer.vx(-826645232), new object[0]));
+			this.AddListItem(this.listBox03, imported ? string.Format(Localizer.vx(-826645167), new object[0]) : string.Format(Localizer.vx(-826645232), new object[0]));
 			break;
 		}
 		case 8:
 			if (string.IsNullOrEmpty(this.textBox41.Text))
 			{
-				text = Localizer.vx(-826645354);
+				message = Localizer.vx(-826645354);
 				return false;
 			}
 			if (string.IsNullOrEmpty(this.textBox40.Text))
 			{
-				text = Localizer.vx(-826645261);
+				message = Localizer.vx(-826645261);
 				return false;
 			}
 			// Optional fields are checked only when filled. An empty field passes.
 			if (!string.IsNullOrEmpty(this.textBox47.Text) && !this.IsValidNumber(this.textBox47.Text))
 			{
-				text = Localizer.vx(-826645460);
+				message = Localizer.vx(-826645460);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox45.Text) && !this.IsValidIdentificationNumber(this.textBox45.Text))
 			{
-				text = Localizer.vx(-826645487);
+				message = Localizer.vx(-826645487);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox48.Text) && !this.IsValidPostalCode(this.textBox48.Text))
 			{
-				text = Localizer.vx(-826645422);
+				message = Localizer.vx(-826645422);
 				return false;
 			}
 			break;
 		case 9:
 			if (string.IsNullOrEmpty(this.textBox55.Text))
 			{
-				text = Localizer.vx(-826644605);
+				message = Localizer.vx(-826644605);
 				return false;
 			}
 			if (string.IsNullOrEmpty(this.textBox54.Text))
 			{
-				text = Localizer.vx(-826644512);
+				message = Localizer.vx(-826644512);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox101.Text) && !this.IsValidNumber(this.textBox101.Text))
 			{
-				text = Localizer.vx(-826645460);
+				message = Localizer.vx(-826645460);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox56.Text) && !this.IsValidPostalCode(this.textBox56.Text))
 			{
-				text = Localizer.vx(-826645422);
+				message = Localizer.vx(-826645422);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox54.Text) && !this.IsValidNumericUpTo8(this.textBox54.Text))
 			{
-				text = Localizer.vx(-826644529);
+				message = Localizer.vx(-826644529);
 				return false;
 			}
 			break;
 		case 11:
 			if (string.IsNullOrEmpty(this.textBox71.Text))
 			{
-				text = Localizer.vx(-826645354);
+				message = Localizer.vx(-826645354);
 				return false;
 			}
 			if (string.IsNullOrEmpty(this.textBox70.Text))
 			{
-				text = Localizer.vx(-826645261);
+				message = Localizer.vx(-826645261);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox67.Text) && !this.IsValidNumber(this.textBox67.Text))
 			{
-				text = Localizer.vx(-826645460);
+				message = Localizer.vx(-826645460);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox68.Text) && !this.IsValidIdentificationNumber(this.textBox68.Text))
 			{
-				text = Localizer.vx(-826645487);
+				message = Localizer.vx(-826645487);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox61.Text) && !this.IsValidPostalCode(this.textBox61.Text))
 			{
-				text = Localizer.vx(-826645422);
+				message = Localizer.vx(-826645422);
 				return false;
 			}
 			SettingsStore.SaveBundle(this.BuildRecordFromForm());
@@ -770,27 +770,27 @@ public sealed partial class MainForm : Form
 		case 12:
 			if (string.IsNullOrEmpty(this.textBox75.Text))
 			{
-				text = Localizer.vx(-826644605);
+				message = Localizer.vx(-826644605);
 				return false;
 			}
 			if (string.IsNullOrEmpty(this.textBox74.Text))
 			{
-				text = Localizer.vx(-826644512);
+				message = Localizer.vx(-826644512);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox103.Text) && !this.IsValidNumber(this.textBox103.Text))
 			{
-				text = Localizer.vx(-826645460);
+				message = Localizer.vx(-826645460);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox76.Text) && !this.IsValidPostalCode(this.textBox76.Text))
 			{
-				text = Localizer.vx(-826645422);
+				message = Localizer.vx(-826645422);
 				return false;
 			}
 			if (!string.IsNullOrEmpty(this.textBox74.Text) && !this.IsValidNumericUpTo8(this.textBox74.Text))
 			{
-				text = Localizer.vx(-826644529);
+				message = Localizer.vx(-826644529);
 				return false;
 			}
 			SettingsStore.SaveBundle(this.BuildRecordFromForm());
@@ -801,12 +801,12 @@ public sealed partial class MainForm : Form
 			break;
 		case 4:
 		{
-			bool flag3 = false;
+			bool exported = false;
 			try
 			{
 				if (string.IsNullOrEmpty(this.textBox89.Text))
 				{
-					text = Localizer.vx(-826644651);
+					message = Localizer.vx(-826644651);
 					return false;
 				}
 				MainForm.ActionStep step = this.GetSelectedSettingsStep();
@@ -830,7 +830,7 @@ public sealed partial class MainForm : Form
 					// indentation is added, so the output keeps the source document's whitespace.
 					xmlDocument.WriteContentTo(xmlTextWriter);
 					xmlTextWriter.Close();
-					flag3 = true;
+					exported = true;
 				}
 			}
 			catch (AppException appException)
@@ -842,7 +842,7 @@ public sealed partial class MainForm : Form
 				errorHandler.HandleException(ex3, true);
 			}
 			this.listBox03.Items.Clear();
-			this.AddListItem(this.listBox03, flag3 ? string.Format(Localizer.vx(-826644748), new object[0]) : string.Format(Localizer.vx(-826644857), new object[0]));
+			this.AddListItem(this.listBox03, exported ? string.Format(Localizer.vx(-826644748), new object[0]) : string.Format(Localizer.vx(-826644857), new object[0]));
 			break;
 		}
 		case 5:
@@ -859,46 +859,46 @@ public sealed partial class MainForm : Form
 	{
 		// The next page is the first nonnegative entry after the current one in the action's page
 		// array. Mode 5 then skips pages depending on the chosen options.
-		int num = this.settingsHistory.Peek();
+		int current = this.settingsHistory.Peek();
 		MainForm.ActionStep step = this.GetSelectedSettingsStep();
-		int num2 = step.FindNextFilled(num);
+		int next = step.FindNextFilled(current);
 
 		if (step.GetMode() == 5)
 		{
 			// Pages 8 and 9 are alternatives chosen by the key of the selected item in comboBox13.
 			// The page that does not apply is skipped.
-			if (num2 == 8 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826620713))
+			if (next == 8 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826620713))
 			{
-				num2 = step.FindNextFilled(num2);
+				next = step.FindNextFilled(next);
 			}
-			else if (num2 == 9 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
+			else if (next == 9 && (this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
 			{
-				num2 = step.FindNextFilled(num2);
+				next = step.FindNextFilled(next);
 			}
-			else if (num2 == 6 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 1)
+			else if (next == 6 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 1)
 			{
-				num2 = step.FindNextFilled(num2);
+				next = step.FindNextFilled(next);
 			}
-			else if (num2 == 7 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 2)
+			else if (next == 7 && (this.comboBox24.SelectedItem as MainForm.LanguageOption).GetId() == 2)
 			{
 				// With language id 2, page 7 and everything up to the final page 14 are skipped.
-				num2 = 14;
+				next = 14;
 			}
 		}
-		return num2;
+		return next;
 	}
 
-	private string GetStepHint(int num)
+	private string GetStepHint(int step)
 	{
 		return Localizer.vx(-826610605);
 	}
 
-	private void ApplyStepUi(int num)
+	private void ApplyStepUi(int page)
 	{
 		// Page 0 restores the start layout. Other pages change only page-specific texts.
-		if (num != 0)
+		if (page != 0)
 		{
-			switch (num)
+			switch (page)
 			{
 			case 2:
 				this.button06.Text = Messages.ResourceString4();
@@ -935,9 +935,9 @@ public sealed partial class MainForm : Form
 		this.button08.Enabled = false;
 	}
 
-	private void OnSettingsStepChanged(int num)
+	private void OnSettingsStepChanged(int step)
 	{
-		switch (num)
+		switch (step)
 		{
 		case 0:
 			break;
