@@ -70,21 +70,21 @@ public sealed partial class MainForm : Form
                 this.detailRichTextBox.AppendText(string.Format("Počet List<Resource> :      {0}{1}", transfer.GetOffsets().Count, Environment.NewLine));
                 this.detailRichTextBox.AppendText(string.Format("======================================================================{0}", Environment.NewLine));
 
-                bool addCoodrs;
+                bool isGps;
                 string coords;
                 for (i = 0; i < transfer.GetOffsets().Count; i++)
                 {
                     coords = transfer.GetOffsets()[i].ToString();            
-                    addCoodrs = false;
+                    isGps = false;
                     ResultState gps;
                     // GPS coordinates replace the raw offset only when the checkbox is set and the
                     // parcel loads; otherwise the raw value is labelled S-42.
                     if (this.checkBox01.Checked && TryLoadParcel(transfer.GetOffsets()[i], out gps))
                     {
                         coords = gps.BuildDescription();
-                        addCoodrs = true;
+                        isGps = true;
                     }
-                    this.detailRichTextBox.AppendText(string.Format("{0}          [{1}]{2}", addCoodrs == true ? "(GPS)" : "(S-42)", coords, Environment.NewLine));
+                    this.detailRichTextBox.AppendText(string.Format("{0}          [{1}]{2}", isGps == true ? "(GPS)" : "(S-42)", coords, Environment.NewLine));
                 }
 
                 this.detailRichTextBox.AppendText(string.Format("----------------------------------------------------------------------{0}", Environment.NewLine));
@@ -222,8 +222,8 @@ public sealed partial class MainForm : Form
     /// </summary>
     private bool CanAdvance()
     {
-        WsgpTransferType n = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
-        if (n == WsgpTransferType.Disconnect)
+        WsgpTransferType transferType = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
+        if (transferType == WsgpTransferType.Disconnect)
         {
             if (this.activeDocument.GetLabel() != null)
             {
@@ -239,7 +239,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void NextClick(object sender, EventArgs eventArgs)
     {
-        int i;
+        int next;
         try
         {
             string msg;
@@ -251,23 +251,23 @@ public sealed partial class MainForm : Form
                 }
                 return;
             }
-            i = this.GetNextTab();
+            next = this.GetNextTab();
             // An index past the last tab means no further page is filled for this mode, so the
             // wizard stays put.
-            if (i >= this.mainTabs.TabCount)
+            if (next >= this.mainTabs.TabCount)
             {
                 return;
             }
             int prevIndexPanel = this.documentHistory.Peek();
-            int actIndexPanel = i;
+            int actIndexPanel = next;
             this.SwitchDocumentTab(prevIndexPanel, actIndexPanel);
-            this.documentHistory.Push(i);
+            this.documentHistory.Push(next);
             this.button32.Enabled = true;
             ActionStep step = this.GetSelectedDocumentStep();
 
             // On the last page, or on a page with nothing to fill for the selected mode, forward
             // and back are hidden. Forward stays enabled only when CanAdvance is false.
-            if (i == this.mainTabs.TabCount - 1 || step.CountFilled(i) == 0)
+            if (next == this.mainTabs.TabCount - 1 || step.CountFilled(next) == 0)
             {
                 this.actionButton.Enabled = !this.CanAdvance();
                 this.button32.Enabled = false;
@@ -277,12 +277,12 @@ public sealed partial class MainForm : Form
             }
             else
             {
-                if (i > 0)
+                if (next > 0)
                 {
                     this.documentCancelButton.Visible = true;
                 }
             }
-            this.UpdateMessage(i);
+            this.UpdateMessage(next);
         }
         catch (AppException appException)
         {
@@ -303,13 +303,13 @@ public sealed partial class MainForm : Form
         {
             if (this.HasDocumentHistory())
             {
-                int peek = this.documentHistory.Pop();
+                int current = this.documentHistory.Pop();
                 if (this.documentHistory.Count > 0)
                 {
-                    int peek2 = this.documentHistory.Peek();
-                    this.SwitchDocumentTab(peek, peek2);
+                    int previous = this.documentHistory.Peek();
+                    this.SwitchDocumentTab(current, previous);
                     this.actionButton.Enabled = true;
-                    if (peek2 == 0)
+                    if (previous == 0)
                     {
                         this.button32.Enabled = false;
                     }
@@ -380,11 +380,11 @@ public sealed partial class MainForm : Form
         // the machine culture.
         for (var i = 0; i < this.coordinateList.Items.Count - 1; i++)
         {
-            var d1 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[1].Text, numberFormatInfo);
-            var d2 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[0].Text, numberFormatInfo);
-            var d3 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[1].Text, numberFormatInfo);
-            var d4 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[0].Text, numberFormatInfo);
-            sum += d2 * d3 - d4 * d1;
+            var y0 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[1].Text, numberFormatInfo);
+            var x0 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[0].Text, numberFormatInfo);
+            var y1 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[1].Text, numberFormatInfo);
+            var x1 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[0].Text, numberFormatInfo);
+            sum += x0 * y1 - x1 * y0;
         }
 
         // The loop pairs each point only with the next one, so the closing edge from the last
@@ -466,7 +466,7 @@ public sealed partial class MainForm : Form
     private void OpenUrl( string url )
     {
         // Process.Start hands the string to the shell, which opens it with the associated program.
-        using (var process1 = Process.Start( url))
+        using (var process = Process.Start( url))
         {
         }
     }
@@ -795,16 +795,16 @@ public sealed partial class MainForm : Form
 
     private int GetNextTab()
     {
-        int peek = this.documentHistory.Peek();
+        int current = this.documentHistory.Peek();
         ActionStep step = this.GetSelectedDocumentStep();
-        return step.FindNextFilled(peek);
+        return step.FindNextFilled(current);
     }
 
     /// <summary>
     /// Every page returns the default text, except page 2 in Bind mode ("Start...") and page 12 in
     /// Results mode ("Připojit...").
     /// </summary>
-    private string GetNextButtonText(int nIndexPanel)
+    private string GetNextButtonText(int page)
     {
         var buttonText = "Pokračovat...";
 
@@ -814,7 +814,7 @@ public sealed partial class MainForm : Form
             return buttonText;
         }
 
-        var actIndexPanel = nIndexPanel;
+        var actIndexPanel = page;
         switch (actIndexPanel)
         {
             default:
