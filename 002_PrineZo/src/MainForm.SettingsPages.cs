@@ -54,10 +54,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // changes assign the same callback instance.
                 if (remoteCertCallback04 == null)
                     remoteCertCallback04 = new RemoteCertificateValidationCallback(AcceptValidCertificatesFourth);
-                RemoteCertificateValidationCallback callback = remoteCertCallback04;
                 // This sets a process-wide static on ServicePointManager. It affects every later
                 // HTTPS request in the application, not only this client.
-                ServicePointManager.ServerCertificateValidationCallback = callback;
+                ServicePointManager.ServerCertificateValidationCallback = remoteCertCallback04;
                 // The credentials are the current, still-valid ones read from the form. The new
                 // password travels only in the request body, so these two lines must not use the
                 // new value.
@@ -93,10 +92,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 if (writeSummary)
                 {
                     this.listBox03.Items.Clear();
-                    this.AddListItem(this.listBox03, string.Format(string.Empty, new object[0]));
+                    this.AddListItem(this.listBox03, string.Empty);
                     this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826646079), new object[0]));
                     this.AddListItem(this.listBox03, string.Format(Localizer.vx(-826628901), new object[0]));
-                    ListBox listBox = this.listBox03;
                     string m;
                     // Every status other than Success and Warning, including Error, falls to the
                     // default message.
@@ -112,8 +110,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                               m = Localizer.vx(-826646055);
                             break;
                     }
-                    string A_1_1 = string.Format(m, new object[0]);
-                    this.AddListItem(listBox, A_1_1);
+                    this.AddListItem(this.listBox03, string.Format(m, new object[0]));
                 }
             }
             catch (TimeoutException ex)
@@ -389,31 +386,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private ConfigBundle BuildRecordFromForm()
     {
-        DateTime dateTime;
         RecordBase secondaryPart = null;
         if ((this.comboBox13.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
         {
-            string A_1_1 = this.textBox42.Text;
-            string A_1_2 = this.textBox41.Text;
-            string A_1_3 = this.textBox40.Text;
-            string A_1_4 = this.textBox39.Text;
-            dateTime = this.dateTimePicker01.Value;
             // The date is written as text in the same format that FillFormFromRecord parses with.
-            string A_7 = dateTime.ToString(Localizer.vx(-826625037));
-            string A_8 = this.textBox45.Text;
-            string A_9 = this.textBox52.Text;
-            string A_10 = this.textBox51.Text;
-            string A_11_1 = (this.comboBox15.SelectedItem as MainForm.ComboOption).GetKey();
-            string A_12 = this.textBox84.Text;
-            string A_13 = this.textBox50.Text;
-            string A_14 = this.textBox49.Text;
-            string A_15 = this.textBox48.Text;
-            string A_16_1 = (this.comboBox16.SelectedItem as MainForm.ComboOption).GetKey();
-            string A_17 = this.textBox47.Text;
-            string A_18 = this.textBox46.Text;
             // The constructor takes the region and reference fields last, even though the form
             // shows them between other fields.
-            secondaryPart = new PersonName(A_1_1, A_1_2, A_1_3, A_1_4, A_7, A_8, A_9, A_10, A_11_1, A_12, A_13, A_14, A_15, A_16_1, A_17, A_18);
+            secondaryPart = new PersonName(this.textBox42.Text, this.textBox41.Text, this.textBox40.Text, this.textBox39.Text, this.dateTimePicker01.Value.ToString(Localizer.vx(-826625037)), this.textBox45.Text, this.textBox52.Text, this.textBox51.Text, (this.comboBox15.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox84.Text, this.textBox50.Text, this.textBox49.Text, this.textBox48.Text, (this.comboBox16.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox47.Text, this.textBox46.Text);
         }
         else
             secondaryPart = new LabeledCommand(this.textBox55.Text, this.textBox54.Text, this.textBox53.Text, this.textBox60.Text, this.textBox59.Text, (this.comboBox18.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox85.Text, this.textBox58.Text, this.textBox57.Text, this.textBox56.Text, (this.comboBox17.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox101.Text, this.textBox100.Text);
@@ -421,24 +400,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         RecordBase primaryPart = null;
         if ((this.comboBox14.SelectedItem as MainForm.ComboOption).GetKey() == Localizer.vx(-826626403))
         {
-            string A_2_1 = this.textBox72.Text;
-            string A_2_2 = this.textBox71.Text;
-            string A_2_3 = this.textBox70.Text;
-            string A_2_4 = this.textBox69.Text;
-            dateTime = this.dateTimePicker02.Value;
-            string A_7 = dateTime.ToString(Localizer.vx(-826625037));
-            string A_8 = this.textBox68.Text;
-            string A_9 = this.textBox65.Text;
-            string A_10 = this.textBox64.Text;
-            string A_11 = (this.comboBox20.SelectedItem as MainForm.ComboOption).GetKey();
-            string A_12 = this.textBox86.Text;
-            string A_13 = this.textBox63.Text;
-            string A_14 = this.textBox62.Text;
-            string A_15 = this.textBox61.Text;
-            string A_16 = (this.comboBox19.SelectedItem as MainForm.ComboOption).GetKey();
-            string A_17 = this.textBox67.Text;
-            string A_18 = this.textBox66.Text;
-            primaryPart = new PersonName(A_2_1, A_2_2, A_2_3, A_2_4, A_7, A_8, A_9, A_10, A_11, A_12, A_13, A_14, A_15, A_16, A_17, A_18);
+            primaryPart = new PersonName(this.textBox72.Text, this.textBox71.Text, this.textBox70.Text, this.textBox69.Text, this.dateTimePicker02.Value.ToString(Localizer.vx(-826625037)), this.textBox68.Text, this.textBox65.Text, this.textBox64.Text, (this.comboBox20.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox86.Text, this.textBox63.Text, this.textBox62.Text, this.textBox61.Text, (this.comboBox19.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox67.Text, this.textBox66.Text);
         }
         else
             primaryPart = new LabeledCommand(this.textBox75.Text, this.textBox74.Text, this.textBox73.Text, this.textBox80.Text, this.textBox79.Text, (this.comboBox22.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox87.Text, this.textBox78.Text, this.textBox77.Text, this.textBox76.Text, (this.comboBox21.SelectedItem as MainForm.ComboOption).GetKey(), this.textBox103.Text, this.textBox102.Text);
@@ -521,7 +483,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         if (value.Length != 5)
             return false;
         // char.IsDigit also accepts Unicode decimal digits from other scripts, not only 0 to 9.
-        return value.All<char>(new Func<char, bool>(char.IsDigit));
+        return value.All(char.IsDigit);
     }
 
     private bool IsValidNumericUpTo8(string value)
@@ -529,7 +491,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         // An empty string passes: it is no longer than 8 characters and contains no non-digit.
         if (value.Length > 8)
             return false;
-        return value.All<char>(new Func<char, bool>(char.IsDigit));
+        return value.All(char.IsDigit);
     }
 
     /// <summary>

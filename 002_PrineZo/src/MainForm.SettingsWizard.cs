@@ -126,7 +126,6 @@ public sealed partial class MainForm : Form
 	{
 		parcel = new ResultState();
 		vyhledatClient vyhledatClient = new vyhledatClient();
-		bool result;
 		try
 		{
 			vyhledatClient.ClientCredentials.UserName.UserName = GetUserName();
@@ -164,8 +163,7 @@ public sealed partial class MainForm : Form
 				parcel.SetRank(Convert.ToInt32(parcelaType.katuzeKod));
 				parcel.SetIndex(((parcelaType.katuzePuv == null || parcelaType.katuzePuv.Length == 0) ? -1 : Convert.ToInt32(parcelaType.katuzePuv)));
 				// Only the first entry is read, and the loop returns on its first pass.
-				result = true;
-				return result;
+				return true;
 			}
 		}
 		catch (TimeoutException ex)
@@ -194,8 +192,7 @@ public sealed partial class MainForm : Form
 				((IDisposable)vyhledatClient).Dispose();
 			}
 		}
-		result = false;
-		return result;
+		return false;
 	}
 
 	/// <summary>
@@ -241,8 +238,7 @@ public sealed partial class MainForm : Form
 		{
 			while (enumerator.MoveNext())
 			{
-				int num2 = (int)enumerator.Current;
-				selected = num2;
+				selected = (int)enumerator.Current;
 			}
 		}
 		finally
@@ -449,8 +445,7 @@ public sealed partial class MainForm : Form
 				int next = this.ComputeNextStep();
 				if (next < this.tabControl01.TabCount)
 				{
-					int num2 = this.settingsHistory.Peek();
-					this.SwitchTabPage(num2, next);
+					this.SwitchTabPage(this.settingsHistory.Peek(), next);
 					this.settingsHistory.Push(next);
 					this.button08.Enabled = true;
 					MainForm.ActionStep step = this.GetSelectedSettingsStep();
@@ -560,8 +555,7 @@ public sealed partial class MainForm : Form
 		{
 			return false;
 		}
-		int num = this.settingsHistory.Peek();
-		switch (num)
+		switch (this.settingsHistory.Peek())
 		{
 		case 0:
 		{
