@@ -208,8 +208,7 @@ public sealed partial class MainForm : Form
 		// Page 0, the action list, is always the bottom of the navigation stack.
 		this.settingsHistory.Push(0);
 		this.FillActionList();
-		string text = SettingsStore.GetSecondaryValue();
-		textBox23.Text = (primaryInputBox.Text = text);
+		textBox23.Text = primaryInputBox.Text = SettingsStore.GetSecondaryValue();
 		passwordBox.Text = (textBox22.Text = SettingsStore.GetSecondaryDecoded());
 		certificatePathDefaultBox.Text = SettingsStore.GetTertiaryValue();
 		certificatePasswordDefaultBox.Text = SettingsStore.GetTertiaryDecoded();
