@@ -186,12 +186,10 @@ public sealed partial class MainForm : Form
         int index;
         Control control;
         Control control2;
-        int hostCount;
         // A negative previous index skips handing back controls, for when nothing is shown yet.
         if (prevIndexPanel > -1)
         {
-            hostCount = contentHost.Controls.Count;
-            index = hostCount - 1;
+            index = contentHost.Controls.Count - 1;
             while (index >= 0)
             {
                 control = contentHost.Controls[index];
@@ -258,9 +256,7 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int prevIndexPanel = this.documentHistory.Peek();
-            int actIndexPanel = next;
-            this.SwitchDocumentTab(prevIndexPanel, actIndexPanel);
+            this.SwitchDocumentTab(this.documentHistory.Peek(), next);
             this.documentHistory.Push(next);
             this.button32.Enabled = true;
             ActionStep step = this.GetSelectedDocumentStep();
@@ -336,8 +332,7 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int num1 = this.documentHistory.Peek();
-            this.ResetTabs( num1);
+            this.ResetTabs(this.documentHistory.Peek());
         }
         catch ( AppException appException )
         {
@@ -351,18 +346,15 @@ public sealed partial class MainForm : Form
 
     private bool HasDocumentHistory()
     {
-        var actIndexPanel = this.documentHistory.Peek();
+        this.documentHistory.Peek();
         return this.documentHistory.Count > 1;
     }
 
     private bool IsValidNumber(string value)
     {
-        var str = value;
         // Accepts only ddd-ddd-dddd digits, for example 123-456-7890; the saved setting is written
         // only after this check.
-        var regexPattern = @"^(\d){3}-(\d){3}-(\d){4}$";
-        var b = Regex.IsMatch(str, regexPattern);
-        return b;
+        return Regex.IsMatch(value, @"^(\d){3}-(\d){3}-(\d){4}$");
     }
 
     /// <summary>
@@ -680,11 +672,11 @@ public sealed partial class MainForm : Form
                 {
                     this.SetBusy(true);
                     this.SetStatus("Výsledek lokální předkontroly:");
-                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Empty);
                     this.errorHandler.LogWarning(string.Format(Localizer.vx(-826617679), new object[0]));
                     this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
                     int validCount = this.ValidateRecords();
-                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Empty);
                     // Every listed file has to pass the .gml check. The message reports the number
                     // that failed against the total.
                     if (validCount != this.actionList.Items.Count)
@@ -696,12 +688,12 @@ public sealed partial class MainForm : Form
                     ActionStep checkStep = this.GetSelectedDocumentStep();
                     if ((WsgpTransferType)checkStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     {
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         this.SetStatus("Výsledek lokální předkontroly - formát metadat:");
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         this.errorHandler.LogWarning(string.Format(Localizer.vx(-826647882), new object[0]));
                         this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         int failedCount = this.CheckExistingRecords();
                         if (failedCount > 0)
                         {
@@ -814,8 +806,7 @@ public sealed partial class MainForm : Form
             return buttonText;
         }
 
-        var actIndexPanel = page;
-        switch (actIndexPanel)
+        switch (page)
         {
             default:
                 return buttonText;
