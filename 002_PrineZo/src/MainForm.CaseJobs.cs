@@ -6,10 +6,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void PrepareOutputPrintLines(object sender, System.Drawing.Printing.PrintEventArgs e)
     {
-        char[] lineSeparators;
-        char[] newLine = new char[1];
-        newLine[0] = '\n';
-        lineSeparators = newLine;
+        char[] lineSeparators = new char[] { '\n' };
 
         // With the Selection range only the selected text of outputBox is printed; an empty
         // selection yields a single empty line.
@@ -25,10 +22,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
 
         int lineIndex = 0;
-        char[] trimChars;
-        char[] carriageReturn = new char[1];
-        carriageReturn[0] = '\r';
-        trimChars = carriageReturn;
+        char[] trimChars = new char[] { '\r' };
         // Writing back into the array being enumerated is allowed here because only elements are
         // replaced, not the array itself; lineIndex follows the foreach position.
         foreach (System.String line in summaryPrintLines)
@@ -46,10 +40,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         int left;
         int top;
         System.Drawing.Brush brush = new System.Drawing.SolidBrush(outputBox.ForeColor);
-        System.Drawing.Rectangle leftBounds = e.MarginBounds;
-        left = leftBounds.Left;
-        System.Drawing.Rectangle topBounds = e.MarginBounds;
-        top = topBounds.Top;
+        left = e.MarginBounds.Left;
+        top = e.MarginBounds.Top;
 
         // summaryPrintIndex persists across PrintPage calls, so each page resumes at the first line not
         // yet drawn; it is reset to 0 only after the last line so a later print job starts from
@@ -129,13 +121,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
             System.Collections.Generic.List<int>.Enumerator flagEnumerator = cadastreReport.GetFlags().GetEnumerator();
 
-            int code;
             while (flagEnumerator.MoveNext())
             {
-                code = flagEnumerator.Current;
-
                 // The handle found for each flag code is used without a null check.
-                Handle handle = entryCatalog.FindCode(code);
+                Handle handle = entryCatalog.FindCode(flagEnumerator.Current);
 
                 outputText.AppendText(string.Format(Localizer.vx(-826634973), handle.GetName(), System.Environment.NewLine));
 
@@ -544,7 +533,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
                 request.Items = new string[]
                 {
-                   proceedingId.ToString()
+                   proceedingId
                 };
 
                 response = client.najdiRizeni(request);
@@ -566,13 +555,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 for (int index = 0; index < proceedings.Length; index++)
                 {
                     proceeding = proceedings[index];
-                    RecordSummary summary = new RecordSummary(System.Convert.ToInt64(proceeding.idRizeni),
+                    return new RecordSummary(System.Convert.ToInt64(proceeding.idRizeni),
                         System.Convert.ToInt32(proceeding.praresKod),
                         proceeding.rizeniTyp,
                         System.Convert.ToInt32(proceeding.poradoveCislo),
                         System.Convert.ToInt32(proceeding.rok));
-
-                    return summary;
 
 
                 }
@@ -617,10 +604,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         int top;
         System.Drawing.Brush brush = new System.Drawing.SolidBrush(outputText.ForeColor);
 
-        System.Drawing.Rectangle leftBounds = e.MarginBounds;
-        left = leftBounds.Left;
-        System.Drawing.Rectangle topBounds = e.MarginBounds;
-        top = topBounds.Top;
+        left = e.MarginBounds.Left;
+        top = e.MarginBounds.Top;
 
         // Same paging scheme as PrintOutputPage but over previewPrintLines and previewPrintIndex, which are
         // separate fields so the two documents can page independently.
@@ -649,11 +634,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void PrepareOutputPreviewLines(object sender, System.Drawing.Printing.PrintEventArgs e)
     {
-        char[] lineSeparators;
-
-        char[] newLine = new char[1];
-        newLine[0] = '\n';
-        lineSeparators = newLine;
+        char[] lineSeparators = new char[] { '\n' };
 
         if (previewPrintDialog.PrinterSettings.PrintRange == System.Drawing.Printing.PrintRange.Selection)
         {
@@ -665,10 +646,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
 
         int lineIndex = 0;
-        char[] trimChars;
-        char[] carriageReturn = new char[1];
-        carriageReturn[0] = '\r';
-        trimChars = carriageReturn;
+        char[] trimChars = new char[] { '\r' };
         foreach (System.String line in previewPrintLines)
         {
             previewPrintLines[lineIndex++] = line.TrimEnd(trimChars);

@@ -356,8 +356,7 @@ public sealed partial class MainForm : Form
 
     private string GetButtonText(int step)
     {
-        string text = Localizer.vx(-826610605);
-        return text;
+        return Localizer.vx(-826610605);
     }
 
     /// <summary>

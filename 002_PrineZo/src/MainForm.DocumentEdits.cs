@@ -412,12 +412,12 @@ public sealed partial class MainForm : Form
   private void OnPrintRequestPage(Object sender, PrintPageEventArgs e)
   {
     // Tisk.
-    int left, top, index; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.detailRichTextBox.ForeColor);
+    int left, top; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.detailRichTextBox.ForeColor);
     while (this.detailPrintIndex < this.detailPrintLines.Length)
     {
       // detailPrintIndex is advanced before drawing so the counter survives across PrintPage calls; each
       // call continues from the line after the last one drawn on the previous page.
-      Graphics graphics = e.Graphics; String[] lines = this.detailPrintLines; index = this.detailPrintIndex; this.detailPrintIndex++; graphics.DrawString(lines[index], this.detailRichTextBox.Font, brush, left, top);
+      e.Graphics.DrawString(this.detailPrintLines[this.detailPrintIndex++], this.detailRichTextBox.Font, brush, left, top);
       top += 15;
       // Lines are 15 units apart regardless of the font; once the next line would start at or
       // below the bottom margin, the page ends and, while lines remain, HasMorePages asks for
@@ -460,12 +460,12 @@ public sealed partial class MainForm : Form
   private void OnPrintResultsPage(Object sender, PrintPageEventArgs e)
   {
     // Tisk.
-    int left, top, index; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.outputRichTextBox.ForeColor);
+    int left, top; Brush brush; Rectangle bounds = e.MarginBounds; left = bounds.Left; top = bounds.Top; brush = new SolidBrush(this.outputRichTextBox.ForeColor);
     while (this.exportPrintIndex < this.exportPrintLines.Length)
     {
       // exportPrintIndex keeps its value between PrintPage calls, so each page continues where the
       // previous one stopped.
-      Graphics graphics = e.Graphics; String[] lines = this.exportPrintLines; index = this.exportPrintIndex; this.exportPrintIndex++; graphics.DrawString(lines[index], this.outputRichTextBox.Font, brush, left, top);
+      e.Graphics.DrawString(this.exportPrintLines[this.exportPrintIndex++], this.outputRichTextBox.Font, brush, left, top);
       top += 15;
       if (top >= e.MarginBounds.Bottom && this.exportPrintIndex < this.exportPrintLines.Length) { brush.Dispose(); e.HasMorePages = true; return; }
     }

@@ -135,10 +135,9 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int index = tabs.SelectedIndex;
             // Only the fourth tab, index 3, does any work; every other index, including -1 when
             // nothing is selected, falls through.
-            switch (index)
+            switch (tabs.SelectedIndex)
             {
                 case 0:
                 case 1:

@@ -643,7 +643,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		panel06.Controls.Remove (mainTabs2);
 		// -1 is passed as the previous tab, meaning no tab was shown before. Tab 0 is then pushed
 		// so the step history always starts at the first tab.
-		SwitchTab (System.Convert.ToInt32 (-1), System.Convert.ToInt32 (0));
+		SwitchTab (-1, 0);
 		stepHistory.Push (0);
 		// The cursor is created and loaded with the same session offset, so the first block shown
 		// is the one the session points at.
