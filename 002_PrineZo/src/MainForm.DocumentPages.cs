@@ -31,7 +31,7 @@ public sealed partial class MainForm : Form
                 try
                 {
                     ActionStep current = GetSelectedDocumentStep();
-                    checkBox01.Visible = current.GetMode() == 9;
+                    checkBox01.Visible = (WsgpTransferType)current.GetMode() == WsgpTransferType.ListRequest;
                     listView05.Items.Clear();
                     SetBusy(true);
                     // This is a single request, so the progress bar runs from 0 to 1.
@@ -125,9 +125,9 @@ public sealed partial class MainForm : Form
             case 5: /* sources of the rules */
                 comboBox07.Items.Clear();
                 ActionStep sourceStep = GetSelectedDocumentStep();
-                // In mode 3 the sources are the document's pages found in the cache, and the rule
+                // In ServerAnnouncement mode the sources are the document's cached pages, and the rule
                 // list is reset first. Otherwise they are the attachments gathered earlier.
-                if (sourceStep.GetMode() == 3)
+                if ((WsgpTransferType)sourceStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                 {
                     actionList.Items.Clear();
                     foreach (int pageNumber in activeDocument.GetPageNumbers())
@@ -240,19 +240,19 @@ public sealed partial class MainForm : Form
             case 12: /* export */
                 outputRichTextBox.Clear();
                 ActionStep exportStep = GetSelectedDocumentStep();
-                // Modes other than 1, 7 and 3 leave the output cleared and empty.
-                if (exportStep.GetMode() == 1)
+                // Any other mode leaves the output cleared and empty.
+                if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.DataProvision)
                     ExportPreview();
-                else if (exportStep.GetMode() == 7)
+                else if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.Results)
                     ExportSummary();
-                else if (exportStep.GetMode() == 3)
+                else if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     ExportAttachmentList();
                 break;
             case 13: /* finish */
                 ActionStep finalStep = GetSelectedDocumentStep();
-                // Only mode 8 clears the detail box and finalizes. Other modes leave this step
+                // Only Disconnect mode clears the detail box and finalizes. Other modes leave this step
                 // unchanged.
-                if (finalStep.GetMode() == 8)
+                if ((WsgpTransferType)finalStep.GetMode() == WsgpTransferType.Disconnect)
                 {
                     detailRichTextBox.Clear();
                     FinalizeRecord();
@@ -270,7 +270,7 @@ public sealed partial class MainForm : Form
         if (step == 5)
         {
             ActionStep current = GetSelectedDocumentStep();
-            if (current.GetMode() == 3)
+            if ((WsgpTransferType)current.GetMode() == WsgpTransferType.ServerAnnouncement)
                 headerBox.Text = Localizer.GetString(-826649029);
         }
     }

@@ -1,6 +1,6 @@
 /// <summary>
 /// Druh přenosu v průvodci dokumentu (WSGP). Hodnoty jsou čísla režimů kroků
-/// (<c>MainForm.ActionStep.GetMode()</c>), která MainForm.5 porovnává přímo s čísly.
+/// (<c>MainForm.ActionStep.GetMode()</c>) průvodce dokumentu.
 /// </summary>
 public enum WsgpTransferType
 {
