@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
     public sealed partial class MainForm : Form
     {
-        // // // // // // // // // // // // // // // // // // // // // // 
-        // Private Methods
-
         private void SetStatus(string text)
         {
             // Application.DoEvents lets the form repaint the new status text while a long
