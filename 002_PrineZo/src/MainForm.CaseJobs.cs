@@ -6,10 +6,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void PrepareOutputPrintLines(object sender, System.Drawing.Printing.PrintEventArgs e)
     {
-        char[] lineSeparators;
-        char[] newLine = new char[1];
-        newLine[0] = '\n';
-        lineSeparators = newLine;
+        char[] lineSeparators = new char[] { '\n' };
 
         // With the Selection range only the selected text of outputBox is printed; an empty
         // selection yields a single empty line.
@@ -17,23 +14,20 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             // Splitting on '\n' alone leaves the '\r' of each Windows line break at the end of
             // every piece, which the loop below trims.
-            itemLabels = outputBox.SelectedText.Split(lineSeparators);
+            summaryPrintLines = outputBox.SelectedText.Split(lineSeparators);
         }
         else
         {
-            itemLabels = outputBox.Text.Split(lineSeparators);
+            summaryPrintLines = outputBox.Text.Split(lineSeparators);
         }
 
         int lineIndex = 0;
-        char[] trimChars;
-        char[] carriageReturn = new char[1];
-        carriageReturn[0] = '\r';
-        trimChars = carriageReturn;
+        char[] trimChars = new char[] { '\r' };
         // Writing back into the array being enumerated is allowed here because only elements are
         // replaced, not the array itself; lineIndex follows the foreach position.
-        foreach (System.String line in itemLabels)
+        foreach (System.String line in summaryPrintLines)
         {
-            itemLabels[lineIndex++] = line.TrimEnd(trimChars);
+            summaryPrintLines[lineIndex++] = line.TrimEnd(trimChars);
         }
 
     }
@@ -46,35 +40,33 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         int left;
         int top;
         System.Drawing.Brush brush = new System.Drawing.SolidBrush(outputBox.ForeColor);
-        System.Drawing.Rectangle leftBounds = e.MarginBounds;
-        left = leftBounds.Left;
-        System.Drawing.Rectangle topBounds = e.MarginBounds;
-        top = topBounds.Top;
+        left = e.MarginBounds.Left;
+        top = e.MarginBounds.Top;
 
-        // pageCount persists across PrintPage calls, so each page resumes at the first line not
+        // summaryPrintIndex persists across PrintPage calls, so each page resumes at the first line not
         // yet drawn; it is reset to 0 only after the last line so a later print job starts from
         // the top.
-        while (pageCount < itemLabels.Length)
+        while (summaryPrintIndex < summaryPrintLines.Length)
         {
-            graphics.DrawString(itemLabels[pageCount++], outputBox.Font, brush, left, top);
+            graphics.DrawString(summaryPrintLines[summaryPrintIndex++], outputBox.Font, brush, left, top);
             top += 15;
 
             // Lines are drawn at a fixed 15-unit step, so a margin height of 900 fits 60 lines per
             // page; the check runs after drawing, so the last line on a page may start just above
             // the bottom margin.
-            if (top >= e.MarginBounds.Bottom && pageCount < itemLabels.Length)
+            if (top >= e.MarginBounds.Bottom && summaryPrintIndex < summaryPrintLines.Length)
             {
                 // Returning with HasMorePages set makes the print system call this handler again
-                // for the next page, continuing from pageCount.
+                // for the next page, continuing from summaryPrintIndex.
                 brush.Dispose();
                 e.HasMorePages = true;
                 return;
             }
         }
-        // Reached only when every line is drawn, including when itemLabels is empty, which still
+        // Reached only when every line is drawn, including when summaryPrintLines is empty, which still
         // prints one blank page.
         brush.Dispose();
-        pageCount = 0;
+        summaryPrintIndex = 0;
         e.HasMorePages = false;
     }
 
@@ -129,13 +121,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
             System.Collections.Generic.List<int>.Enumerator flagEnumerator = cadastreReport.GetFlags().GetEnumerator();
 
-            int code;
             while (flagEnumerator.MoveNext())
             {
-                code = flagEnumerator.Current;
-
                 // The handle found for each flag code is used without a null check.
-                Handle handle = entryCatalog.FindCode(code);
+                Handle handle = entryCatalog.FindCode(flagEnumerator.Current);
 
                 outputText.AppendText(string.Format(Localizer.vx(-826634973), handle.GetName(), System.Environment.NewLine));
 
@@ -278,13 +267,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         outputBox.AppendText(string.Format(Localizer.vx(-826611798), System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611823), System.Environment.NewLine));
 
-        outputBox.AppendText(string.Format(Localizer.vx(-826611720), caseNumberBox.Text, System.Environment.NewLine));
+        outputBox.AppendText(string.Format(Localizer.vx(-826611720), sourceFileBox.Text, System.Environment.NewLine));
 
         outputBox.AppendText(string.Format(Localizer.vx(-826632910), System.Environment.NewLine));
 
         outputBox.AppendText(string.Format(Localizer.vx(-826611757), System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611950), System.Environment.NewLine));
-        outputBox.AppendText(string.Format(Localizer.vx(-826611720), fileNumberBox.Text, System.Environment.NewLine));
+        outputBox.AppendText(string.Format(Localizer.vx(-826611720), targetFileBox.Text, System.Environment.NewLine));
         outputBox.AppendText(string.Format(Localizer.vx(-826611851), purposeBox.Text, System.Environment.NewLine));
         // The cast yields null when nothing or a non-ActionItem is selected, and the next line
         // calls a method on it.
@@ -319,9 +308,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             writer.SetRequestUser(GetUserName());
             writer.SetRequestKey(GetPassword());
             writer.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
-            // The writer gets the same clientId proxy value that ApplyProxy uses for the search
+            // The writer gets the same proxyUrl value that ApplyProxy uses for the search
             // client.
-            writer.ParseProxy(clientId);
+            writer.ParseProxy(proxyUrl);
 
             writer.SetTitle(courtBox.Text);
             // The selected item is assumed to be a LanguageOption; any other selection makes the
@@ -356,8 +345,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
             }
 
-            writer.SetPrimaryFile(caseNumberBox.Text);
-            writer.SetSecondaryFile(fileNumberBox.Text);
+            writer.SetPrimaryFile(sourceFileBox.Text);
+            writer.SetSecondaryFile(targetFileBox.Text);
             writer.SetComment(purposeBox.Text);
 
             ActionItem selectedAction = actionCombo.SelectedItem as ActionItem;
@@ -365,14 +354,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             writer.SetRevision(selectedAction.GetSourceCount());
             writer.SetTertiaryFile(configFileBox.Text);
 
-            writer.SetCertificatePath(remarkBox.Text);
-            writer.SetCertificatePassword(descriptionBox2.Text);
+            writer.SetCertificatePath(certificatePathBox.Text);
+            writer.SetCertificatePassword(certificatePasswordBox.Text);
 
 
             // Send is the single network call; everything before it only fills the writer.
             ValidationResult result = writer.Send();
 
-            ShowResultStatus(label145, result);
+            ShowResultStatus(caseStatusLabel, result);
 
             // Warning and Informace results count as accepted, so the case is stored locally for
             // them as well as for Ok.
@@ -463,7 +452,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
     }
 
-    private void LookupParcel()
+    private void LookupProceeding()
     {
         try
         {
@@ -544,7 +533,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
                 request.Items = new string[]
                 {
-                   proceedingId.ToString()
+                   proceedingId
                 };
 
                 response = client.najdiRizeni(request);
@@ -566,13 +555,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 for (int index = 0; index < proceedings.Length; index++)
                 {
                     proceeding = proceedings[index];
-                    RecordSummary summary = new RecordSummary(System.Convert.ToInt64(proceeding.idRizeni),
+                    return new RecordSummary(System.Convert.ToInt64(proceeding.idRizeni),
                         System.Convert.ToInt32(proceeding.praresKod),
                         proceeding.rizeniTyp,
                         System.Convert.ToInt32(proceeding.poradoveCislo),
                         System.Convert.ToInt32(proceeding.rok));
-
-                    return summary;
 
 
                 }
@@ -617,19 +604,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         int top;
         System.Drawing.Brush brush = new System.Drawing.SolidBrush(outputText.ForeColor);
 
-        System.Drawing.Rectangle leftBounds = e.MarginBounds;
-        left = leftBounds.Left;
-        System.Drawing.Rectangle topBounds = e.MarginBounds;
-        top = topBounds.Top;
+        left = e.MarginBounds.Left;
+        top = e.MarginBounds.Top;
 
-        // Same paging scheme as PrintOutputPage but over itemNames and pageIndex, which are
+        // Same paging scheme as PrintOutputPage but over previewPrintLines and previewPrintIndex, which are
         // separate fields so the two documents can page independently.
-        while (pageIndex < itemNames.Length)
+        while (previewPrintIndex < previewPrintLines.Length)
         {
-            graphics.DrawString(itemNames[pageIndex++], outputText.Font, brush, left, top);
+            graphics.DrawString(previewPrintLines[previewPrintIndex++], outputText.Font, brush, left, top);
             top += 15;
 
-            if (top >= e.MarginBounds.Bottom && pageIndex < itemNames.Length)
+            if (top >= e.MarginBounds.Bottom && previewPrintIndex < previewPrintLines.Length)
             {
                 brush.Dispose();
                 e.HasMorePages = true;
@@ -639,39 +624,32 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         // Reset only after the final line so the next preview print job starts from the first line
         // again.
         brush.Dispose();
-        pageIndex = 0;
+        previewPrintIndex = 0;
         e.HasMorePages = false;
     }
 
     /// <summary>
-    /// BeginPrint handler for the preview document; it fills itemNames from outputText, not
+    /// BeginPrint handler for the preview document; it fills previewPrintLines from outputText, not
     /// outputBox, and trims the '\r' left by splitting on '\n'.
     /// </summary>
     private void PrepareOutputPreviewLines(object sender, System.Drawing.Printing.PrintEventArgs e)
     {
-        char[] lineSeparators;
-
-        char[] newLine = new char[1];
-        newLine[0] = '\n';
-        lineSeparators = newLine;
+        char[] lineSeparators = new char[] { '\n' };
 
         if (previewPrintDialog.PrinterSettings.PrintRange == System.Drawing.Printing.PrintRange.Selection)
         {
-            itemNames = outputText.SelectedText.Split(lineSeparators);
+            previewPrintLines = outputText.SelectedText.Split(lineSeparators);
         }
         else
         {
-            itemNames = outputText.Text.Split(lineSeparators);
+            previewPrintLines = outputText.Text.Split(lineSeparators);
         }
 
         int lineIndex = 0;
-        char[] trimChars;
-        char[] carriageReturn = new char[1];
-        carriageReturn[0] = '\r';
-        trimChars = carriageReturn;
-        foreach (System.String line in itemNames)
+        char[] trimChars = new char[] { '\r' };
+        foreach (System.String line in previewPrintLines)
         {
-            itemNames[lineIndex++] = line.TrimEnd(trimChars);
+            previewPrintLines[lineIndex++] = line.TrimEnd(trimChars);
         }
     }
 
@@ -735,7 +713,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     {
         // With no proxy configured the binding is returned untouched and the default system proxy
         // settings stay in force.
-        if ((clientId == null) || (clientId.Length == 0))
+        if ((proxyUrl == null) || (proxyUrl.Length == 0))
         {
             return binding;
         }
@@ -746,16 +724,16 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
         string proxyAddress;
 
-        // The comparison lowercases clientId, so a prefix in any case is found; when it is absent
+        // The comparison lowercases proxyUrl, so a prefix in any case is found; when it is absent
         // the prefix is prepended to form the proxy URI.
-        int prefixIndex = clientId.ToLower().IndexOf(Localizer.vx(-826628645));
+        int prefixIndex = proxyUrl.ToLower().IndexOf(Localizer.vx(-826628645));
         if (prefixIndex < 0)
         {
-            proxyAddress = string.Format(Localizer.vx(-826634973), Localizer.vx(-826628645), clientId);
+            proxyAddress = string.Format(Localizer.vx(-826634973), Localizer.vx(-826628645), proxyUrl);
         }
         else
         {
-            proxyAddress = clientId;
+            proxyAddress = proxyUrl;
         }
 
 
@@ -778,16 +756,16 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         return new System.ServiceModel.Channels.CustomBinding(elements);
     }
 
-    private void ShowPreviewPage()
+    private void ShowLogPage()
     {
 
         // The page is shown only when the file from errorHandler exists, so the browser is never
         // pointed at a missing file.
         if (System.IO.File.Exists(errorHandler.GetLogFilePath()))
         {
-            previewBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.GetLogFilePath()));
-            previewBrowser.Navigate(Localizer.vx(-826613640));
-            previewBrowser.Refresh(); //refresh - musi se znovu natahnout ze souboru na disku
+            logBrowser.Url = new System.Uri(string.Format(Localizer.vx(-826613658), errorHandler.GetLogFilePath()));
+            logBrowser.Navigate(Localizer.vx(-826613640));
+            logBrowser.Refresh(); //refresh - musi se znovu natahnout ze souboru na disku
         }
     }
 
@@ -797,7 +775,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             // The data service is disposed before the base OnClosed so it is released even if
             // closing handlers throw.
-            DisposeCodeLookup();
+            DisposeDataService();
 
             base.OnClosed(e);
         }
@@ -811,7 +789,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         }
     }
 
-    private void DisposeCodeLookup()
+    private void DisposeDataService()
     {
 
         try

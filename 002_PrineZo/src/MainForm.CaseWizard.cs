@@ -19,7 +19,7 @@ public sealed partial class MainForm : Form
         // step.
         if (listView14.SelectedItems.Count != 1)
             throw new FailedStatusSource(ErrorCode.NothingSelected, string.Format(Messages.ResourceString19(), new object[0]));
-        return rowItems[listView14.SelectedIndices[0]];
+        return caseSteps[listView14.SelectedIndices[0]];
     }
 
     /// <summary>
@@ -32,8 +32,8 @@ public sealed partial class MainForm : Form
         // The history always starts with tab 0, so Peek matches the tab shown after a reset.
         stepHistory.Clear();
         stepHistory.Push(0);
-        backButton.Text = Localizer.vx(-826616268);
-        backButton.Visible = false;
+        caseCancelButton.Text = Localizer.vx(-826616268);
+        caseCancelButton.Visible = false;
         button09.Enabled = true;
     }
 
@@ -100,20 +100,20 @@ public sealed partial class MainForm : Form
             button11.Enabled = true;
             ActionStep step = GetSelectedStep();
             // The last tab, or a step with nothing filled for the next tab, ends the wizard. Both
-            // forward buttons are disabled and hidden, and the back button gets the text that
+            // navigation buttons are disabled and hidden, and the cancel button gets the text that
             // ConfirmRestart accepts without asking.
             if (next == mainTabs2.TabCount - 1 || step.CountFilled(next) == 0)
             {
                 button09.Enabled = false;
                 button11.Enabled = false;
-                backButton.Text = Messages.ResourceString1();
+                caseCancelButton.Text = Messages.ResourceString1();
                 // Visibility follows the Enabled flags, which are both false at this point.
                 button11.Visible = button11.Enabled;
                 button09.Visible = button09.Enabled;
             }
             else if (next > 0)
             {
-                backButton.Visible = true;
+                caseCancelButton.Visible = true;
             }
             OnStepChanged(next);
         }
@@ -167,9 +167,9 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // The user is asked to confirm only while the back button shows neither of the two
+            // The user is asked to confirm only while the cancel button shows neither of the two
             // finishing texts; answering No keeps the current state.
-            if (backButton.Text != Messages.ResourceString1() && backButton.Text != Messages.ResourceString33()
+            if (caseCancelButton.Text != Messages.ResourceString1() && caseCancelButton.Text != Messages.ResourceString33()
                 && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 return;
             // Peek gives the tab whose controls are in the panel, so ResetWizard can return them
@@ -225,7 +225,7 @@ public sealed partial class MainForm : Form
                 }
                 // The navigation buttons are enabled here, before GoNext switches tabs, so they
                 // are already active when the next page shows.
-                backButton.Visible = true;
+                caseCancelButton.Visible = true;
                 button11.Enabled = true;
                 break;
             case 1:
@@ -286,12 +286,12 @@ public sealed partial class MainForm : Form
                 }
                 break;
             case 6:
-                if (caseNumberBox.Text.Length == 0)
+                if (sourceFileBox.Text.Length == 0)
                 {
                     message = Localizer.vx(-826616880);
                     return false;
                 }
-                if (fileNumberBox.Text.Length == 0)
+                if (targetFileBox.Text.Length == 0)
                 {
                     message = Localizer.vx(-826617069);
                     return false;
@@ -303,12 +303,12 @@ public sealed partial class MainForm : Form
                 }
                 // Existence is checked only after all three boxes are non-empty, so an empty box
                 // is reported with its own message first.
-                if (!File.Exists(caseNumberBox.Text))
+                if (!File.Exists(sourceFileBox.Text))
                 {
                     message = Localizer.vx(-826617219);
                     return false;
                 }
-                if (!File.Exists(fileNumberBox.Text))
+                if (!File.Exists(targetFileBox.Text))
                 {
                     message = Localizer.vx(-826610302);
                     return false;
@@ -320,7 +320,7 @@ public sealed partial class MainForm : Form
                 }
                 break;
             case 7:
-                if (string.IsNullOrEmpty(descriptionBox2.Text))
+                if (string.IsNullOrEmpty(certificatePasswordBox.Text))
                 {
                     message = Localizer.vx(-826610444);
                     return false;
@@ -346,9 +346,9 @@ public sealed partial class MainForm : Form
         int next = step.FindNextFilled(current);
         if (step.GetMode() == 1)
         {
-            // In mode 1, step 7 is skipped when its description is already filled, because that
+            // In mode 1, step 7 is skipped when its certificate password is already filled, as that
             // box is the only thing step 7 checks.
-            if (next == 7 && !string.IsNullOrEmpty(descriptionBox2.Text))
+            if (next == 7 && !string.IsNullOrEmpty(certificatePasswordBox.Text))
                 next = step.FindNextFilled(next);
         }
         return next;
@@ -356,8 +356,7 @@ public sealed partial class MainForm : Form
 
     private string GetButtonText(int step)
     {
-        string text = Localizer.vx(-826610605);
-        return text;
+        return Localizer.vx(-826610605);
     }
 
     /// <summary>
@@ -368,7 +367,7 @@ public sealed partial class MainForm : Form
         switch (step)
         {
             case 0:
-                backButton.Visible = false;
+                caseCancelButton.Visible = false;
                 button11.Visible = true;
                 button09.Visible = true;
                 button11.Enabled = false;
@@ -387,7 +386,7 @@ public sealed partial class MainForm : Form
                         EntryReader reader = new EntryReader();
                         reader.SetRequestUser(GetUserName());
                         reader.SetRequestKey(GetPassword());
-                        reader.ParseProxy(clientId);
+                        reader.ParseProxy(proxyUrl);
                         reader.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                         ValidationResult result = reader.Send();
                         ShowResultStatus(statusLabel, result);
@@ -454,15 +453,15 @@ public sealed partial class MainForm : Form
             case 6:
                 // These boxes are refilled from the defaults each time the tab is shown, which
                 // replaces any earlier edits.
-                remarkBox.Text = defaultSourceBox.Text;
-                descriptionBox2.Text = defaultTargetNameBox.Text;
+                certificatePathBox.Text = certificatePathDefaultBox.Text;
+                certificatePasswordBox.Text = certificatePasswordDefaultBox.Text;
                 break;
             case 8:
                 ActionStep lookupStep = GetSelectedStep();
                 if (lookupStep.GetMode() == 2)
                 {
                     outputText.Clear();
-                    LookupParcel();
+                    LookupProceeding();
                 }
                 break;
             case 9:
@@ -501,7 +500,7 @@ public sealed partial class MainForm : Form
     private void PopulateLanguages()
     {
         comboBox32.Items.Clear();
-        foreach (RankedItem record in RecordFileReader.ReadRecords(GetLogDirectory()))
+        foreach (RankedItem record in RecordFileReader.ReadRecords(GetDeployInfoPath()))
             comboBox32.Items.Add(new LanguageOption(record.GetTitle(), record.GetRank()));
         // FindStringExact returns -1 when the session text is not in the list, which leaves
         // nothing selected and makes step 1 fail validation.
@@ -768,7 +767,7 @@ public sealed partial class MainForm : Form
                 dialog.Filter = Localizer.vx(-826611612);
                 dialog.FilterIndex = 1;
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    caseNumberBox.Text = dialog.FileName;
+                    sourceFileBox.Text = dialog.FileName;
             }
         }
         catch (AppException ex)
@@ -790,7 +789,7 @@ public sealed partial class MainForm : Form
                 dialog.Filter = Localizer.vx(-826611625);
                 dialog.FilterIndex = 1;
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    fileNumberBox.Text = dialog.FileName;
+                    targetFileBox.Text = dialog.FileName;
             }
         }
         catch (AppException ex)
@@ -826,7 +825,7 @@ public sealed partial class MainForm : Form
     }
     #endregion
 
-    private void RunOperation(object sender, EventArgs e)
+    private void OnPrintSummaryClick(object sender, EventArgs e)
     {
         try
         {

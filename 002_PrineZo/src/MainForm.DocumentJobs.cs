@@ -7,25 +7,22 @@ using System.Windows.Forms;
 
     public sealed partial class MainForm : Form
     {
-        // // // // // // // // // // // // // // // // // // // // // // 
-        // Private Methods
-
         private void SetStatus(string text)
         {
             // Application.DoEvents lets the form repaint the new status text while a long
             // operation runs on the UI thread; without it the label would only update once the
             // operation ends.
-            this.label38.Text = text;
+            this.progressLabel.Text = text;
             Application.DoEvents();
             this.Refresh();
         }
 
         private void SetBusy(bool busy)
         {
-            this.label38.Text = string.Empty;
+            this.progressLabel.Text = string.Empty;
 
             this.progressBar.Visible = busy;
-            this.label38.Visible = busy;
+            this.progressLabel.Visible = busy;
 
             // Disabling the whole form blocks re-entrant clicks while DoEvents pumps messages
             // during a send; the finally blocks always call SetBusy(false) so the form is
@@ -33,18 +30,18 @@ using System.Windows.Forms;
             this.Enabled = !busy;
         }
 
-        private void InitializeView()
+        private void InitializeDocumentWizard()
         {
-            // The tab control is taken out of the host here and SwitchTab2 decides what is shown;
+            // The tab control is taken out of the host here and SwitchDocumentTab decides what is shown;
             // the initial page index 0 is pushed so the back stack never starts empty.
             this.contentHost.Controls.Remove(this.mainTabs);
 
-            this.SwitchTab2(-1, 0);
-            this.backStack.Push(0);
+            this.SwitchDocumentTab(-1, 0);
+            this.documentHistory.Push(0);
             this.PopulateRecordList();
 
             // Each Load*Options method clears its combo box before adding, so calling
-            // InitializeView again does not duplicate entries; each one selects index 0 so a value
+            // InitializeDocumentWizard again does not duplicate entries; each one selects index 0 so a value
             // is always selected.
             this.LoadTypeOptions();
             this.LoadLevelOptions();
@@ -55,7 +52,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Rebuilds the document wizard's step list, one step per transfer mode that RunAction,
         /// GetNextTab and ShowStep handle. The selected row is kept by its index, so
-        /// GetSelectedRecord still finds the same step after a rebuild.
+        /// GetSelectedDocumentStep still finds the same step after a rebuild.
         /// </summary>
         private void PopulateRecordList()
         {
@@ -65,24 +62,24 @@ using System.Windows.Forms;
                 selected = i;
 
             bool loaded = this.activeDocument != null && this.activeDocument.IsLoaded();
-            this.recordEntries.Clear();
+            this.documentSteps.Clear();
             // Each array has 14 entries, one for each page of mainTabs; -1 skips the page, any other
             // value is the page itself. Every step starts at page 0 and ends at the log on page 13.
             // Steps that work on the active document are available only while one is loaded.
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.DataProvision, "Odeslání dat", false, new int[] { 0, -1, -1, 3, 4, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Connect, "Odpojení a nový dokument", false, new int[] { 0, 1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ServerAnnouncement, "Oznámení serveru", false, new int[] { 0, -1, -1, -1, -1, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Bind, "Připojení k požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, 6, 7, 8, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Unbind, "Lokální odpojení požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Results, "Odeslání výsledků", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, 9, 10, 11, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.Disconnect, "Dokončení dokumentu", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, loaded ? Colors.Available : Colors.Unavailable));
-            this.recordEntries.Add(new MainForm.ActionStep((int)WsgpTransferType.ListRequest, "Seznam požadavků", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.DataProvision, "Odeslání dat", false, new int[] { 0, -1, -1, 3, 4, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Connect, "Odpojení a nový dokument", false, new int[] { 0, 1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.ServerAnnouncement, "Oznámení serveru", false, new int[] { 0, -1, -1, -1, -1, 5, -1, -1, -1, -1, -1, -1, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Bind, "Připojení k požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, 6, 7, 8, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Unbind, "Lokální odpojení požadavku", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Results, "Odeslání výsledků", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, 9, 10, 11, 12, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.Disconnect, "Dokončení dokumentu", false, new int[] { 0, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, loaded ? Colors.Available : Colors.Unavailable));
+            this.documentSteps.Add(new MainForm.ActionStep((int)WsgpTransferType.ListRequest, "Seznam požadavků", false, new int[] { 0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 13 }, Colors.Available));
 
             this.listView04.Items.Clear();
-            for (int index = 0; index < this.recordEntries.Count; index++)
+            for (int index = 0; index < this.documentSteps.Count; index++)
             {
-                ListViewItem item = new ListViewItem(this.recordEntries[index].GetTitle());
-                item.ForeColor = this.recordEntries[index].GetColor();
+                ListViewItem item = new ListViewItem(this.documentSteps[index].GetTitle());
+                item.ForeColor = this.documentSteps[index].GetColor();
                 this.listView04.Items.Add(item);
             }
             // Keeps the restored selection visible after the list loses focus.
@@ -109,7 +106,7 @@ using System.Windows.Forms;
         /// <summary>
         /// The check always covers the same two fields; its message goes to the given box.
         /// </summary>
-        private bool ValidateInputs(TextBox textBox)
+        private bool ValidateLogin(TextBox textBox)
         {
             bool valid = this.HasRequiredInputs();
 
@@ -166,16 +163,16 @@ using System.Windows.Forms;
             this.comboBox05.SelectedIndex = 0;
         }
 
-        private MainForm.ActionStep GetSelectedRecord()
+        private MainForm.ActionStep GetSelectedDocumentStep()
         {
             // Exactly one selected row is required; zero or multiple selections raise
             // FailedStatusSource instead of picking the first.
             if (this.listView04.SelectedItems.Count != 1)
                 throw new FailedStatusSource(ErrorCode.InvalidSelection, string.Format(Messages.ResourceString19()));
 
-            // The selected index is used directly as an index into recordEntries, so that list
+            // The selected index is used directly as an index into documentSteps, so that list
             // must stay in the same order and length as the rows of listView04.
-            return this.recordEntries[this.listView04.SelectedIndices[0]];
+            return this.documentSteps[this.listView04.SelectedIndices[0]];
         }
 
         private void ShowResultStatus(Label label, ValidationResult result)
@@ -215,7 +212,7 @@ using System.Windows.Forms;
                 request = new ItemWithFlag();
                 request.SetRequestUser(this.GetUserName());
                 request.SetRequestKey(this.GetPassword());
-                request.ParseProxy(this.clientId);
+                request.ParseProxy(this.proxyUrl);
                 request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 request.SetLabel(itemLabel);
                 request.SetIsActive(true);
@@ -292,7 +289,7 @@ using System.Windows.Forms;
                 ScanReport report = new ScanReport();
                 report.SetRequestUser(this.GetUserName());
                 report.SetRequestKey(this.GetPassword());
-                report.ParseProxy(this.clientId);
+                report.ParseProxy(this.proxyUrl);
                 report.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 report.SetTitle(this.filterBox.Text);
 
@@ -325,7 +322,7 @@ using System.Windows.Forms;
                     ItemWithFlag request = new ItemWithFlag();
                     request.SetRequestUser(this.GetUserName());
                     request.SetRequestKey(this.GetPassword());
-                    request.ParseProxy(this.clientId);
+                    request.ParseProxy(this.proxyUrl);
                     request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     // The label comes from the first element of the report's result token; this
                     // runs only after the report was accepted.
@@ -389,7 +386,7 @@ using System.Windows.Forms;
                 IdGroup group = new IdGroup();
                 group.SetRequestUser(this.GetUserName());
                 group.SetRequestKey(this.GetPassword());
-                group.ParseProxy(this.clientId);
+                group.ParseProxy(this.proxyUrl);
                 group.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 // This requires an active document; with none loaded this throws and is handled by
                 // the catch blocks.
@@ -472,7 +469,7 @@ using System.Windows.Forms;
                 ProjectInfo project = new ProjectInfo();
                 project.SetRequestUser(this.GetUserName());
                 project.SetRequestKey(this.GetPassword());
-                project.ParseProxy(this.clientId);
+                project.ParseProxy(this.proxyUrl);
                 project.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 project.SetTitle(this.activeDocument.GetToken().GetFirst());
                 // The title, version and all nine flags are taken straight from the form's
@@ -622,7 +619,7 @@ using System.Windows.Forms;
                 ReportNote note = new ReportNote();
                 note.SetRequestUser(this.GetUserName());
                 note.SetRequestKey(this.GetPassword());
-                note.ParseProxy(this.clientId);
+                note.ParseProxy(this.proxyUrl);
                 note.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 // The note is built from the document's title, and the document's label is cleared
                 // before sending so an older label does not survive a failed send.

@@ -16,7 +16,7 @@ public sealed partial class MainForm : Form
         switch (step)
         {
             case 0: /* start page */
-                backButton2.Visible = false;
+                documentCancelButton.Visible = false;
                 button32.Visible = true;
                 actionButton.Visible = true;
                 button32.Enabled = false;
@@ -30,8 +30,8 @@ public sealed partial class MainForm : Form
             case 2: /* read the list from the service */
                 try
                 {
-                    ActionStep current = GetSelectedRecord();
-                    checkBox01.Visible = current.GetMode() == 9;
+                    ActionStep current = GetSelectedDocumentStep();
+                    checkBox01.Visible = (WsgpTransferType)current.GetMode() == WsgpTransferType.ListRequest;
                     listView05.Items.Clear();
                     SetBusy(true);
                     // This is a single request, so the progress bar runs from 0 to 1.
@@ -42,7 +42,7 @@ public sealed partial class MainForm : Form
                     ReadRequest request = new ReadRequest();
                     request.SetRequestUser(GetUserName());
                     request.SetRequestKey(GetPassword());
-                    request.ParseProxy(clientId);
+                    request.ParseProxy(proxyUrl);
                     request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     ValidationResult result = request.Send();
                     ShowResultStatus(statusLabel, result);
@@ -124,10 +124,10 @@ public sealed partial class MainForm : Form
                 break;
             case 5: /* sources of the rules */
                 comboBox07.Items.Clear();
-                ActionStep sourceStep = GetSelectedRecord();
-                // In mode 3 the sources are the document's pages found in the cache, and the rule
+                ActionStep sourceStep = GetSelectedDocumentStep();
+                // In ServerAnnouncement mode the sources are the document's cached pages, and the rule
                 // list is reset first. Otherwise they are the attachments gathered earlier.
-                if (sourceStep.GetMode() == 3)
+                if ((WsgpTransferType)sourceStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                 {
                     actionList.Items.Clear();
                     foreach (int pageNumber in activeDocument.GetPageNumbers())
@@ -239,20 +239,20 @@ public sealed partial class MainForm : Form
                 break;
             case 12: /* export */
                 outputRichTextBox.Clear();
-                ActionStep exportStep = GetSelectedRecord();
-                // Modes other than 1, 7 and 3 leave the output cleared and empty.
-                if (exportStep.GetMode() == 1)
+                ActionStep exportStep = GetSelectedDocumentStep();
+                // Any other mode leaves the output cleared and empty.
+                if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.DataProvision)
                     ExportPreview();
-                else if (exportStep.GetMode() == 7)
+                else if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.Results)
                     ExportSummary();
-                else if (exportStep.GetMode() == 3)
+                else if ((WsgpTransferType)exportStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     ExportAttachmentList();
                 break;
             case 13: /* finish */
-                ActionStep finalStep = GetSelectedRecord();
-                // Only mode 8 clears the detail box and finalizes. Other modes leave this step
+                ActionStep finalStep = GetSelectedDocumentStep();
+                // Only Disconnect mode clears the detail box and finalizes. Other modes leave this step
                 // unchanged.
-                if (finalStep.GetMode() == 8)
+                if ((WsgpTransferType)finalStep.GetMode() == WsgpTransferType.Disconnect)
                 {
                     detailRichTextBox.Clear();
                     FinalizeRecord();
@@ -269,8 +269,8 @@ public sealed partial class MainForm : Form
     {
         if (step == 5)
         {
-            ActionStep current = GetSelectedRecord();
-            if (current.GetMode() == 3)
+            ActionStep current = GetSelectedDocumentStep();
+            if ((WsgpTransferType)current.GetMode() == WsgpTransferType.ServerAnnouncement)
                 headerBox.Text = Localizer.GetString(-826649029);
         }
     }
@@ -606,7 +606,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void ClearLinks(object sender, EventArgs e)
+    private void ClearCoordinates(object sender, EventArgs e)
     {
         try
         {
@@ -635,7 +635,7 @@ public sealed partial class MainForm : Form
             CodeEntry entry = new CodeEntry();
             entry.SetRequestUser(GetUserName());
             entry.SetRequestKey(GetPassword());
-            entry.ParseProxy(clientId);
+            entry.ParseProxy(proxyUrl);
             entry.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
             entry.SetCode(activeDocument.GetToken().GetFirst());
             // The level sent is the rank of the chosen page source.
@@ -693,7 +693,7 @@ public sealed partial class MainForm : Form
                 ItemWithCounts request = new ItemWithCounts();
                 request.SetRequestUser(GetUserName());
                 request.SetRequestKey(GetPassword());
-                request.ParseProxy(clientId);
+                request.ParseProxy(proxyUrl);
                 request.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                 request.SetName(activeDocument.GetToken().GetFirst());
                 request.SetCount(range.GetStart());

@@ -34,7 +34,7 @@ public sealed partial class MainForm : Form
 
             wSGPAdmClient.SetRequestUser( GetUserName() );
             wSGPAdmClient.SetRequestKey( GetPassword() );
-            wSGPAdmClient.ParseProxy( this.clientId );
+            wSGPAdmClient.ParseProxy( this.proxyUrl );
             wSGPAdmClient.SetEndpointUrl( SettingsStore.GetWsgpServiceUrl() );
             wSGPAdmClient.SetLabel( requestId );
             wSGPAdmClient.SetIsActive( true );
@@ -70,21 +70,21 @@ public sealed partial class MainForm : Form
                 this.detailRichTextBox.AppendText(string.Format("Počet List<Resource> :      {0}{1}", transfer.GetOffsets().Count, Environment.NewLine));
                 this.detailRichTextBox.AppendText(string.Format("======================================================================{0}", Environment.NewLine));
 
-                bool addCoodrs;
+                bool isGps;
                 string coords;
                 for (i = 0; i < transfer.GetOffsets().Count; i++)
                 {
                     coords = transfer.GetOffsets()[i].ToString();            
-                    addCoodrs = false;
+                    isGps = false;
                     ResultState gps;
                     // GPS coordinates replace the raw offset only when the checkbox is set and the
                     // parcel loads; otherwise the raw value is labelled S-42.
                     if (this.checkBox01.Checked && TryLoadParcel(transfer.GetOffsets()[i], out gps))
                     {
                         coords = gps.BuildDescription();
-                        addCoodrs = true;
+                        isGps = true;
                     }
-                    this.detailRichTextBox.AppendText(string.Format("{0}          [{1}]{2}", addCoodrs == true ? "(GPS)" : "(S-42)", coords, Environment.NewLine));
+                    this.detailRichTextBox.AppendText(string.Format("{0}          [{1}]{2}", isGps == true ? "(GPS)" : "(S-42)", coords, Environment.NewLine));
                 }
 
                 this.detailRichTextBox.AppendText(string.Format("----------------------------------------------------------------------{0}", Environment.NewLine));
@@ -167,11 +167,11 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void ResetTabs(int prevIndexPanel)
     {
-        this.SwitchTab2(prevIndexPanel, 0);
-        backStack.Clear();
-        backStack.Push(0);
-        this.backButton2.Text = "Log";
-        this.backButton2.Visible = false;
+        this.SwitchDocumentTab(prevIndexPanel, 0);
+        documentHistory.Clear();
+        documentHistory.Push(0);
+        this.documentCancelButton.Text = "Log";
+        this.documentCancelButton.Visible = false;
         this.actionButton.Enabled = true;
 
     }
@@ -181,17 +181,15 @@ public sealed partial class MainForm : Form
     /// controls to their tab page, so the TabControl serves only as storage. Children are moved
     /// from the last index down because removing a control shrinks the collection.
     /// </summary>
-    private void SwitchTab2(int prevIndexPanel, int actIndexPanel)
+    private void SwitchDocumentTab(int prevIndexPanel, int actIndexPanel)
     {
         int index;
         Control control;
         Control control2;
-        int hostCount;
         // A negative previous index skips handing back controls, for when nothing is shown yet.
         if (prevIndexPanel > -1)
         {
-            hostCount = contentHost.Controls.Count;
-            index = hostCount - 1;
+            index = contentHost.Controls.Count - 1;
             while (index >= 0)
             {
                 control = contentHost.Controls[index];
@@ -205,7 +203,7 @@ public sealed partial class MainForm : Form
         {
             this.headerBox.Text = this.mainTabs.TabPages[actIndexPanel].Tag.ToString();
         }
-        this.actionButton.Text = this.GetBackButtonText(actIndexPanel);
+        this.actionButton.Text = this.GetNextButtonText(actIndexPanel);
         for (int i = count - 1; i >= 0; i--)
         {
             control2 = this.mainTabs.TabPages[actIndexPanel].Controls[i];
@@ -222,8 +220,8 @@ public sealed partial class MainForm : Form
     /// </summary>
     private bool CanAdvance()
     {
-        WsgpTransferType n = (WsgpTransferType)GetSelectedRecord().GetMode();
-        if (n == WsgpTransferType.Disconnect)
+        WsgpTransferType transferType = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
+        if (transferType == WsgpTransferType.Disconnect)
         {
             if (this.activeDocument.GetLabel() != null)
             {
@@ -239,7 +237,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void NextClick(object sender, EventArgs eventArgs)
     {
-        int i;
+        int next;
         try
         {
             string msg;
@@ -251,38 +249,36 @@ public sealed partial class MainForm : Form
                 }
                 return;
             }
-            i = this.GetNextTab();
+            next = this.GetNextTab();
             // An index past the last tab means no further page is filled for this mode, so the
             // wizard stays put.
-            if (i >= this.mainTabs.TabCount)
+            if (next >= this.mainTabs.TabCount)
             {
                 return;
             }
-            int prevIndexPanel = this.backStack.Peek();
-            int actIndexPanel = i;
-            this.SwitchTab2(prevIndexPanel, actIndexPanel);
-            this.backStack.Push(i);
+            this.SwitchDocumentTab(this.documentHistory.Peek(), next);
+            this.documentHistory.Push(next);
             this.button32.Enabled = true;
-            ActionStep step = this.GetSelectedRecord();
+            ActionStep step = this.GetSelectedDocumentStep();
 
             // On the last page, or on a page with nothing to fill for the selected mode, forward
             // and back are hidden. Forward stays enabled only when CanAdvance is false.
-            if (i == this.mainTabs.TabCount - 1 || step.CountFilled(i) == 0)
+            if (next == this.mainTabs.TabCount - 1 || step.CountFilled(next) == 0)
             {
                 this.actionButton.Enabled = !this.CanAdvance();
                 this.button32.Enabled = false;
-                this.backButton2.Text = Messages.ResourceString1();
+                this.documentCancelButton.Text = Messages.ResourceString1();
                 this.button32.Visible = this.button32.Enabled;
                 this.actionButton.Visible = this.actionButton.Enabled;
             }
             else
             {
-                if (i > 0)
+                if (next > 0)
                 {
-                    this.backButton2.Visible = true;
+                    this.documentCancelButton.Visible = true;
                 }
             }
-            this.UpdateMessage(i);
+            this.UpdateMessage(next);
         }
         catch (AppException appException)
         {
@@ -295,21 +291,21 @@ public sealed partial class MainForm : Form
     }
 
     /// <summary>
-    /// HasHistory2 is false on the root page, so the root page is never popped.
+    /// HasDocumentHistory is false on the root page, so the root page is never popped.
     /// </summary>
     private void BackClick(object sender, EventArgs eventArgs)
     {
         try
         {
-            if (this.HasHistory2())
+            if (this.HasDocumentHistory())
             {
-                int peek = this.backStack.Pop();
-                if (this.backStack.Count > 0)
+                int current = this.documentHistory.Pop();
+                if (this.documentHistory.Count > 0)
                 {
-                    int peek2 = this.backStack.Peek();
-                    this.SwitchTab2(peek, peek2);
+                    int previous = this.documentHistory.Peek();
+                    this.SwitchDocumentTab(current, previous);
                     this.actionButton.Enabled = true;
-                    if (peek2 == 0)
+                    if (previous == 0)
                     {
                         this.button32.Enabled = false;
                     }
@@ -330,14 +326,13 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // The confirmation is skipped when the back button already shows the end-of-wizard
+            // The confirmation is skipped when the cancel button already shows the end-of-wizard
             // text.
-            if (this.backButton2.Text != Messages.ResourceString1() && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+            if (this.documentCancelButton.Text != Messages.ResourceString1() && MessageBox.Show(string.Format(Messages.ResourceString30(), Environment.NewLine), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
             }
-            int num1 = this.backStack.Peek();
-            this.ResetTabs( num1);
+            this.ResetTabs(this.documentHistory.Peek());
         }
         catch ( AppException appException )
         {
@@ -349,20 +344,17 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private bool HasHistory2()
+    private bool HasDocumentHistory()
     {
-        var actIndexPanel = this.backStack.Peek();
-        return this.backStack.Count > 1;
+        this.documentHistory.Peek();
+        return this.documentHistory.Count > 1;
     }
 
     private bool IsValidNumber(string value)
     {
-        var str = value;
         // Accepts only ddd-ddd-dddd digits, for example 123-456-7890; the saved setting is written
         // only after this check.
-        var regexPattern = @"^(\d){3}-(\d){3}-(\d){4}$";
-        var b = Regex.IsMatch(str, regexPattern);
-        return b;
+        return Regex.IsMatch(value, @"^(\d){3}-(\d){3}-(\d){4}$");
     }
 
     /// <summary>
@@ -380,11 +372,11 @@ public sealed partial class MainForm : Form
         // the machine culture.
         for (var i = 0; i < this.coordinateList.Items.Count - 1; i++)
         {
-            var d1 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[1].Text, numberFormatInfo);
-            var d2 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[0].Text, numberFormatInfo);
-            var d3 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[1].Text, numberFormatInfo);
-            var d4 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[0].Text, numberFormatInfo);
-            sum += d2 * d3 - d4 * d1;
+            var y0 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[1].Text, numberFormatInfo);
+            var x0 = Convert.ToDouble(this.coordinateList.Items[i].SubItems[0].Text, numberFormatInfo);
+            var y1 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[1].Text, numberFormatInfo);
+            var x1 = Convert.ToDouble(this.coordinateList.Items[i + 1].SubItems[0].Text, numberFormatInfo);
+            sum += x0 * y1 - x1 * y0;
         }
 
         // The loop pairs each point only with the next one, so the closing edge from the last
@@ -466,7 +458,7 @@ public sealed partial class MainForm : Form
     private void OpenUrl( string url )
     {
         // Process.Start hands the string to the shell, which opens it with the associated program.
-        using (var process1 = Process.Start( url))
+        using (var process = Process.Start( url))
         {
         }
     }
@@ -479,12 +471,12 @@ public sealed partial class MainForm : Form
     {
         message = string.Empty;
         // An empty stack means nothing to validate, so the wizard does not advance.
-        if (this.backStack.Count == 0)
+        if (this.documentHistory.Count == 0)
         {
             return false;
         }
 
-        switch (this.backStack.Peek())
+        switch (this.documentHistory.Peek())
         {
             case 0:
                 if (this.listView04.SelectedItems.Count != 1)
@@ -502,7 +494,7 @@ public sealed partial class MainForm : Form
                     message = "Není vyplněn login nebo heslo.";
                     return false;
                 }
-                ActionStep connectStep = this.GetSelectedRecord();
+                ActionStep connectStep = this.GetSelectedDocumentStep();
                 // In Connect mode the user must confirm before the active document's local data is
                 // cleared and reset.
                 if ((WsgpTransferType)connectStep.GetMode() == WsgpTransferType.Connect)
@@ -526,7 +518,7 @@ public sealed partial class MainForm : Form
                 {
                     this.dataService.LoadEntries(this.cache);
                 }
-                this.backButton2.Visible = true;
+                this.documentCancelButton.Visible = true;
                 this.button32.Enabled = true;
                 break;
 
@@ -547,7 +539,7 @@ public sealed partial class MainForm : Form
                     ReportBuilder reportBuilder = new ReportBuilder();
                     reportBuilder.SetRequestUser(GetUserName());
                     reportBuilder.SetRequestKey(GetPassword());
-                    reportBuilder.ParseProxy(this.clientId);
+                    reportBuilder.ParseProxy(this.proxyUrl);
                     reportBuilder.SetEndpointUrl(SettingsStore.GetWsgpServiceUrl());
                     reportBuilder.SetText(this.primaryTextBox.Text);
                     reportBuilder.SetComment(this.commentBox.Text);
@@ -585,7 +577,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 2:
-                ActionStep selectStep = this.GetSelectedRecord();
+                ActionStep selectStep = this.GetSelectedDocumentStep();
                 if ((WsgpTransferType)selectStep.GetMode() == WsgpTransferType.Bind)
                 {
                     if (this.listView05.SelectedItems.Count == 0)
@@ -680,11 +672,11 @@ public sealed partial class MainForm : Form
                 {
                     this.SetBusy(true);
                     this.SetStatus("Výsledek lokální předkontroly:");
-                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Empty);
                     this.errorHandler.LogWarning(string.Format(Localizer.vx(-826617679), new object[0]));
                     this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
                     int validCount = this.ValidateRecords();
-                    this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                    this.errorHandler.LogWarning(string.Empty);
                     // Every listed file has to pass the .gml check. The message reports the number
                     // that failed against the total.
                     if (validCount != this.actionList.Items.Count)
@@ -693,15 +685,15 @@ public sealed partial class MainForm : Form
                         return false;
                     }
 
-                    ActionStep checkStep = this.GetSelectedRecord();
+                    ActionStep checkStep = this.GetSelectedDocumentStep();
                     if ((WsgpTransferType)checkStep.GetMode() == WsgpTransferType.ServerAnnouncement)
                     {
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         this.SetStatus("Výsledek lokální předkontroly - formát metadat:");
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         this.errorHandler.LogWarning(string.Format(Localizer.vx(-826647882), new object[0]));
                         this.errorHandler.LogWarning(string.Format(Localizer.vx(-826628901), new object[0]));
-                        this.errorHandler.LogWarning(string.Format(string.Empty, new object[0]));
+                        this.errorHandler.LogWarning(string.Empty);
                         int failedCount = this.CheckExistingRecords();
                         if (failedCount > 0)
                         {
@@ -754,7 +746,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 12:
-                ActionStep sendStep = this.GetSelectedRecord();
+                ActionStep sendStep = this.GetSelectedDocumentStep();
                 if ((WsgpTransferType)sendStep.GetMode() == WsgpTransferType.DataProvision)
                 {
                     this.SendEntries();
@@ -772,7 +764,7 @@ public sealed partial class MainForm : Form
                 break;
 
             case 13:
-                ActionStep finalStep = this.GetSelectedRecord();
+                ActionStep finalStep = this.GetSelectedDocumentStep();
                 // The label is opened as a URL only when the document has a title that is not null
                 // or empty.
                 if ((WsgpTransferType)finalStep.GetMode() == WsgpTransferType.Disconnect && this.activeDocument.GetTitle() != null && this.activeDocument.GetTitle().Length > 0 && this.activeDocument.GetLabel() != null)
@@ -795,27 +787,26 @@ public sealed partial class MainForm : Form
 
     private int GetNextTab()
     {
-        int peek = this.backStack.Peek();
-        ActionStep step = this.GetSelectedRecord();
-        return step.FindNextFilled(peek);
+        int current = this.documentHistory.Peek();
+        ActionStep step = this.GetSelectedDocumentStep();
+        return step.FindNextFilled(current);
     }
 
     /// <summary>
     /// Every page returns the default text, except page 2 in Bind mode ("Start...") and page 12 in
     /// Results mode ("Připojit...").
     /// </summary>
-    private string GetBackButtonText(int nIndexPanel)
+    private string GetNextButtonText(int page)
     {
         var buttonText = "Pokračovat...";
 
         // With an empty stack the default text is returned without reading the selected record.
-        if (this.backStack.Count == 0)
+        if (this.documentHistory.Count == 0)
         {
             return buttonText;
         }
 
-        var actIndexPanel = nIndexPanel;
-        switch (actIndexPanel)
+        switch (page)
         {
             default:
                 return buttonText;
@@ -825,7 +816,7 @@ public sealed partial class MainForm : Form
                 buttonText = "Pokračovat...";
                 return buttonText;
             case 2:
-                var transferType = (WsgpTransferType)GetSelectedRecord().GetMode();
+                var transferType = (WsgpTransferType)GetSelectedDocumentStep().GetMode();
                 if (transferType != WsgpTransferType.Bind)
                     return buttonText;
                 buttonText = "Start...";
@@ -850,7 +841,7 @@ public sealed partial class MainForm : Form
             case 8:
                 return buttonText;
             case 12:
-                WsgpTransferType transType3 = (WsgpTransferType)this.GetSelectedRecord().GetMode();
+                WsgpTransferType transType3 = (WsgpTransferType)this.GetSelectedDocumentStep().GetMode();
                 buttonText = "Pokračovat...";
                 if (transType3 == WsgpTransferType.Results)
                 {
@@ -864,7 +855,7 @@ public sealed partial class MainForm : Form
 
     private bool IsDetailPage()
     {
-        WsgpTransferType transferType = (WsgpTransferType)this.GetSelectedRecord().GetMode();
+        WsgpTransferType transferType = (WsgpTransferType)this.GetSelectedDocumentStep().GetMode();
         if (WsgpTransferType.Bind == transferType)
         {
             return true;

@@ -20,9 +20,8 @@ public sealed partial class MainForm : Form
         return Path.Combine(GetBaseDirectory(), "Deployment");
     }
 
-    private string GetLogDirectory()
+    private string GetDeployInfoPath()
     {
-        // Despite the name, this returns the deployment info file path, not a folder.
         return Path.Combine(GetDataDirectory(), "DeployInfo.xml");
     }
 
@@ -56,15 +55,16 @@ public sealed partial class MainForm : Form
 
     /// <summary>
     /// The start, run once the form loads. Each part reports its own failure through errorHandler
-    /// and the next one still runs, so the form opens even without a database. ClearForm runs
-    /// before InitializeDocument, whose checks read the settings wizard's combos.
+    /// and the next one still runs, so the form opens even without a database.
+    /// InitializeSettingsWizard runs before InitializeCaseWizard, whose checks read the settings
+    /// wizard's combos.
     /// </summary>
     private void OnFormLoad(object sender, EventArgs e)
     {
         RunStartStep(ConnectDatabase);
-        RunStartStep(ClearForm);
-        RunStartStep(InitializeDocument);
-        RunStartStep(InitializeView);
+        RunStartStep(InitializeSettingsWizard);
+        RunStartStep(InitializeCaseWizard);
+        RunStartStep(InitializeDocumentWizard);
         RunStartStep(RefreshTitle);
     }
 
@@ -102,8 +102,8 @@ public sealed partial class MainForm : Form
     {
         try
         {
-            // Runs before Close so the lookup is released even if closing is cancelled or throws.
-            DisposeCodeLookup();
+            // Runs before Close so the data service is released even if closing is cancelled or throws.
+            DisposeDataService();
             Close();
         }
         catch (AppException appEx)
@@ -135,10 +135,9 @@ public sealed partial class MainForm : Form
             {
                 return;
             }
-            int index = tabs.SelectedIndex;
             // Only the fourth tab, index 3, does any work; every other index, including -1 when
             // nothing is selected, falls through.
-            switch (index)
+            switch (tabs.SelectedIndex)
             {
                 case 0:
                 case 1:
@@ -146,7 +145,7 @@ public sealed partial class MainForm : Form
                 default:
                     break;
                 case 3:
-                    ShowPreviewPage();
+                    ShowLogPage();
                     break;
             }
         }

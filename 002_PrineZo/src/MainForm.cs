@@ -15,29 +15,29 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 {
 	private BlockCursor cadastreReport;
 	private System.Collections.Generic.Stack<int> stepHistory = new System.Collections.Generic.Stack<int>();
-	private int pageIndex;
-	private int pageTotal;
-	private string[] itemNames;
-	private int pageCount;
-	private string[] pageKeys;
-	private int pageOffset;
-	private string[] itemLabels;
+	private int previewPrintIndex;
+	private int detailPrintIndex;
+	private string[] previewPrintLines;
+	private int summaryPrintIndex;
+	private string[] detailPrintLines;
+	private int exportPrintIndex;
+	private string[] summaryPrintLines;
 	private ConfigBundle currentDetail;
 	private string[] itemKeys;
 	private OdbcDatabase dataService;
-	private System.Collections.Generic.List<ActionStep> rowItems = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.List<ActionStep> caseSteps = new System.Collections.Generic.List<ActionStep>();
 	private EntryCollection categoryCatalog = new EntryCollection();
 	private CodeCatalog entryCatalog = new CodeCatalog();
 	private ErrorHandler errorHandler = new ErrorHandler();
-	private string[] pageNames;
+	private string[] exportPrintLines;
 	private RecordState session = new RecordState();
-	private string clientId;
+	private string proxyUrl;
 	private PageCursor activeDocument = new PageCursor();
-	private System.Collections.Generic.Stack<int> backStack = new System.Collections.Generic.Stack<int>();
+	private System.Collections.Generic.Stack<int> documentHistory = new System.Collections.Generic.Stack<int>();
 	private GroupList cache = new GroupList();
-	private System.Collections.Generic.List<ActionStep> recordEntries = new System.Collections.Generic.List<ActionStep>();
-	private System.Collections.Generic.Stack<int> forwardStack = new System.Collections.Generic.Stack<int>();
-	private System.Collections.Generic.List<ActionStep> rowItemsOther = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.List<ActionStep> documentSteps = new System.Collections.Generic.List<ActionStep>();
+	private System.Collections.Generic.Stack<int> settingsHistory = new System.Collections.Generic.Stack<int>();
+	private System.Collections.Generic.List<ActionStep> settingsSteps = new System.Collections.Generic.List<ActionStep>();
 	private static System.Net.Security.RemoteCertificateValidationCallback certificateCallback;
 	private static System.Net.Security.RemoteCertificateValidationCallback remoteCertCallback02;
 	private static System.Net.Security.RemoteCertificateValidationCallback remoteCertCallback03;
@@ -119,13 +119,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.TextBox textBox18;
 	private System.Windows.Forms.Label label28;
 	private System.Windows.Forms.TabPage tabPage09;
-	private System.Windows.Forms.WebBrowser previewBrowser;
+	private System.Windows.Forms.WebBrowser logBrowser;
 	private System.Windows.Forms.Button button05;
 	private System.Windows.Forms.TabPage tabPage10;
 	private System.Windows.Forms.Panel panel01;
 	private System.Windows.Forms.Panel panel02;
 	private System.Windows.Forms.Panel panel03;
-	private System.Windows.Forms.TextBox textBox19;
+	private System.Windows.Forms.TextBox settingsHeaderBox;
 	private System.Windows.Forms.Panel panel04;
 	private System.Windows.Forms.TabControl tabControl01;
 	private System.Windows.Forms.TabPage tabPage11;
@@ -159,12 +159,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Panel panel06;
 	private System.Windows.Forms.Panel panel07;
 	private System.Windows.Forms.Button button09;
-	private System.Windows.Forms.Button backButton;
+	private System.Windows.Forms.Button caseCancelButton;
 	private System.Windows.Forms.Button button11;
 	private System.Windows.Forms.Panel panel08;
 	private System.Windows.Forms.TextBox descriptionBox;
 	private System.Windows.Forms.TabPage tabPage17;
-	private System.Windows.Forms.Label label38;
+	private System.Windows.Forms.Label progressLabel;
 	private System.Windows.Forms.ProgressBar progressBar;
 	private System.Windows.Forms.Panel contentHost;
 	private System.Windows.Forms.TabControl mainTabs;
@@ -290,15 +290,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Button actionButton;
 	private System.Windows.Forms.Panel panel12;
 	private System.Windows.Forms.TextBox headerBox;
-	private System.Windows.Forms.Button backButton2;
+	private System.Windows.Forms.Button documentCancelButton;
 	private System.Windows.Forms.Button button32;
 	private System.Windows.Forms.TabControl tabControl03;
 	private System.Windows.Forms.CheckBox checkBox11;
-	private System.Windows.Forms.TextBox defaultTargetNameBox;
+	private System.Windows.Forms.TextBox certificatePasswordDefaultBox;
 	private System.Windows.Forms.Label label68;
 	private System.Windows.Forms.Label label69;
 	private System.Windows.Forms.Button button33;
-	private System.Windows.Forms.TextBox defaultSourceBox;
+	private System.Windows.Forms.TextBox certificatePathDefaultBox;
 	private System.Windows.Forms.TabPage tabPage32;
 	private System.Windows.Forms.TabPage tabPage33;
 	private System.Windows.Forms.TabPage tabPage34;
@@ -478,8 +478,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Drawing.Printing.PrintDocument printDocument;
 	private System.Windows.Forms.TabControl mainTabs2;
 	private System.Windows.Forms.TabPage tabPage42;
-	private System.Windows.Forms.Label label145;
-	private System.Windows.Forms.TextBox textBox93;
+	private System.Windows.Forms.Label caseStatusLabel;
+	private System.Windows.Forms.TextBox validationMessageBox;
 	private System.Windows.Forms.ListView listView14;
 	private System.Windows.Forms.ColumnHeader columnHeader26;
 	private System.Windows.Forms.Label label146;
@@ -521,8 +521,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.Label label158;
 	private System.Windows.Forms.Button button51;
 	private System.Windows.Forms.TextBox configFileBox;
-	private System.Windows.Forms.TextBox fileNumberBox;
-	private System.Windows.Forms.TextBox caseNumberBox;
+	private System.Windows.Forms.TextBox targetFileBox;
+	private System.Windows.Forms.TextBox sourceFileBox;
 	private System.Windows.Forms.Label label159;
 	private System.Windows.Forms.Button button52;
 	private System.Windows.Forms.Label label160;
@@ -549,13 +549,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.TextBox resultBox;
 	private System.Windows.Forms.Label label165;
 	private System.Windows.Forms.TextBox errorBox;
-	private System.Windows.Forms.Label label166;
+	private System.Windows.Forms.Label caseProgressLabel;
 	private System.Windows.Forms.ProgressBar checkProgress;
 	private System.Windows.Forms.TabPage tabPage50;
-	private System.Windows.Forms.TextBox descriptionBox2;
+	private System.Windows.Forms.TextBox certificatePasswordBox;
 	private System.Windows.Forms.Label label167;
 	private System.Windows.Forms.Label label168;
-	private System.Windows.Forms.TextBox remarkBox;
+	private System.Windows.Forms.TextBox certificatePathBox;
 	private System.Windows.Forms.Label label169;
 	private System.Windows.Forms.Label label170;
 	private System.Windows.Forms.Label label171;
@@ -615,7 +615,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ShowStatus (string message)
 	{
-		label166.Text = message;
+		caseProgressLabel.Text = message;
 		System.Windows.Forms.Application.DoEvents();
 		this.Refresh();
 	}
@@ -627,23 +627,23 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void SetBusyState (bool busy)
 	{
-		label166.Text = string.Empty;
+		caseProgressLabel.Text = string.Empty;
 		checkProgress.Visible = busy;
-		label166.Visible = busy;
+		caseProgressLabel.Visible = busy;
 		this.Enabled = !busy;
 	}
 	/// <summary>
-	/// Sets up the form for a document, in a fixed order. The second tab control is taken off its
+	/// Sets up the case wizard, in a fixed order. The second tab control is taken off its
 	/// panel and the first tab is shown. The record cursor is opened and loaded before the step
 	/// list is built, because the step colours depend on whether the cursor is loaded. The combo
 	/// and list fillers run after that, and the text boxes are filled from the session at the end.
 	/// </summary>
-	private void InitializeDocument ()
+	private void InitializeCaseWizard ()
 	{
 		panel06.Controls.Remove (mainTabs2);
 		// -1 is passed as the previous tab, meaning no tab was shown before. Tab 0 is then pushed
 		// so the step history always starts at the first tab.
-		SwitchTab (System.Convert.ToInt32 (-1), System.Convert.ToInt32 (0));
+		SwitchTab (-1, 0);
 		stepHistory.Push (0);
 		// The cursor is created and loaded with the same session offset, so the first block shown
 		// is the one the session points at.
@@ -668,18 +668,18 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		courtBox.Text = session.GetCode ( );
 	}
 	/// <summary>
-	/// Requires a non-empty default source. Both null and "" count as missing. The message box is
+	/// Requires a non-empty default certificate path. Both null and "" count as missing. The message box is
 	/// hidden first and shown again only on failure, so an old message does not stay up after the
 	/// input is corrected.
 	/// </summary>
-	private bool ValidateInput ()
+	private bool ValidateDefaultCertificatePath ()
 	{
-		bool isValid = !string.IsNullOrEmpty (defaultSourceBox.Text);
-		textBox93.Visible = false;
+		bool isValid = !string.IsNullOrEmpty (certificatePathDefaultBox.Text);
+		validationMessageBox.Visible = false;
 		if (! isValid)
 		{
-			textBox93.Visible = true;
-			textBox93.Text = Localizer.GetString (-826615074);
+			validationMessageBox.Visible = true;
+			validationMessageBox.Text = Localizer.GetString (-826615074);
 		}
 		return isValid;
 	}
@@ -688,15 +688,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// incomplete one. This uses the same shared message box as the other checks, so only the
 	/// latest failure is shown.
 	/// </summary>
-	private bool ValidateSelection ()
+	private bool ValidatePartyBundle ()
 	{
 		ConfigBundle bundle = BuildRecordFromForm ();
 		bool isValid = bundle != null && bundle.IsComplete ( );
-		textBox93.Visible = false;
+		validationMessageBox.Visible = false;
 		if (! isValid)
 		{
-			textBox93.Visible = true;
-			textBox93.Text = Localizer.GetString (-826616571);
+			validationMessageBox.Visible = true;
+			validationMessageBox.Text = Localizer.GetString (-826616571);
 		}
 		return isValid;
 	}
@@ -706,11 +706,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ValidateForm ()
 	{
-		if (! ValidateInputs (textBox93))
+		if (! ValidateLogin (validationMessageBox))
 			return;
-		if (! ValidateInput ())
+		if (! ValidateDefaultCertificatePath ())
 			return;
-		ValidateSelection ();
+		ValidatePartyBundle ();
 	}
 
 
@@ -730,26 +730,26 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		{
 			selected = i;
 		}
-		rowItems.Clear ( );
+		caseSteps.Clear ( );
 		// Step 1 is shown as unavailable once a block is loaded and as available before that,
 		// which is the reverse of steps 3 and 4. In each eleven-entry array, a value is either -1
 		// or equal to its own position. For example, {0, 1, -1, 3, ...} enables positions 0, 1 and
 		// 3 but not 2.
-		rowItems.Add (new ActionStep (1, Localizer.GetString (-826616827), false, new int[]{0, 1, -1, 3, 4, 5, 6, 7, -1, 9, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Unavailable : Colors.Available));
+		caseSteps.Add (new ActionStep (1, Localizer.GetString (-826616827), false, new int[]{0, 1, -1, 3, 4, 5, 6, 7, -1, 9, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Unavailable : Colors.Available));
 		// Step 2 is available only when a block is loaded, a next block exists and no previous one
 		// does, that is, only on the first block of a report that has more than one block.
-		rowItems.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.HasCode ( ) && ! cadastreReport.HasName ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (2, Localizer.GetString (-826615934), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, 8, -1, -1}, cadastreReport != null && cadastreReport.IsLoaded ( ) && cadastreReport.HasCode ( ) && ! cadastreReport.HasName ( ) ? Colors.Available : Colors.Unavailable));
 		// Steps 3 and 4 only need a loaded block. Each enables positions 0 and 10 only.
-		rowItems.Add (new ActionStep (3, Localizer.GetString (-826615853), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
-		rowItems.Add (new ActionStep (4, Localizer.GetString (-826615968), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (3, Localizer.GetString (-826615853), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
+		caseSteps.Add (new ActionStep (4, Localizer.GetString (-826615968), false, new int[]{0, -1, -1, -1, -1, -1, -1, -1, -1, -1, 10}, cadastreReport != null && cadastreReport.IsLoaded ( ) ? Colors.Available : Colors.Unavailable));
 		// Step 5 is always available, whatever the cursor state, and enables positions 0 and 2.
-		rowItems.Add (new ActionStep (5, Localizer.GetString (-826616181), false, new int[]{0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1}, Colors.Available));
+		caseSteps.Add (new ActionStep (5, Localizer.GetString (-826616181), false, new int[]{0, -1, 2, -1, -1, -1, -1, -1, -1, -1, -1}, Colors.Available));
 		listView14.Items.Clear ( );
 		index = 0;
-		while (index < rowItems.Count)
+		while (index < caseSteps.Count)
 		{
-			System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem (rowItems [ index ].GetTitle ( ));
-			item.ForeColor = rowItems [ index ].GetColor ( );
+			System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem (caseSteps [ index ].GetTitle ( ));
+			item.ForeColor = caseSteps [ index ].GetColor ( );
 			listView14.Items.Add (item);
 			index = index + 1;
 		}

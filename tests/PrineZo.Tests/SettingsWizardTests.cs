@@ -24,7 +24,7 @@ public class SettingsWizardTests
 
   private static int Page(FormHost host)
   {
-    return host.Get<Stack<int>>("forwardStack").Peek();
+    return host.Get<Stack<int>>("settingsHistory").Peek();
   }
 
   private static void Pick(FormHost host, string combo, int index)
@@ -129,13 +129,13 @@ public class SettingsWizardTests
       {
         CheckBox check = host.Get<CheckBox>("checkBox11");
         Begin(host, Certificate);
-        host.SetText("defaultSourceBox", string.Empty);
+        host.SetText("certificatePathDefaultBox", string.Empty);
         host.Click("button06");
         Assert.Equal(3, Page(host));
         Assert.Contains(host.Dialogs, d => d.EndsWith(Localizer.vx(-826643909)));
 
-        host.SetText("defaultSourceBox", "/tmp/podpis.pfx");
-        host.SetText("defaultTargetNameBox", "pfxheslo");
+        host.SetText("certificatePathDefaultBox", "/tmp/podpis.pfx");
+        host.SetText("certificatePasswordDefaultBox", "pfxheslo");
         host.Run(f => check.Checked = true);
         host.Click("button06");
         Assert.Equal(14, Page(host));
