@@ -798,7 +798,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             {
                 dataService.Dispose();
             }
-            // Set to null even when Dispose throws, so it is never disposed twice.
+            // Reached only when Dispose returns, so a disposed service is never disposed twice.
             dataService = null;
         }
         catch (AppException appException)
